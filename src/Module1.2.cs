@@ -727,7 +727,7 @@ internal partial class Module1
 
   internal static unsafe std.cfd** jam(std.cfd** _Arg) => _Arg;
 
-  internal static unsafe void jan(CMitoFotoInfo* _Obj) => ljn(_Obj);
+  internal static unsafe void jan(CMitoFotoInfo* _Obj) => ljo(_Obj);
 
   internal static unsafe std.cfd** jap(std.cfd** _Arg) => _Arg;
 

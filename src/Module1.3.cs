@@ -1,11 +1,4 @@
 internal partial class Module1 {
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig), System.Security.SuppressUnmanagedCodeSecurityAttribute()]
-    internal static extern unsafe void delete(void* p0, uint p1);
-
-    [System.Runtime.InteropServices.DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged), System.Security.SuppressUnmanagedCodeSecurityAttribute()]
-    internal static extern unsafe void delete(void* p0);
-
     internal static unsafe void jhv(std.cji* a)
     {
         jhy(a);

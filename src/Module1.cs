@@ -31,7 +31,7 @@ internal partial class Module1
 		// The first word is the allocator, as stored by InitTreeNodeHolder; the node slot is
 		// cleared before hhx runs so it is never left holding a stale value.
 		int allocator = *(int*)self;
-		*(int*)((nint)self + 4) = (int)hhx(allocator, 1u);
+		*(int*)((nint)self + 4) = (int)hhx((std.brm*)allocator, 1u);
 	}
 
 	/// <summary>
