@@ -332,7 +332,7 @@ internal partial class Module1 {
             byte* _Ptr = (byte*)s;
             if ((16 <= (((uint)(*((int*)((byte*)s + 20)))))))
             {
-                _Ptr = *((byte**)s);
+                _Ptr = (byte*)*((int*)s);
             }
 
             _Bytes[i] = ((byte)(*(_Ptr + i)));
@@ -380,7 +380,7 @@ internal partial class Module1 {
         sbyte* _Ptr = (sbyte*)s;
         if ((16 <= (((uint)(*((int*)((byte*)s + 20)))))))
         {
-            _Ptr = *((sbyte**)s);
+            _Ptr = (sbyte*)*((int*)s);
         }
 
         return System.Runtime.InteropServices.Marshal.PtrToStringAnsi((System.IntPtr)_Ptr);
@@ -621,7 +621,7 @@ internal partial class Module1 {
 
     internal static unsafe byte* jmr(std.cji* a, uint _Pos)
     {
-        byte* _Start = *((byte**)a);
+        byte* _Start = (byte*)*((int*)a);
         if ((((uint)((int)((long)(*((byte**)((byte*)a + 4)) - _Start)))) <= _Pos))
         {
             jnv();
@@ -753,7 +753,7 @@ internal partial class Module1 {
         char* _Ptr = ((char*)a);
         if ((8 <= (((uint)(*((uint*)((byte*)a + 20)))))))
         {
-            _Ptr = *((char**)a);
+            _Ptr = (char*)*((int*)a);
         }
 
         return _Ptr;
@@ -790,7 +790,7 @@ internal partial class Module1 {
         byte* _Ptr = ((byte*)a);
         if ((16 <= (((uint)(*((uint*)((byte*)a + 20)))))))
         {
-            _Ptr = *((byte**)a);
+            _Ptr = (byte*)*((int*)a);
         }
 
         return (sbyte*)(_Ptr + _Off);
@@ -903,7 +903,7 @@ internal partial class Module1 {
         char* _Ptr = ((char*)a);
         if ((8 <= (((uint)(*((uint*)((byte*)a + 20)))))))
         {
-            _Ptr = *((char**)a);
+            _Ptr = (char*)*((int*)a);
         }
 
         *((uint*)((byte*)a + 16)) = _Newsize;
@@ -926,7 +926,7 @@ internal partial class Module1 {
         sbyte* _Ptr = ((sbyte*)a);
         if ((16 <= (((uint)(*((uint*)((byte*)a + 20)))))))
         {
-            _Ptr = *((sbyte**)a);
+            _Ptr = (sbyte*)*((int*)a);
         }
 
         *((uint*)((byte*)a + 16)) = _Newsize;
@@ -1185,9 +1185,9 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe std.clb* jpw(std.clb* a, uint _Count, int* _Val, std.clr* _Al)
     {
-        *((int**)a) = default(int*);
-        *((int**)((byte*)a + 4)) = default(int*);
-        *((int**)((byte*)a + 8)) = default(int*);
+        *((int*)a) = default(int);
+        *((int*)((byte*)a + 4)) = default(int);
+        *((int*)((byte*)a + 8)) = default(int);
         jqy(a, _Count, _Val);
         return a;
     }

@@ -173,14 +173,6 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe int RegisteredAtExitFunctionCount()
-    {
-        lock (atExitFunctions)
-        {
-            return atExitFunctions.Count;
-        }
-    }
-
     internal static unsafe void ___CxxCallUnwindDelDtor(delegate*<void*, void> dtor, void* p)
     {
         dtor(p);

@@ -109,12 +109,12 @@ internal partial class Module1
             }
             set->status |= decStatusRounded | (inexact ? decStatusInexact : 0);
         }
-        byte[] bytes = coefficient.ToByteArray();
+        byte[] bytes = new byte[16];
+        byte[] value = coefficient.ToByteArray();
+        Array.Copy(value, bytes, Math.Min(16, value.Length));
         for (int index = 0; index < 4; index++)
         {
-            byte[] word = new byte[4];
-            Array.Copy(bytes, index * 4, word, 0, Math.Max(0, Math.Min(4, bytes.Length - index * 4)));
-            res->coefficient[index] = BitConverter.ToUInt32(word, 0);
+            res->coefficient[index] = BitConverter.ToUInt32(bytes, index * 4);
         }
         res->digits = DecDigitCount(coefficient);
         res->exponent = exponent;
