@@ -56,7 +56,9 @@ internal unsafe struct CRuntimeClass
     private int className;
     internal int m_nObjectSize;
     private int baseClass;
-    internal delegate*<CObject*> m_pfnCreateObject;
+    private nint createObject;
+
+    internal delegate*<CObject*> m_pfnCreateObject { get => (delegate*<CObject*>)createObject; set => createObject = (nint)value; }
 
     internal sbyte* m_lpszClassName { get => (sbyte*)className; set => className = (int)value; }
 
