@@ -603,7 +603,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe int* jmo(std.clb* a, uint _Pos)
     {
-        return (int*)((byte*)(*((int**)a)) + (_Pos * 4));
+        return (int*)((byte*)(*((int*)a)) + (_Pos * 4));
     }
 
     /// <summary>

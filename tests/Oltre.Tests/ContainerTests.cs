@@ -1,0 +1,185 @@
+using System;
+using System.Runtime.InteropServices;
+using Xunit;
+
+public unsafe class ContainerTests
+{
+    private static string Wide(std.hg* text) => new string(Module1.jnd(text), 0, (int)Module1.jnc(text));
+
+    [Fact]
+    public void StringsGrowCutCompareAndAssign()
+    {
+        std.hf* text = Native.String("abc");
+        Module1.jne(text, 20U, (sbyte)'x');
+        Assert.Equal("abcxxxxxxxxxxxxxxxxx", Module1.jlc(text));
+        Module1.jne(text, 2U, (sbyte)'y');
+        Assert.Equal("ab", Module1.jlc(text));
+        Assert.Equal((sbyte)'b', *Module1.jnf(text, 1U));
+        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.jnf(text, 2U));
+
+        std.hg* wide = (std.hg*)Native.Alloc(24);
+        *(uint*)((nint)wide + 20) = 7U;
+        Module1.jnb(wide, 3U, 'é');
+        Module1.jnb(wide, 12U, 'w');
+        Assert.Equal("éééwwwwwwwww", Wide(wide));
+        Module1.jnb(wide, 4U, 'z');
+        Assert.Equal("éééw", Wide(wide));
+
+        Assert.True(Module1.StringEquals(Native.String("same"), Native.String("same")));
+        Assert.True(Module1.StringNotEquals(Native.String("same"), Native.String("sam")));
+        Assert.True(Module1.StringLess(Native.String("abc"), Native.String("abd")));
+        Assert.True(Module1.StringLess(Native.String("ab"), Native.String("abc")));
+        Assert.False(Module1.StringLess(Native.String("abc"), Native.String("abc")));
+
+        std.hf* kept = Native.String("a text that lives in its own block");
+        Assert.True(Module1.hab(kept, kept) == kept);
+        Assert.Equal("a text that lives in its own block", Module1.jlc(kept));
+        std.hf* target = Native.String("old");
+        Module1.hab(target, kept);
+        Assert.Equal(("a text that lives in its own block", 0U), (Module1.jlc(target), Module1.haa(kept)));
+    }
+
+    [Fact]
+    public void ByteVectorGrowsAndChecksItsSubscript()
+    {
+        std.cji* bytes = Module1.jhw((std.cji*)Native.Alloc(12));
+        for (byte value = 0; value < 40; value++)
+        {
+            Module1.jmx(bytes, &value);
+        }
+        Assert.Equal(40U, Module1.jms(bytes));
+        for (uint index = 0; index < 40; index++)
+        {
+            Assert.Equal(index, *Module1.jmr(bytes, index));
+        }
+        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.jmr(bytes, 40U));
+        byte* storage = Module1.jhu(bytes);
+        Module1.jhv(bytes);
+        Assert.False(Module1.IsHeapBlockInUse(storage));
+        Assert.Equal(0, Native.Slot(bytes, 8));
+    }
+
+    [Fact]
+    public void IntAndWordVectorsFillAndResize()
+    {
+        int five = 5;
+        std.clb* ints = Module1.jpw((std.clb*)Native.Alloc(12), 3U, &five, null);
+        Assert.Equal(3U, Module1.jmp(ints));
+        Assert.Equal(new[] { 5, 5, 5 }, new[] { *Module1.jmo(ints, 0), *Module1.jmo(ints, 1), *Module1.jmo(ints, 2) });
+
+        std.cqs* words = Module1.WordVectorInitialize((std.cqs*)Native.Alloc(12));
+        uint one = 1U, two = 2U, three = 3U;
+        Module1.WordVectorResize(words, 4U, &one);
+        Module1.WordVectorResize(words, 2U, &two);
+        Module1.WordVectorResize(words, 3U, &two);
+        Assert.Equal(new uint[] { 1, 1, 2 }, new[] { *Module1.WordVectorAt(words, 0), *Module1.WordVectorAt(words, 1), *Module1.WordVectorAt(words, 2) });
+        Module1.WordVectorResize(words, 9U, &three);
+        Assert.Equal(9U, Module1.WordVectorSize(words));
+        Assert.Equal(new uint[] { 1, 1, 2, 3, 3 }, new[] { *Module1.WordVectorAt(words, 0), *Module1.WordVectorAt(words, 1), *Module1.WordVectorAt(words, 2), *Module1.WordVectorAt(words, 3), *Module1.WordVectorAt(words, 8) });
+    }
+
+    [Fact]
+    public void BitsFillAcrossAWordAndIteratorsMoveBothWays()
+    {
+        uint* storage = (uint*)Native.Alloc(8);
+        std.cpr* first = Module1.BitIteratorConstruct((std.cpr*)Native.Alloc(8), storage, null);
+        std.cpr* last = Module1.BitIteratorConstruct((std.cpr*)Native.Alloc(8), storage, null);
+        Module1.BitIteratorAdvance(first, 30);
+        Module1.BitIteratorAdvance(last, 34);
+        Assert.Equal(4, Module1.BitIteratorDistance((std.cpp*)last, (std.cpp*)first));
+        bool set = true;
+        Module1.FillBits(*first, *last, &set);
+        Assert.Equal(new uint[] { 0xC0000000, 0x3 }, new[] { storage[0], storage[1] });
+        set = false;
+        Module1.FillBits(*first, *last, &set);
+        Assert.Equal(new uint[] { 0, 0 }, new[] { storage[0], storage[1] });
+
+        Module1.BitIteratorAdvance(last, -5);
+        Assert.Equal(((int)storage, 29), (Native.Slot(last, 0), Native.Slot(last, 4)));
+        Module1.BitIteratorAdvance(last, -30);
+        Assert.Equal(((int)storage - 4, 31), (Native.Slot(last, 0), Native.Slot(last, 4)));
+    }
+
+    [Fact]
+    public void IntListKeepsInsertionOrderAndFreesEveryNode()
+    {
+        std.bqz* list = Module1.hgv((std.bqz*)Native.Alloc(8));
+        for (int value = 1; value <= 3; value++)
+        {
+            Module1.hgu(list, &value);
+        }
+        Assert.Equal(3U, list->_Mysize);
+        std.bro* head = list->_Myhead;
+        nint[] nodes = { (nint)head->_Next, (nint)head->_Next->_Next, (nint)head->_Prev };
+        Assert.Equal(new[] { 1, 2, 3 }, Array.ConvertAll(nodes, node => *(int*)(node + 8)));
+        Assert.True(head->_Prev->_Next == head);
+        Module1.hgt(list);
+        Assert.DoesNotContain(true, Array.ConvertAll(nodes, node => Module1.IsHeapBlockInUse((void*)node)));
+        Assert.False(Module1.IsHeapBlockInUse(head));
+    }
+
+    [Fact]
+    public void StringListWalksToItsEndAndNoFurther()
+    {
+        CStringList* list = (CStringList*)Native.Alloc(8);
+        CStringList.CNode* second = (CStringList.CNode*)Native.Alloc(12);
+        CStringList.CNode* first = (CStringList.CNode*)Native.Alloc(12);
+        Native.SetSlot(first, 0, second);
+        Native.SetSlot(first, 8, Native.Chars("ricambi"));
+        Native.SetSlot(second, 8, Native.Chars("manodopera"));
+        Native.SetSlot(list, 4, first);
+
+        __POSITION* position = Module1.StringListGetHeadPosition(list);
+        Assert.Equal("ricambi", Module1.jlc(Module1.StringListGetNext(list, &position)));
+        Assert.Equal("manodopera", Module1.jlc(Module1.StringListGetNext(list, &position)));
+        Assert.True(position == null);
+        __POSITION** end = (__POSITION**)Native.Alloc(8);
+        Assert.Throws<ArgumentException>(() => Module1.StringListGetNext(list, end));
+        Assert.True(Module1.StringListGetHeadPosition((CStringList*)Native.Alloc(8)) == null);
+    }
+
+    [Fact]
+    public void StringBufferPutsBackOnlyWhatItMay()
+    {
+        sbyte* chars = Native.Chars("abc");
+        std.pc* buffer = (std.pc*)Native.Alloc(16);
+        Native.SetSlot(buffer, 0, chars);
+        Native.SetSlot(buffer, 4, chars + 2);
+        Native.SetSlot(buffer, 8, chars + 3);
+        buffer->_Mode = 2;
+
+        Assert.Equal(-1, Module1.hcr(buffer, 'x'));
+        Assert.Equal((int)(chars + 2), Native.Slot(buffer, 4));
+        Assert.Equal('b', Module1.hcr(buffer, 'b'));
+        buffer->_Mode = 0;
+        Assert.Equal('z', Module1.hcr(buffer, 'z'));
+        Assert.Equal(("zbc", (int)chars), (new string(chars), Native.Slot(buffer, 4)));
+        Assert.Equal(-1, Module1.hcr(buffer, -1));
+        Native.SetSlot(buffer, 4, chars + 1);
+        Assert.Equal(0, Module1.hcr(buffer, -1));
+        Assert.Equal((int)chars, Native.Slot(buffer, 4));
+        Native.SetSlot(buffer, 4, null);
+        Assert.Equal(-1, Module1.hcr(buffer, -1));
+    }
+
+    [Fact]
+    public void StreamTeardownFreesOnlyTheBufferItAllocated()
+    {
+        sbyte* allocated = Native.Chars("abc");
+        std.pb* stream = (std.pb*)Native.Alloc(120);
+        Native.SetSlot(stream, 104, allocated);
+        Native.SetSlot(stream, 108, allocated + 1);
+        Native.SetSlot(stream, 112, allocated + 3);
+        ((std.pc*)((nint)stream + 104))->_Mode = 1;
+        Module1.hcg(stream);
+        Assert.False(Module1.IsHeapBlockInUse(allocated));
+        Assert.Equal(new[] { 0, 0, 0 }, new[] { Native.Slot(stream, 104), Native.Slot(stream, 108), Native.Slot(stream, 112) });
+
+        sbyte* lent = Native.Chars("abc");
+        detail.cgx* other = (detail.cgx*)Native.Alloc(120);
+        Native.SetSlot(other, 104, lent);
+        Module1.jdf(other);
+        Assert.True(Module1.IsHeapBlockInUse(lent));
+        Assert.Equal(0, Native.Slot(other, 104));
+    }
+}
