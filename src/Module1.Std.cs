@@ -154,7 +154,10 @@ internal partial class Module1
         return (std.hf*)((nint)_Dest + _Count * 24U);
     }
 
-    internal static unsafe void jhy(std.cji* self)
+    /// <summary>
+    /// Frees a vector's storage, first slot to end of storage, and leaves its three slots empty.
+    /// </summary>
+    private static unsafe void FreeVectorStorage(void* self)
     {
         uint first = (uint)*(int*)self;
         if (first != 0U)
@@ -164,6 +167,11 @@ internal partial class Module1
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 0;
+    }
+
+    internal static unsafe void jhy(std.cji* self)
+    {
+        FreeVectorStorage(self);
     }
 
     internal static unsafe void jhy(uint block)
@@ -213,14 +221,7 @@ internal partial class Module1
 
     internal static unsafe void jns(std.clb* self)
     {
-        uint first = (uint)*(int*)self;
-        if (first != 0U)
-        {
-            delete((void*)first, (uint)(*(int*)((nint)self + 8) - (int)first));
-        }
-        *(int*)self = 0;
-        *(int*)((nint)self + 4) = 0;
-        *(int*)((nint)self + 8) = 0;
+        FreeVectorStorage(self);
     }
 
     internal static unsafe void jns(uint block)
@@ -260,14 +261,7 @@ internal partial class Module1
 
     internal static unsafe void kfv(std.cqs* self)
     {
-        uint first = (uint)*(int*)self;
-        if (first != 0U)
-        {
-            delete((void*)first, (uint)(*(int*)((nint)self + 8) - (int)first));
-        }
-        *(int*)self = 0;
-        *(int*)((nint)self + 4) = 0;
-        *(int*)((nint)self + 8) = 0;
+        FreeVectorStorage(self);
     }
 
     internal static unsafe uint* klp(uint* _Dest, uint _Count, uint* _Val, std.cqx* _Al)
@@ -359,15 +353,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ijm(std.cbk* self)
     {
-        int first = *(int*)self;
-        if (first != 0)
-        {
-            ite((std.cdo*)self);
-            delete((void*)first, (uint)(*(int*)((nint)self + 8) - first));
-        }
-        *(int*)self = 0;
-        *(int*)((nint)self + 4) = 0;
-        *(int*)((nint)self + 8) = 0;
+        ite((std.cdo*)self);
+        FreeVectorStorage(self);
     }
 
     internal static unsafe void hif(std.bqz* self, std.bro* _Where, int* _Val)

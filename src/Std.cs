@@ -344,9 +344,10 @@ namespace std
     /// <summary>
     /// A node holder: the allocator at 0, the node at 4.
     /// </summary>
+    [StructLayout(LayoutKind.Explicit, Size = 8)]
     internal unsafe struct brx
     {
-        private int allocator;
+        [FieldOffset(4)]
         private int ptr;
 
         internal bro* _Ptr { get => (bro*)ptr; set => ptr = (int)value; }

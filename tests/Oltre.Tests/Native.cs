@@ -1,5 +1,9 @@
 using System.Text;
 
+// Tests that a block was freed look at the one native heap, which another test running at the
+// same time could hand out again.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// The native host's part: objects in the module's native memory, built as the program lays
 /// them out.
