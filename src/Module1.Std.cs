@@ -246,7 +246,7 @@ internal partial class Module1
         if (_Count != 0U)
         {
             jrc(self, _Count);
-            *(int*)((nint)self + 4) = (int)jrr((int*)*(int*)self, _Count, _Val, (std.clr*)self);
+            *(int*)((nint)self + 4) = (int)jrd(self, (int*)*(int*)self, _Count, _Val);
         }
     }
 
