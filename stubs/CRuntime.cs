@@ -71,10 +71,6 @@ internal partial class Module1
         uint blockSize = size == 0 ? 8u : (size + 7u) & ~7u;
         lock (heapLock)
         {
-            if (heapEnd == 0)
-            {
-                MapArenaChunk(ArenaChunkBytes);
-            }
             int address;
             if (heapFreeBlocks.TryGetValue(blockSize, out Stack<int> free) && free.Count != 0)
             {
