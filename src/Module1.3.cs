@@ -121,9 +121,9 @@ internal partial class Module1 {
             }
         }
 
-        *((void**)a) = _Ptr;
-        *((void**)((byte*)a + 4)) = _Ptr;
-        *((void**)((byte*)a + 8)) = ((byte*)_Ptr + _Newcapacity);
+        *((int*)a) = (int)_Ptr;
+        *((int*)((byte*)a + 4)) = (int)_Ptr;
+        *((int*)((byte*)a + 8)) = (int)((byte*)_Ptr + _Newcapacity);
     }
 
     /// <summary>
@@ -190,9 +190,9 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe byte* jis(std.cjp* a)
     {
-        byte* _Next = *((byte**)((byte*)a + 4));
+        byte* _Next = (byte*)*((int*)((byte*)a + 4));
 
-        *((byte**)a) = _Next;
+        *((int*)a) = (int)_Next;
         return _Next;
     }
 
@@ -206,9 +206,9 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe std.cjp* jiu(std.cjp* a, byte* _Dest, std.cjj* _Al_)
     {
-        *((byte**)a) = ((byte*)_Dest);
-        *((byte**)((byte*)a + 4)) = _Dest;
-        *((std.cjj**)((byte*)a + 8)) = _Al_;
+        *((int*)a) = (int)((byte*)_Dest);
+        *((int*)((byte*)a + 4)) = (int)_Dest;
+        *((int*)((byte*)a + 8)) = (int)_Al_;
         return a;
     }
 
@@ -526,8 +526,8 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe std.hf* jme(std.agn* a, uint _Pos)
     {
-        std.hf* _Start = *((std.hf**)a);
-        if ((((uint)((((int)((long)((byte*)(*((std.hf**)((byte*)a + 4))) - (byte*)_Start))) / 24)) <= _Pos)))
+        std.hf* _Start = (std.hf*)*((int*)a);
+        if ((((uint)((((int)((long)((byte*)((std.hf*)*((int*)((byte*)a + 4))) - (byte*)_Start))) / 24)) <= _Pos)))
         {
             jnm();
         }
@@ -537,7 +537,7 @@ internal partial class Module1 {
 
     internal static unsafe uint jmf(std.agn* a)
     {
-        return ((uint)((((int)((long)((byte*)(*((std.hf**)((byte*)a + 4))) - (byte*)(*((std.hf**)a))))) / 24)));
+        return ((uint)((((int)((long)((byte*)((std.hf*)*((int*)((byte*)a + 4))) - (byte*)((std.hf*)*((int*)a))))) / 24)));
     }
 
     /// <summary>
@@ -547,15 +547,15 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe std.agn* flm(std.agn* a, std.agn* _Right)
     {
-        std.hf* _Right_myfirst = *((std.hf**)((byte*)_Right + 8));
-        *((std.hf**)((byte*)_Right + 8)) = default(std.hf*);
-        std.hf* _Right_mylast = *((std.hf**)((byte*)_Right + 4));
-        *((std.hf**)((byte*)_Right + 4)) = default(std.hf*);
-        std.hf* _Right_myend = *((std.hf**)_Right);
-        *((std.hf**)_Right) = default(std.hf*);
-        *((std.hf**)a) = _Right_myend;
-        *((std.hf**)((byte*)a + 4)) = _Right_mylast;
-        *((std.hf**)((byte*)a + 8)) = _Right_myfirst;
+        std.hf* _Right_myfirst = (std.hf*)*((int*)((byte*)_Right + 8));
+        *((int*)((byte*)_Right + 8)) = default(int);
+        std.hf* _Right_mylast = (std.hf*)*((int*)((byte*)_Right + 4));
+        *((int*)((byte*)_Right + 4)) = default(int);
+        std.hf* _Right_myend = (std.hf*)*((int*)_Right);
+        *((int*)_Right) = default(int);
+        *((int*)a) = (int)_Right_myend;
+        *((int*)((byte*)a + 4)) = (int)_Right_mylast;
+        *((int*)((byte*)a + 8)) = (int)_Right_myfirst;
         return a;
     }
 
@@ -564,7 +564,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe int* jmh(std.clg* a)
     {
-        return *((int**)a) + 2;
+        return (int*)*((int*)a) + 2;
     }
 
     internal static unsafe std.clg* hhr(std.bqz* a, std.clg* b)
@@ -575,7 +575,7 @@ internal partial class Module1 {
 
     internal static unsafe std.hf* jmj(std.clh* a)
     {
-        return (std.hf*)((byte*)(*((void**)a)) + 8);
+        return (std.hf*)((byte*)((void*)*((int*)a)) + 8);
     }
 
     /// <summary>
@@ -584,7 +584,7 @@ internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool jmk(std.cli* a, std.cli* _Right)
     {
-        return *((std.clj**)a) != *((std.clj**)_Right);
+        return (std.clj*)*((int*)a) != (std.clj*)*((int*)_Right);
     }
 
     internal static unsafe std.clh* jml(std.clc* a, std.clh* b)
@@ -611,7 +611,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe uint jmp(std.clb* a)
     {
-        return ((uint)((((int)((long)((byte*)(*((int**)((byte*)a + 4))) - (byte*)(*((int**)a))))) >> 2)));
+        return ((uint)((((int)((long)((byte*)((int*)*((int*)((byte*)a + 4))) - (byte*)((int*)*((int*)a))))) >> 2)));
     }
 
     internal static unsafe void jmq(std.clb* a)
@@ -632,7 +632,7 @@ internal partial class Module1 {
 
     internal static unsafe uint jms(std.cji* a)
     {
-        return ((uint)((int)((long)(*((byte**)((byte*)a + 4)) - *((byte**)a)))));
+        return ((uint)((int)((long)((byte*)*((int*)((byte*)a + 4)) - (byte*)*((int*)a)))));
     }
 
     internal static unsafe byte* jmt(std.cji* a)
@@ -662,7 +662,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void jmw(std.cji* a, uint _Newcapacity)
     {
-        if ((_Newcapacity > ((uint)((int)((long)(*((byte**)((byte*)a + 8)) - *((byte**)a)))))))
+        if ((_Newcapacity > ((uint)((int)((long)((byte*)*((int*)((byte*)a + 8)) - (byte*)*((int*)a)))))))
         {
             if (_Newcapacity > ((uint)2147483647))
             {
@@ -700,15 +700,15 @@ internal partial class Module1 {
 
     internal static unsafe std.cji* jhw(std.cji* a, std.cji* _Right)
     {
-        byte* _Right_mylast = *((byte**)((byte*)_Right + 8));
-        *(int**)((byte*)_Right + 8) = default(int*);
-        byte* _Right_myend = *((byte**)((byte*)_Right + 4));
-        *(int**)((byte*)_Right + 4) = default(int*);
-        byte* _Right_myfirst = *((byte**)_Right);
-        *((byte**)_Right) = default(byte*);
-        *((byte**)a) = _Right_myfirst;
-        *(byte**)((byte*)a + 4) = _Right_myend;
-        *((byte**)((byte*)a + 8)) = _Right_mylast;
+        byte* _Right_mylast = (byte*)*((int*)((byte*)_Right + 8));
+        *((int*)((byte*)_Right + 8)) = default(int);
+        byte* _Right_myend = (byte*)*((int*)((byte*)_Right + 4));
+        *((int*)((byte*)_Right + 4)) = default(int);
+        byte* _Right_myfirst = (byte*)*((int*)_Right);
+        *((int*)_Right) = default(int);
+        *((int*)a) = (int)_Right_myfirst;
+        *((int*)((byte*)a + 4)) = (int)_Right_myend;
+        *((int*)((byte*)a + 8)) = (int)_Right_mylast;
         return a;
     }
 
@@ -806,7 +806,7 @@ internal partial class Module1 {
         byte* _Ptr = ((byte*)a);
         if ((16 <= (((uint)(*((uint*)((byte*)a + 20)))))))
         {
-            _Ptr = *((byte**)a);
+            _Ptr = (byte*)*((int*)a);
         }
 
         return (sbyte*)(_Ptr + _Off);
@@ -814,19 +814,19 @@ internal partial class Module1 {
 
     internal static unsafe std.clg* jng(std.clg* a, std.bro* _Pnode, std.brp* __unnamed001)
     {
-        *((std.bro**)a) = ((std.bro*)_Pnode);
+        *((int*)a) = (int)((std.bro*)_Pnode);
         return a;
     }
 
     internal static unsafe std.clh* jnh(std.clh* a, std.clj* _Pnode, std.clk* __unnamed001)
     {
-        *((std.clj**)a) = ((std.clj*)_Pnode);
+        *((int*)a) = (int)((std.clj*)_Pnode);
         return a;
     }
 
     internal static unsafe std.ckv* jni(std.ckv* a, byte* _Parg, std._Container_base0* __unnamed001)
     {
-        *((byte**)a) = ((byte*)_Parg);
+        *((int*)a) = (int)((byte*)_Parg);
         return a;
     }
 
@@ -850,23 +850,23 @@ internal partial class Module1 {
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool jnn(std.cli* a, std.cli* _Right)
     {
-        return *((std.clj**)a) == *((std.clj**)_Right);
+        return (std.clj*)*((int*)a) == (std.clj*)*((int*)_Right);
     }
 
     internal static unsafe std.hf* jnp(std.cli* a)
     {
-        return (std.hf*)((byte*)(*((void**)a)) + 8);
+        return (std.hf*)((byte*)((void*)*((int*)a)) + 8);
     }
 
     internal static unsafe std.cli* jnq(std.cli* a, std.clj* _Pnode, std.clk* _Plist)
     {
-        *((std.clj**)a) = ((std.clj*)_Pnode);
+        *((int*)a) = (int)((std.clj*)_Pnode);
         return a;
     }
 
     internal static unsafe std.clp* jnt(std.clp* a, byte* _Parg, std._Container_base0* _Pvector)
     {
-        *((std.cji**)a) = ((std.cji*)_Parg);
+        *((int*)a) = (int)((std.cji*)_Parg);
         return a;
     }
 
@@ -877,7 +877,7 @@ internal partial class Module1 {
 
     internal static unsafe uint jnw(std.cji* a)
     {
-        return ((uint)((int)((long)(*((byte**)((byte*)a + 8)) - *((byte**)a)))));
+        return ((uint)((int)((long)((byte*)*((int*)((byte*)a + 8)) - (byte*)*((int*)a)))));
     }
 
     /// <summary>
@@ -915,7 +915,7 @@ internal partial class Module1 {
         char* _Ptr = ((char*)a);
         if ((8 <= (((uint)(*((uint*)((byte*)a + 20)))))))
         {
-            _Ptr = *((char**)a);
+            _Ptr = (char*)*((int*)a);
         }
 
         return _Ptr;
@@ -1042,16 +1042,16 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe std.hf* joy(std.hf** _Val, void** _New_val)
     {
-        std.hf* _Old_val = *((std.hf**)_Val);
-        *((void**)_Val) = *((void**)_New_val);
+        std.hf* _Old_val = (std.hf*)*((int*)_Val);
+        *((int*)_Val) = *((int*)_New_val);
         return _Old_val;
     }
 
     internal static unsafe std.avu* joz(std.avu* a, std._One_then_variadic_args_t __unnamed000, std.ago* _Val1, std.hf** _First, std.hf** _Last, std.hf** _End)
     {
-        *((std.hf**)a) = ((std.hf*)(*((std.hf**)_First)));
-        *((std.hf**)((byte*)a + 4)) = ((std.hf*)(*((std.hf**)_Last)));
-        *((std.hf**)((byte*)a + 8)) = ((std.hf*)(*((std.hf**)_End)));
+        *((int*)a) = *((int*)_First);
+        *((int*)((byte*)a + 4)) = *((int*)_Last);
+        *((int*)((byte*)a + 8)) = *((int*)_End);
         return a;
     }
 
@@ -1087,24 +1087,24 @@ internal partial class Module1 {
 
     internal static unsafe byte* jpi(byte** _Val, void** _New_val)
     {
-        byte* _Old_val = *((byte**)_Val);
-        *((void**)_Val) = *((void**)_New_val);
+        byte* _Old_val = (byte*)*((int*)_Val);
+        *((int*)_Val) = *((int*)_New_val);
         return _Old_val;
     }
 
     internal static unsafe std.cjk* jpj(std.cjk* a, std._One_then_variadic_args_t __unnamed000, std.cjj* _Val1, byte** _First, byte** _Last, byte** _End)
     {
-        *((byte**)a) = ((byte*)(*((byte**)_First)));
-        *((byte**)((byte*)a + 4)) = ((byte*)(*((byte**)_Last)));
-        *((byte**)((byte*)a + 8)) = ((byte*)(*((byte**)_End)));
+        *((int*)a) = *((int*)_First);
+        *((int*)((byte*)a + 4)) = *((int*)_Last);
+        *((int*)((byte*)a + 8)) = *((int*)_End);
         return a;
     }
 
     internal static unsafe std.cjk* jpk(std.cjk* a, std._Zero_then_variadic_args_t __unnamed000)
     {
-        *((byte**)a) = default(byte*);
-        *((byte**)((byte*)a + 4)) = default(byte*);
-        *((byte**)((byte*)a + 8)) = default(byte*);
+        *((int*)a) = default(int);
+        *((int*)((byte*)a + 4)) = default(int);
+        *((int*)((byte*)a + 8)) = default(int);
         return a;
     }
 
@@ -1147,9 +1147,9 @@ internal partial class Module1 {
 
     internal static unsafe std.bap* fzr(std.bap* a, std.hf* _First, std.hf* _Last, std.hf* _End)
     {
-        *((std.hf**)a) = _First;
-        *((std.hf**)((byte*)a + 4)) = _Last;
-        *((std.hf**)((byte*)a + 8)) = _End;
+        *((int*)a) = (int)_First;
+        *((int*)((byte*)a + 4)) = (int)_Last;
+        *((int*)((byte*)a + 8)) = (int)_End;
         return a;
     }
 
@@ -1160,23 +1160,23 @@ internal partial class Module1 {
 
     internal static unsafe int* lqa(std.clb* a, uint _Pos)
     {
-        return (int*)((byte*)(*((int**)((std.clb*)a))) + (_Pos * 4));
+        return (int*)((byte*)((int*)*((int*)((std.clb*)a))) + (_Pos * 4));
     }
 
     internal static unsafe std.clb* jpw(std.clb* a, std.clb* _Right)
     {
-        int* _Right_mylast = *((int**)((byte*)_Right + 8));
+        int* _Right_mylast = (int*)*((int*)((byte*)_Right + 8));
 
-        *((int**)((byte*)_Right + 8)) = default(int*);
-        int* _Right_myend = *((int**)((byte*)_Right + 4));
+        *((int*)((byte*)_Right + 8)) = default(int);
+        int* _Right_myend = (int*)*((int*)((byte*)_Right + 4));
 
-        *((int**)((byte*)_Right + 4)) = default(int*);
-        int* _Right_myfirst = *((int**)_Right);
+        *((int*)((byte*)_Right + 4)) = default(int);
+        int* _Right_myfirst = (int*)*((int*)_Right);
 
-        *((int**)_Right) = default(int*);
-        *((int**)a) = _Right_myfirst;
-        *((int**)((byte*)a + 4)) = _Right_myend;
-        *((int**)((byte*)a + 8)) = _Right_mylast;
+        *((int*)_Right) = default(int);
+        *((int*)a) = (int)_Right_myfirst;
+        *((int*)((byte*)a + 4)) = (int)_Right_myend;
+        *((int*)((byte*)a + 8)) = (int)_Right_mylast;
         return a;
     }
 
@@ -1209,9 +1209,9 @@ internal partial class Module1 {
 
     internal static unsafe std.cjn* jii(std.cjn* a, byte* _First, byte* _Last, byte* _End)
     {
-        *((byte**)a) = ((byte*)(_First));
-        *((byte**)((byte*)a + 4)) = ((byte*)(_Last));
-        *((byte**)((byte*)a + 8)) = ((byte*)(_End));
+        *((int*)a) = (int)((byte*)(_First));
+        *((int*)((byte*)a + 4)) = (int)((byte*)(_Last));
+        *((int*)((byte*)a + 8)) = (int)((byte*)(_End));
         return (a);
     }
 
@@ -1222,7 +1222,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe uint jqa(std.cji* a, uint _Newsize)
     {
-        uint _Oldcapacity = ((uint)((int)((long)(*((byte**)((byte*)a + 8)) - *((byte**)a)))));
+        uint _Oldcapacity = ((uint)((int)((long)((byte*)*((int*)((byte*)a + 8)) - (byte*)*((int*)a)))));
         if (_Oldcapacity > ((uint)2147483647))
         {
             return ((uint)2147483647);
@@ -1274,7 +1274,7 @@ internal partial class Module1 {
 
     internal static unsafe void jqg(std.ckv* _It, byte** _UIt)
     {
-        *((byte**)_It) = *_UIt;
+        *((int*)_It) = *((int*)_UIt);
     }
 
     internal static unsafe ATL.COleDateTime* jqh(ATL.COleDateTime* _Arg)
@@ -1334,24 +1334,24 @@ internal partial class Module1 {
 
     internal static unsafe int* jqv(int** _Val, void** _New_val)
     {
-        int* _Old_val = *((int**)_Val);
-        *((void**)_Val) = *((void**)_New_val);
+        int* _Old_val = (int*)*((int*)_Val);
+        *((int*)_Val) = *((int*)_New_val);
         return _Old_val;
     }
 
     internal static unsafe std.clt* jqw(std.clt* a, std._One_then_variadic_args_t __unnamed000, std.clr* _Val1, int** _First, int** _Last, int** _End)
     {
-        *((int**)a) = ((int*)(*((int**)_First)));
-        *((int**)((byte*)a + 4)) = ((int*)(*((int**)_Last)));
-        *((int**)((byte*)a + 8)) = ((int*)(*((int**)_End)));
+        *((int*)a) = *((int*)_First);
+        *((int*)((byte*)a + 4)) = *((int*)_Last);
+        *((int*)((byte*)a + 8)) = *((int*)_End);
         return a;
     }
 
     internal static unsafe std.clt* jqx(std.clt* a, std._One_then_variadic_args_t __unnamed000, std.clr* _Val1)
     {
-        *((int**)a) = default(int*);
-        *((int**)((byte*)a + 4)) = default(int*);
-        *((int**)((byte*)a + 8)) = default(int*);
+        *((int*)a) = default(int);
+        *((int*)((byte*)a + 4)) = default(int);
+        *((int*)((byte*)a + 8)) = default(int);
         return a;
     }
 
@@ -1384,17 +1384,17 @@ internal partial class Module1 {
 
     internal static unsafe std.clw* jrb(std.clw* a, int* _First, int* _Last, int* _End)
     {
-        *((int**)a) = ((int*)(_First));
-        *((int**)((byte*)a + 4)) = ((int*)(_Last));
-        *((int**)((byte*)a + 8)) = ((int*)(_End));
+        *((int*)a) = (int)((int*)(_First));
+        *((int*)((byte*)a + 4)) = (int)((int*)(_Last));
+        *((int*)((byte*)a + 8)) = (int)((int*)(_End));
         return (a);
     }
 
     internal static unsafe std.clw* jrb(std.clw* a)
     {
-        *((int**)a) = default(int*);
-        *((int**)((byte*)a + 4)) = default(int*);
-        *((int**)((byte*)a + 8)) = default(int*);
+        *((int*)a) = default(int);
+        *((int*)((byte*)a + 4)) = default(int);
+        *((int*)((byte*)a + 8)) = default(int);
         return (a);
     }
 
@@ -1418,6 +1418,6 @@ internal partial class Module1 {
 
     internal static unsafe void jre(std.clp* a, byte* _It)
     {
-        *((byte**)a) = _It;
+        *((int*)a) = (int)_It;
     }
 }
