@@ -35,7 +35,20 @@ public unsafe class WindowHelperTests
     {
         double x, y;
         float dpiX, dpiY;
-        using (System.Drawing.Graphics screen = System.Drawing.Graphics.FromHwnd(System.IntPtr.Zero))
+        System.Drawing.Graphics screen = null;
+        for (int attempt = 1; screen == null; attempt++)
+        {
+            try
+            {
+                screen = System.Drawing.Graphics.FromHwnd(System.IntPtr.Zero);
+            }
+            catch (System.NotSupportedException) when (attempt < 10)
+            {
+                // Mono's first connection to the X server fails now and then; once open it is kept.
+                System.Threading.Thread.Sleep(100);
+            }
+        }
+        using (screen)
         {
             (dpiX, dpiY) = (screen.DpiX, screen.DpiY);
         }
