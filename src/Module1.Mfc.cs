@@ -3,6 +3,8 @@ internal partial class Module1
     private const uint WM_CREATE = 0x0001U;
     private const uint WM_DESTROY = 0x0002U;
     private const uint WM_TIMER = 0x0113U;
+    private const int WS_CHILD = 0x40000000;
+    private const int WS_VISIBLE = 0x10000000;
 
     private static int classDocRicambiWpfView;
     private static int classDocRicambiWpfViewCLI;
@@ -26,12 +28,13 @@ internal partial class Module1
 
     internal static unsafe CRuntimeClass* hvj()
     {
-        return RuntimeClassOnce(ref classDocRicambiWpfViewCLI, "CDocRicambiWpfViewCLI", sizeof(CDocRicambiWpfViewCLI), null, GetViewCLIBaseRuntimeClass());
+        return RuntimeClassOnce(ref classDocRicambiWpfViewCLI, "CDocRicambiWpfViewCLI", sizeof(CDocRicambiWpfViewCLI), &CreateDocRicambiWpfViewCLI, GetViewCLIBaseRuntimeClass());
     }
 
     internal static unsafe AFX_MSGMAP* hvm()
     {
         return MessageMapOnce(ref mapDocRicambiWpfViewCLI, hsl(),
+            (WM_CREATE, (nint)(delegate*<CDocRicambiWpfViewCLI*, tagCREATESTRUCTA*, int>)&DocRicambiWpfViewCLIOnCreate),
             (WM_TIMER, (nint)(delegate*<CDocRicambiWpfViewCLI*, uint, void>)&DocRicambiWpfViewCLIOnTimer),
             (WM_DESTROY, (nint)(delegate*<CDocRicambiWpfViewCLI*, void>)&DocRicambiWpfViewCLIOnDestroy));
     }
@@ -58,6 +61,79 @@ internal partial class Module1
     internal static unsafe void hrk(void* frame)
     {
         delete(frame, (uint)sizeof(CDocRicambiChildFrm));
+    }
+
+    /// <summary>
+    /// Allocates a CLI view and constructs it, as jhd does the frame; a failed construction frees
+    /// the block.
+    /// </summary>
+    internal static unsafe CObject* CreateDocRicambiWpfViewCLI()
+    {
+        CDocRicambiWpfViewCLI* view = (CDocRicambiWpfViewCLI*)@new((uint)sizeof(CDocRicambiWpfViewCLI));
+        bool constructed = false;
+        CDocRicambiWpfViewCLI* result;
+        try
+        {
+            result = view != null ? ConstructDocRicambiWpfViewCLI(view) : null;
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                ___CxxCallUnwindDelDtor((delegate*<void*, void>)(&DeleteAllocation), (void*)view);
+            }
+        }
+        return (CObject*)result;
+    }
+
+    /// <summary>
+    /// The view part starts empty; the HwndSource and the view model get their handles at 196 and 200.
+    /// </summary>
+    internal static unsafe CDocRicambiWpfViewCLI* ConstructDocRicambiWpfViewCLI(CDocRicambiWpfViewCLI* self)
+    {
+        jiw((byte*)self, (byte*)self + sizeof(CDocRicambiWpfView));
+        AllocRicambiHwndSourceHandle((bwm*)((nint)self + 196));
+        AllocRicambiWindowViewModelHandle((bwn*)((nint)self + 200));
+        return self;
+    }
+
+    internal static unsafe void DeleteDocRicambiWpfViewCLI(CDocRicambiWpfViewCLI* self)
+    {
+        FreeRicambiWindowViewModelHandle((bwn*)((nint)self + 200));
+        FreeRicambiHwndSourceHandle((bwm*)((nint)self + 196));
+        delete(self, (uint)sizeof(CDocRicambiWpfViewCLI));
+    }
+
+    /// <summary>
+    /// Once the view is created, a RicambiView with a new view model fills its client area.
+    /// </summary>
+    internal static unsafe int DocRicambiWpfViewCLIOnCreate(CDocRicambiWpfViewCLI* self, tagCREATESTRUCTA* lpCreateStruct)
+    {
+        if (DocRicambiWpfViewOnCreate((CDocRicambiWpfView*)self, lpCreateStruct) == -1)
+        {
+            return -1;
+        }
+        WandView.ViewModels.RicambiWindowViewModel viewModel = new WandView.ViewModels.RicambiWindowViewModel();
+        SetRicambiWindowViewModel((bwn*)((nint)self + 200), viewModel);
+        CreateRicambiHwndSource(self, viewModel);
+        return 0;
+    }
+
+    /// <summary>
+    /// The create handler's lines that name WPF types, which do not load under Mono.
+    /// </summary>
+    internal static unsafe void CreateRicambiHwndSource(CDocRicambiWpfViewCLI* self, WandView.ViewModels.RicambiWindowViewModel viewModel)
+    {
+        tagRECT client;
+        GetWindowClientRect((CWnd*)self, &client);
+        System.Windows.Interop.HwndSourceParameters parameters = new System.Windows.Interop.HwndSourceParameters("RicambiView", client.right - client.left, client.bottom - client.top);
+        parameters.SetPosition(0, 0);
+        parameters.ParentWindow = new System.IntPtr(*(int*)((nint)self + 32));
+        parameters.WindowStyle = WS_CHILD | WS_VISIBLE;
+        System.Windows.Interop.HwndSource source = new System.Windows.Interop.HwndSource(parameters);
+        source.RootVisual = new WandView.Views.RicambiView { DataContext = viewModel };
+        SetRicambiHwndSource((bwm*)((nint)self + 196), source);
     }
 
     internal static unsafe void lkg(CMultiStatusToolBar* self, int nPane, int iTipoCalcolo)

@@ -483,12 +483,12 @@ internal partial class Module1
 				CRuntimeClass* viewClass = hvj();
 				CRuntimeClass* frameClass = jhf();
 				CRuntimeClass* documentClass = lij();
-				*RicambiWpfPreventivoDocTemplate = lhz(preventivoTemplate, 153u, documentClass, frameClass, viewClass);
+				*(int*)RicambiWpfPreventivoDocTemplate = (int)lhz(preventivoTemplate, 153u, documentClass, frameClass, viewClass);
 				preventivoConstructed = true;
 			}
 			else
 			{
-				*RicambiWpfPreventivoDocTemplate = null;
+				*(int*)RicambiWpfPreventivoDocTemplate = 0;
 				preventivoConstructed = true;
 			}
 		}
@@ -508,12 +508,12 @@ internal partial class Module1
 				CRuntimeClass* viewClass = hvj();
 				CRuntimeClass* frameClass = jhf();
 				CRuntimeClass* documentClass = lij();
-				*RicambiWpfConsuntivoDocTemplate = lhz(consuntivoTemplate, 156u, documentClass, frameClass, viewClass);
+				*(int*)RicambiWpfConsuntivoDocTemplate = (int)lhz(consuntivoTemplate, 156u, documentClass, frameClass, viewClass);
 				consuntivoConstructed = true;
 			}
 			else
 			{
-				*RicambiWpfConsuntivoDocTemplate = null;
+				*(int*)RicambiWpfConsuntivoDocTemplate = 0;
 				consuntivoConstructed = true;
 			}
 		}
@@ -533,12 +533,12 @@ internal partial class Module1
 				CRuntimeClass* viewClass = hvj();
 				CRuntimeClass* frameClass = jhf();
 				CRuntimeClass* documentClass = lij();
-				*RicambiWpfRicevutaPreventivoDocTemplate = lhz(ricevutaPreventivoTemplate, 720u, documentClass, frameClass, viewClass);
+				*(int*)RicambiWpfRicevutaPreventivoDocTemplate = (int)lhz(ricevutaPreventivoTemplate, 720u, documentClass, frameClass, viewClass);
 				ricevutaPreventivoConstructed = true;
 			}
 			else
 			{
-				*RicambiWpfRicevutaPreventivoDocTemplate = null;
+				*(int*)RicambiWpfRicevutaPreventivoDocTemplate = 0;
 				ricevutaPreventivoConstructed = true;
 			}
 		}
@@ -558,12 +558,12 @@ internal partial class Module1
 				CRuntimeClass* viewClass = hvj();
 				CRuntimeClass* frameClass = jhf();
 				CRuntimeClass* documentClass = lij();
-				*RicambiWpfRicevutaConsuntivoDocTemplate = lhz(ricevutaConsuntivoTemplate, 719u, documentClass, frameClass, viewClass);
+				*(int*)RicambiWpfRicevutaConsuntivoDocTemplate = (int)lhz(ricevutaConsuntivoTemplate, 719u, documentClass, frameClass, viewClass);
 				ricevutaConsuntivoConstructed = true;
 			}
 			else
 			{
-				*RicambiWpfRicevutaConsuntivoDocTemplate = null;
+				*(int*)RicambiWpfRicevutaConsuntivoDocTemplate = 0;
 				ricevutaConsuntivoConstructed = true;
 			}
 		}
@@ -583,12 +583,12 @@ internal partial class Module1
 				CRuntimeClass* viewClass = hvj();
 				CRuntimeClass* frameClass = jhf();
 				CRuntimeClass* documentClass = lij();
-				*RicambiWpfFatturaPreventivoDocTemplate = lhz(fatturaPreventivoTemplate, 718u, documentClass, frameClass, viewClass);
+				*(int*)RicambiWpfFatturaPreventivoDocTemplate = (int)lhz(fatturaPreventivoTemplate, 718u, documentClass, frameClass, viewClass);
 				fatturaPreventivoConstructed = true;
 			}
 			else
 			{
-				*RicambiWpfFatturaPreventivoDocTemplate = null;
+				*(int*)RicambiWpfFatturaPreventivoDocTemplate = 0;
 				fatturaPreventivoConstructed = true;
 			}
 		}
@@ -608,12 +608,12 @@ internal partial class Module1
 				CRuntimeClass* viewClass = hvj();
 				CRuntimeClass* frameClass = jhf();
 				CRuntimeClass* documentClass = lij();
-				*RicambiWpfFatturaConsuntivoDocTemplate = lhz(fatturaConsuntivoTemplate, 717u, documentClass, frameClass, viewClass);
+				*(int*)RicambiWpfFatturaConsuntivoDocTemplate = (int)lhz(fatturaConsuntivoTemplate, 717u, documentClass, frameClass, viewClass);
 				fatturaConsuntivoConstructed = true;
 			}
 			else
 			{
-				*RicambiWpfFatturaConsuntivoDocTemplate = null;
+				*(int*)RicambiWpfFatturaConsuntivoDocTemplate = 0;
 				fatturaConsuntivoConstructed = true;
 			}
 		}
@@ -633,12 +633,12 @@ internal partial class Module1
 				CRuntimeClass* viewClass = hvj();
 				CRuntimeClass* frameClass = jhf();
 				CRuntimeClass* documentClass = lij();
-				*RicambiWpfPeriziaTemplate = lhz(periziaTemplate, 160u, documentClass, frameClass, viewClass);
+				*(int*)RicambiWpfPeriziaTemplate = (int)lhz(periziaTemplate, 160u, documentClass, frameClass, viewClass);
 				periziaConstructed = true;
 			}
 			else
 			{
-				*RicambiWpfPeriziaTemplate = null;
+				*(int*)RicambiWpfPeriziaTemplate = 0;
 				periziaConstructed = true;
 			}
 		}

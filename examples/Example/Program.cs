@@ -96,14 +96,12 @@ internal static unsafe class Program
         Console.WriteLine("registration date read back: " + Module1.jlj(*date).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
         Module1.FreeVehicleBrowserWindowHandle(window);
 
-        CSMultiDocTemplate*[] templates = new CSMultiDocTemplate*[7];
-        fixed (CSMultiDocTemplate** slots = templates)
+        // The program keeps its templates in 4-byte native slots.
+        byte* slots = (byte*)Alloc(7 * 4);
+        Module1.CreateRicambiWpfDocTemplates((CSMultiDocTemplate**)slots, (CSMultiDocTemplate**)(slots + 4), (CSMultiDocTemplate**)(slots + 8), (CSMultiDocTemplate**)(slots + 12), (CSMultiDocTemplate**)(slots + 16), (CSMultiDocTemplate**)(slots + 20), (CSMultiDocTemplate**)(slots + 24));
+        for (int slot = 0; slot < 7; slot++)
         {
-            Module1.CreateRicambiWpfDocTemplates(slots, slots + 1, slots + 2, slots + 3, slots + 4, slots + 5, slots + 6);
-        }
-        foreach (CSMultiDocTemplate* created in templates)
-        {
-            CMultiDocTemplate* template = (CMultiDocTemplate*)created;
+            CMultiDocTemplate* template = (CMultiDocTemplate*)*(int*)(slots + slot * 4);
             Console.WriteLine("template " + template->m_nIDResource + ": " + ClassName(template->m_pDocClass) + ", " + ClassName(template->m_pFrameClass) + ", " + ClassName(template->m_pViewClass));
         }
 

@@ -20,25 +20,29 @@ public unsafe class RicambiTests
         return 0;
     }
 
+    private static CSMultiDocTemplate** Slot(CSMultiDocTemplate** slots, int index) => (CSMultiDocTemplate**)((nint)slots + index * 4);
+
     [Fact]
     public void SevenTemplatesWithTheirClasses()
     {
-        CSMultiDocTemplate* preventivo, consuntivo, ricevutaPreventivo, ricevutaConsuntivo, fatturaPreventivo, fatturaConsuntivo, perizia;
-        Module1.CreateRicambiWpfDocTemplates(&preventivo, &consuntivo, &ricevutaPreventivo, &ricevutaConsuntivo, &fatturaPreventivo, &fatturaConsuntivo, &perizia);
-        CSMultiDocTemplate*[] templates = { preventivo, consuntivo, ricevutaPreventivo, ricevutaConsuntivo, fatturaPreventivo, fatturaConsuntivo, perizia };
+        CSMultiDocTemplate** slots = (CSMultiDocTemplate**)Native.Alloc(32);
+        *(int*)((nint)slots + 28) = 0x5A5A5A5A;
+        Module1.CreateRicambiWpfDocTemplates(Slot(slots, 0), Slot(slots, 1), Slot(slots, 2), Slot(slots, 3), Slot(slots, 4), Slot(slots, 5), Slot(slots, 6));
+        Assert.Equal(0x5A5A5A5A, Native.Slot(slots, 28));
         uint[] resourceIds = { 153, 156, 720, 719, 718, 717, 160 };
-        for (int index = 0; index < templates.Length; index++)
+        for (int index = 0; index < resourceIds.Length; index++)
         {
-            CMultiDocTemplate* template = (CMultiDocTemplate*)templates[index];
+            CMultiDocTemplate* template = (CMultiDocTemplate*)Native.Slot(slots, index * 4);
             Assert.Equal(resourceIds[index], template->m_nIDResource);
             Assert.Equal("COltrePraDoc", Name(template->m_pDocClass));
             Assert.Equal("CDocRicambiChildFrm", Name(template->m_pFrameClass));
             Assert.Equal("CDocRicambiWpfViewCLI", Name(template->m_pViewClass));
         }
-        CRuntimeClass* view = ((CMultiDocTemplate*)perizia)->m_pViewClass;
+        CMultiDocTemplate* perizia = (CMultiDocTemplate*)Native.Slot(slots, 24);
+        CRuntimeClass* view = perizia->m_pViewClass;
         Assert.Equal("CDocRicambiWpfView", Name(view->m_pBaseClass));
         Assert.True(view->m_pBaseClass->m_pBaseClass == Module1.lhb());
-        Assert.True(((CMultiDocTemplate*)perizia)->m_pFrameClass->m_pBaseClass == Module1.llq());
+        Assert.True(perizia->m_pFrameClass->m_pBaseClass == Module1.llq());
         Assert.Equal(204, view->m_nObjectSize);
     }
 
@@ -46,11 +50,12 @@ public unsafe class RicambiTests
     public void ViewMessageMapsRouteToTheirHandlers()
     {
         AFX_MSGMAP* cli = Module1.DocRicambiWpfViewCLIGetMessageMap(null);
-        Assert.Equal((nint)(delegate*<CDocRicambiWpfView*, tagCREATESTRUCTA*, int>)&Module1.DocRicambiWpfViewOnCreate, Handler(cli, 0x0001));
+        Assert.Equal((nint)(delegate*<CDocRicambiWpfViewCLI*, tagCREATESTRUCTA*, int>)&Module1.DocRicambiWpfViewCLIOnCreate, Handler(cli, 0x0001));
         Assert.Equal((nint)(delegate*<CDocRicambiWpfViewCLI*, void>)&Module1.DocRicambiWpfViewCLIOnDestroy, Handler(cli, 0x0002));
         Assert.Equal((nint)(delegate*<CDocRicambiWpfViewCLI*, uint, void>)&Module1.DocRicambiWpfViewCLIOnTimer, Handler(cli, 0x0113));
         AFX_MSGMAP* view = Module1.DocRicambiWpfViewGetMessageMap(null);
         Assert.Equal((nint)(delegate*<CDocRicambiWpfView*, void>)&Module1.DocRicambiWpfViewOnDestroy, Handler(view, 0x0002));
+        Assert.Equal((nint)(delegate*<CDocRicambiWpfView*, tagCREATESTRUCTA*, int>)&Module1.DocRicambiWpfViewOnCreate, Handler(view, 0x0001));
         Assert.Equal(0, Handler(view, 0x0113));
         Assert.True(Module1.jhk(null)->pBaseMap == Module1.CMDIChildWndMessageMap());
     }
@@ -74,6 +79,27 @@ public unsafe class RicambiTests
         CDocRicambiWpfView* windowless = (CDocRicambiWpfView*)Native.Alloc(196);
         Assert.Equal(-1, Module1.DocRicambiWpfViewOnCreate(windowless, cs));
         Assert.True(Module1.DocRicambiWpfViewGetDocument(windowless) == null);
+    }
+
+    [Fact]
+    public void TemplateCreatesTheViewWithItsHandlesAndDeletesIt()
+    {
+        CSMultiDocTemplate** slots = (CSMultiDocTemplate**)Native.Alloc(28);
+        Module1.CreateRicambiWpfDocTemplates(Slot(slots, 0), Slot(slots, 1), Slot(slots, 2), Slot(slots, 3), Slot(slots, 4), Slot(slots, 5), Slot(slots, 6));
+        CDocRicambiWpfViewCLI* view = (CDocRicambiWpfViewCLI*)((CMultiDocTemplate*)Native.Slot(slots, 0))->m_pViewClass->m_pfnCreateObject();
+        Assert.True(Module1.IsHeapBlockInUse(view));
+        Assert.Equal(0, Native.Slot(view, 128));
+        int viewModelHandle = Native.Slot(view, 200);
+        Assert.NotEqual(0, Native.Slot(view, 196));
+        Assert.Null(GCHandle.FromIntPtr((System.IntPtr)viewModelHandle).Target);
+
+        // Without a window the create fails before any view model or WPF view is made.
+        Assert.Equal(-1, Module1.DocRicambiWpfViewCLIOnCreate(view, (tagCREATESTRUCTA*)Native.Alloc(48)));
+        Assert.Null(GCHandle.FromIntPtr((System.IntPtr)viewModelHandle).Target);
+
+        Module1.DeleteDocRicambiWpfViewCLI(view);
+        Assert.Equal((0, 0), (Native.Slot(view, 196), Native.Slot(view, 200)));
+        Assert.False(Module1.IsHeapBlockInUse(view));
     }
 
     [Fact]
