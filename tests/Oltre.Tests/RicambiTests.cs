@@ -26,7 +26,7 @@ public unsafe class RicambiTests
     public void SevenTemplatesWithTheirClasses()
     {
         CSMultiDocTemplate** slots = (CSMultiDocTemplate**)Native.Alloc(32);
-        *(int*)((nint)slots + 28) = 0x5A5A5A5A;
+        Native.SetSlot(slots, 28, (void*)0x5A5A5A5A);
         Module1.CreateRicambiWpfDocTemplates(Slot(slots, 0), Slot(slots, 1), Slot(slots, 2), Slot(slots, 3), Slot(slots, 4), Slot(slots, 5), Slot(slots, 6));
         Assert.Equal(0x5A5A5A5A, Native.Slot(slots, 28));
         uint[] resourceIds = { 153, 156, 720, 719, 718, 717, 160 };
