@@ -683,7 +683,7 @@ internal partial class Module1
 	{
 		// The handle is IntPtr.Zero, so the DPI is read from the whole screen, not from a
 		// particular window.
-		System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHwnd(IntPtr.Zero);
+		using System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHwnd(IntPtr.Zero);
 		*X = (double)pX * 96.0 / graphics.DpiX;
 		*Y = (double)pY * 96.0 / graphics.DpiY;
 	}
