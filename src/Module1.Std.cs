@@ -103,9 +103,7 @@ internal partial class Module1
         {
             delete((void*)*(int*)self, capacity + 1U);
         }
-        *(uint*)((nint)self + 16) = 0U;
-        *(uint*)((nint)self + 20) = 15U;
-        *(sbyte*)self = 0;
+        jqt(self, 1U, null);
     }
 
     /// <summary>
@@ -114,9 +112,7 @@ internal partial class Module1
     internal static unsafe void fdk(std.hf* self, std.hf* _Right)
     {
         memmove(self, _Right, 24U);
-        *(uint*)((nint)_Right + 16) = 0U;
-        *(uint*)((nint)_Right + 20) = 15U;
-        *(sbyte*)_Right = 0;
+        jqt(_Right, 1U, null);
     }
 
     /// <summary>
