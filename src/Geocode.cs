@@ -38,7 +38,7 @@ namespace GoogleApisMapsApiGeocode
                 int typesHead = *(int*)(node + 8 + 48);
                 for (int type = *(int*)typesHead; type != typesHead; type = *(int*)type)
                 {
-                    if (Module1.jlc((std.hf*)(type + 8)) == "postal_code")
+                    if (Module1.ToManagedString((std.hf*)(type + 8)) == "postal_code")
                     {
                         return (std.hf*)(node + 8);
                     }

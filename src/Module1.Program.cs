@@ -2,7 +2,7 @@ using System;
 
 internal partial class Module1
 {
-    internal static unsafe DateTime jlj(ATL.COleDateTime dtSrc)
+    internal static unsafe DateTime ToManagedDateTime(ATL.COleDateTime dtSrc)
     {
         return DateTime.FromOADate(*(double*)&dtSrc);
     }
@@ -19,19 +19,19 @@ internal partial class Module1
         std.hf* password = (std.hf*)((nint)ConnectionInfo + 72);
         if (!iyd(server))
         {
-            sqlConnectionStringBuilder.DataSource = jlc(server);
+            sqlConnectionStringBuilder.DataSource = ToManagedString(server);
         }
         if (!iyd(database))
         {
-            sqlConnectionStringBuilder.InitialCatalog = jlc(database);
+            sqlConnectionStringBuilder.InitialCatalog = ToManagedString(database);
         }
         if (!iyd(user))
         {
-            sqlConnectionStringBuilder.UserID = jlc(user);
+            sqlConnectionStringBuilder.UserID = ToManagedString(user);
         }
         if (!iyd(password))
         {
-            sqlConnectionStringBuilder.Password = jlc(password);
+            sqlConnectionStringBuilder.Password = ToManagedString(password);
         }
     }
 

@@ -886,7 +886,7 @@ internal partial class Module1
   internal static unsafe int jfc(IOltreNativeNotifier* self, sbyte* lpszText, uint nType, uint nIDHelp)
   {
     string caption = "oltre";
-    System.Windows.MessageBox.Show(jlc(lpszText), caption, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
+    System.Windows.MessageBox.Show(ToManagedString(lpszText), caption, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
     return 0;
   }
 

@@ -273,14 +273,14 @@ internal partial class Module1 {
     /// Layout used throughout: the OLE date value as a double at offset 0 and the status as an int
     /// at offset 8. Status 0 is stored here.
     /// </summary>
-    internal static unsafe ATL.COleDateTime* jkq(ATL.COleDateTime* a)
+    internal static unsafe ATL.COleDateTime* OleDateTimeConstruct(ATL.COleDateTime* a)
     {
         *((double*)a) = default(double);
         *((int*)a + 2) = default(int);
         return a;
     }
 
-    internal static unsafe ATL.COleDateTime* jkq(ATL.COleDateTime* a, double dtSrc)
+    internal static unsafe ATL.COleDateTime* OleDateTimeConstruct(ATL.COleDateTime* a, double dtSrc)
     {
         *((double*)a) = dtSrc;
         *((int*)a + 2) = default(int);
@@ -290,7 +290,7 @@ internal partial class Module1 {
     /// <summary>
     /// Reads the status int stored at offset 8.
     /// </summary>
-    internal static unsafe ATL.COleDateTime.DateTimeStatus jkr(ATL.COleDateTime* a)
+    internal static unsafe ATL.COleDateTime.DateTimeStatus OleDateTimeGetStatus(ATL.COleDateTime* a)
     {
         return (ATL.COleDateTime.DateTimeStatus)(*((int*)a + 2));
     }
@@ -304,18 +304,18 @@ internal partial class Module1 {
     /// A null value gives false.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool jkv(bool? b)
+    internal static bool ToNativeBool(bool? b)
     {
         return b.GetValueOrDefault();
     }
 
     /// <summary>
-    /// Copies the byte string's full length, embedded zero bytes included, unlike jlc, which stops
+    /// Copies the byte string's full length, embedded zero bytes included, unlike ToManagedString, which stops
     /// at the first zero. The length is read from offset 16 and the capacity from offset 20. A
     /// capacity of 16 or more means the characters live in a separate block whose pointer is at
     /// offset 0; otherwise they are stored inline at the start of the object.
     /// </summary>
-    internal static unsafe byte[] jky(std.hf* s)
+    internal static unsafe byte[] ToManagedBytes(std.hf* s)
     {
         int _Length = *((int*)((byte*)s + 16));
         byte[] _Bytes = new byte[_Length];
@@ -345,12 +345,12 @@ internal partial class Module1 {
     /// The text is decoded as Base64. Convert.FromBase64String throws FormatException for
     /// characters outside the alphabet or wrong padding.
     /// </summary>
-    internal static unsafe byte[] jla(std.hf* s)
+    internal static unsafe byte[] DecodeBase64(std.hf* s)
     {
-        return System.Convert.FromBase64String(jlc(s));
+        return System.Convert.FromBase64String(ToManagedString(s));
     }
 
-    internal unsafe static byte[] jky(byte* a, int length)
+    internal unsafe static byte[] ToManagedBytes(byte* a, int length)
     {
         byte[] b = new byte[length];
         for (int i = 0; i < length; i = i + 1)
@@ -361,21 +361,21 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe string jlc(sbyte* strAnsi)
+    internal static unsafe string ToManagedString(sbyte* strAnsi)
     {
         return System.Runtime.InteropServices.Marshal.PtrToStringAnsi((System.IntPtr)strAnsi);
     }
 
-    internal static unsafe string jlc(ATL.fe* s)
+    internal static unsafe string ToManagedString(ATL.fe* s)
     {
         return System.Runtime.InteropServices.Marshal.PtrToStringAnsi((System.IntPtr)ljv((ATL.la*)s));
     }
 
     /// <summary>
-    /// Uses the same inline-or-pointer choice as jky. PtrToStringAnsi converts up to the first zero
+    /// Uses the same inline-or-pointer choice as ToManagedBytes. PtrToStringAnsi converts up to the first zero
     /// byte using the system ANSI code page, so any text after an embedded zero is dropped.
     /// </summary>
-    internal static unsafe string jlc(std.hf* s)
+    internal static unsafe string ToManagedString(std.hf* s)
     {
         sbyte* _Ptr = (sbyte*)s;
         if ((16 <= (((uint)(*((int*)((byte*)s + 20)))))))
@@ -390,7 +390,7 @@ internal partial class Module1 {
     /// Formats the numeric value, not the character: 'A' gives "65". Because sbyte is signed, byte
     /// 0xFF gives "-1".
     /// </summary>
-    internal static string jlc(sbyte ch)
+    internal static string ToManagedString(sbyte ch)
     {
         System.Text.StringBuilder builder = new System.Text.StringBuilder(default(string));
         builder.Append(((int)ch));
@@ -401,7 +401,7 @@ internal partial class Module1 {
     /// ToOADate gives days since the OLE Automation base date, with the fraction as the time of
     /// day, so .5 is noon. The status is set to 0.
     /// </summary>
-    internal static unsafe ATL.COleDateTime* jlk(ATL.COleDateTime* a, System.DateTime dt)
+    internal static unsafe ATL.COleDateTime* ToOleDateTime(ATL.COleDateTime* a, System.DateTime dt)
     {
         *((double*)a) = dt.ToOADate();
         *((int*)a + 2) = default(int);
@@ -451,7 +451,7 @@ internal partial class Module1 {
     /// Convert.ToDecimal throws OverflowException for NaN, infinity, or magnitudes beyond decimal's
     /// range, and keeps at most 15 significant digits.
     /// </summary>
-    internal static decimal jlt(double value)
+    internal static decimal DoubleToDecimal(double value)
     {
         decimal decimalValue = default(decimal);
         decimalValue = System.Convert.ToDecimal(value);
@@ -461,7 +461,7 @@ internal partial class Module1 {
     /// <summary>
     /// Decimal values with more digits than a double can hold are rounded.
     /// </summary>
-    internal static double jlw(decimal value)
+    internal static double DecimalToDouble(decimal value)
     {
         return System.Convert.ToDouble(value);
     }
@@ -470,7 +470,7 @@ internal partial class Module1 {
     /// Optional int layout: the value at offset 0 and the engaged flag byte at offset 4. Without a
     /// value only the flag is cleared; the old value bytes stay.
     /// </summary>
-    internal static unsafe std.cld* jly(std.cld* a, int? value)
+    internal static unsafe std.cld* ToNativeOptional(std.cld* a, int? value)
     {
         if (value.HasValue)
         {
@@ -486,7 +486,7 @@ internal partial class Module1 {
     /// <summary>
     /// Clears the engaged flag at offset 4 and leaves the value bytes as they were.
     /// </summary>
-    internal static unsafe std.cld* jlz(std.cld* a, std.nullopt_t __unnamed000)
+    internal static unsafe std.cld* OptionalIntConstructNullopt(std.cld* a, std.nullopt_t __unnamed000)
     {
         *((byte*)a + 4) = 0;
         return (a);
@@ -1025,7 +1025,7 @@ internal partial class Module1 {
         return (byte*)(*((int*)_It));
     }
 
-    internal static unsafe std.cld* jow(std.cld* a, int* _Right)
+    internal static unsafe std.cld* OptionalIntConstruct(std.cld* a, int* _Right)
     {
         *((int*)a) = ((int)(*((int*)_Right)));
         *((byte*)a + 4) = 1;

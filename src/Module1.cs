@@ -194,36 +194,36 @@ internal partial class Module1
 	{
 		// The managed date is copied into the caller's buffer b, and the same pointer is returned
 		// for chaining.
-		jlk(b, GetVehicleBrowserWindow((btj*)((nint)self + 4)).Immatricolazione);
+		ToOleDateTime(b, GetVehicleBrowserWindow((btj*)((nint)self + 4)).Immatricolazione);
 		return b;
 	}
 
 	internal static unsafe void SetImmatricolazione(VehicleBrowserWindowProxy* self, ATL.COleDateTime immatricolazione)
 	{
-		// jlj converts the native COleDateTime before it is stored on the window.
-		GetVehicleBrowserWindow((btj*)((nint)self + 4)).Immatricolazione = jlj(immatricolazione);
+		// ToManagedDateTime converts the native COleDateTime before it is stored on the window.
+		GetVehicleBrowserWindow((btj*)((nint)self + 4)).Immatricolazione = ToManagedDateTime(immatricolazione);
 	}
 
 	internal static unsafe ATL.COleDateTime* GetScadPolizza(VehicleBrowserWindowProxy* self, ATL.COleDateTime* b)
 	{
-		jlk(b, GetVehicleBrowserWindow((btj*)((nint)self + 4)).ScadPolizza);
+		ToOleDateTime(b, GetVehicleBrowserWindow((btj*)((nint)self + 4)).ScadPolizza);
 		return b;
 	}
 
 	internal static unsafe void SetScadPolizza(VehicleBrowserWindowProxy* self, ATL.COleDateTime value)
 	{
-		GetVehicleBrowserWindow((btj*)((nint)self + 4)).ScadPolizza = jlj(value);
+		GetVehicleBrowserWindow((btj*)((nint)self + 4)).ScadPolizza = ToManagedDateTime(value);
 	}
 
 	internal static unsafe ATL.COleDateTime* GetDataUltimaRevisione(VehicleBrowserWindowProxy* self, ATL.COleDateTime* b)
 	{
-		jlk(b, GetVehicleBrowserWindow((btj*)((nint)self + 4)).dataUltimaRevisione);
+		ToOleDateTime(b, GetVehicleBrowserWindow((btj*)((nint)self + 4)).dataUltimaRevisione);
 		return b;
 	}
 
 	internal static unsafe void SetDataUltimaRevisione(VehicleBrowserWindowProxy* self, ATL.COleDateTime value)
 	{
-		GetVehicleBrowserWindow((btj*)((nint)self + 4)).dataUltimaRevisione = jlj(value);
+		GetVehicleBrowserWindow((btj*)((nint)self + 4)).dataUltimaRevisione = ToManagedDateTime(value);
 	}
 
 	internal static unsafe void SetSentinelId(VehicleBrowserWindowProxy* self, int value)

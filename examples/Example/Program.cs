@@ -89,11 +89,11 @@ internal static unsafe class Program
         btj* window = Module1.AllocVehicleBrowserWindowHandle((btj*)((nint)proxy + 4));
         Module1.SetVehicleBrowserWindow(window, new WandView.VehicleBrowserWindow());
         ATL.COleDateTime* date = (ATL.COleDateTime*)Alloc(16);
-        Module1.jlk(date, DateTime.Parse(args[4], CultureInfo.InvariantCulture));
+        Module1.ToOleDateTime(date, DateTime.Parse(args[4], CultureInfo.InvariantCulture));
         Module1.SetImmatricolazione(proxy, *date);
-        Module1.jkq(date);
+        Module1.OleDateTimeConstruct(date);
         Module1.GetImmatricolazione(proxy, date);
-        Console.WriteLine("registration date read back: " + Module1.jlj(*date).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+        Console.WriteLine("registration date read back: " + Module1.ToManagedDateTime(*date).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
         Module1.FreeVehicleBrowserWindowHandle(window);
 
         // The program keeps its templates in 4-byte native slots.
@@ -116,7 +116,7 @@ internal static unsafe class Program
         int head = *(int*)results;
         for (int node = *(int*)head; node != head; node = *(int*)node)
         {
-            sorted.Append(' ').Append(Module1.jlc((std.hf*)(*(int*)*(int*)(node + 8) + 8)));
+            sorted.Append(' ').Append(Module1.ToManagedString((std.hf*)(*(int*)*(int*)(node + 8) + 8)));
         }
         Console.WriteLine(sorted);
         return 0;

@@ -11,9 +11,9 @@ public unsafe class ContainerTests
     {
         std.hf* text = Native.String("abc");
         Module1.jne(text, 20U, (sbyte)'x');
-        Assert.Equal("abcxxxxxxxxxxxxxxxxx", Module1.jlc(text));
+        Assert.Equal("abcxxxxxxxxxxxxxxxxx", Module1.ToManagedString(text));
         Module1.jne(text, 2U, (sbyte)'y');
-        Assert.Equal("ab", Module1.jlc(text));
+        Assert.Equal("ab", Module1.ToManagedString(text));
         Assert.Equal((sbyte)'b', *Module1.jnf(text, 1U));
         Assert.Throws<ArgumentOutOfRangeException>(() => Module1.jnf(text, 2U));
 
@@ -33,10 +33,10 @@ public unsafe class ContainerTests
 
         std.hf* kept = Native.String("a text that lives in its own block");
         Assert.True(Module1.hab(kept, kept) == kept);
-        Assert.Equal("a text that lives in its own block", Module1.jlc(kept));
+        Assert.Equal("a text that lives in its own block", Module1.ToManagedString(kept));
         std.hf* target = Native.String("old");
         Module1.hab(target, kept);
-        Assert.Equal(("a text that lives in its own block", 0U), (Module1.jlc(target), Module1.haa(kept)));
+        Assert.Equal(("a text that lives in its own block", 0U), (Module1.ToManagedString(target), Module1.haa(kept)));
     }
 
     [Fact]
@@ -130,8 +130,8 @@ public unsafe class ContainerTests
         Native.SetSlot(list, 4, first);
 
         __POSITION* position = Module1.StringListGetHeadPosition(list);
-        Assert.Equal("ricambi", Module1.jlc(Module1.StringListGetNext(list, &position)));
-        Assert.Equal("manodopera", Module1.jlc(Module1.StringListGetNext(list, &position)));
+        Assert.Equal("ricambi", Module1.ToManagedString(Module1.StringListGetNext(list, &position)));
+        Assert.Equal("manodopera", Module1.ToManagedString(Module1.StringListGetNext(list, &position)));
         Assert.True(position == null);
         __POSITION** end = (__POSITION**)Native.Alloc(8);
         Assert.Throws<ArgumentException>(() => Module1.StringListGetNext(list, end));

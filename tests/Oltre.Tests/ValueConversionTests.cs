@@ -16,18 +16,18 @@ public unsafe class ValueConversionTests
         std.hf* text = Native.String("a text longer than the inline buffer");
         Module1.jod(text, 1U, 0);
         Module1.jod(text, 2U, (sbyte)'z');
-        Assert.Equal("a text longer than the inline buffer", Module1.jlc(text));
-        byte[] bytes = Module1.jky(text);
+        Assert.Equal("a text longer than the inline buffer", Module1.ToManagedString(text));
+        byte[] bytes = Module1.ToManagedBytes(text);
         Assert.Equal(39, bytes.Length);
         Assert.Equal(new byte[] { (byte)'r', 0, (byte)'z', (byte)'z' }, new ArraySegment<byte>(bytes, 35, 4));
-        Assert.Equal("short", Module1.jlc(Native.String("short")));
+        Assert.Equal("short", Module1.ToManagedString(Native.String("short")));
     }
 
     [Fact]
     public void Base64TextDecodesAndBadTextThrows()
     {
-        Assert.Equal(new byte[] { 0x4D, 0x61, 0x6E, 0xFF }, Module1.jla(Native.String("TWFu/w==")));
-        Assert.Throws<FormatException>(() => Module1.jla(Native.String("TW*u")));
+        Assert.Equal(new byte[] { 0x4D, 0x61, 0x6E, 0xFF }, Module1.DecodeBase64(Native.String("TWFu/w==")));
+        Assert.Throws<FormatException>(() => Module1.DecodeBase64(Native.String("TW*u")));
         Assert.Equal(new[] { 0, 25, 26, 51, 52, 61, 62, 63, -1, -1, -1 },
             Array.ConvertAll("AZaz09+/=@`".ToCharArray(), character => Module1.get_base64_index((byte)character)));
     }
@@ -37,21 +37,21 @@ public unsafe class ValueConversionTests
     {
         DateTime date = new DateTime(2024, 3, 15, 18, 30, 0);
         ATL.COleDateTime* buffer = (ATL.COleDateTime*)Native.Alloc(16);
-        Module1.jkq(buffer, 1.0);
+        Module1.OleDateTimeConstruct(buffer, 1.0);
         *(int*)((nint)buffer + 8) = 1;
-        Module1.jlk(buffer, date);
-        Assert.Equal(0, (int)Module1.jkr(buffer));
-        Assert.Equal(date, Module1.jlj(*buffer));
-        Module1.jkq(buffer);
-        Assert.Equal(new DateTime(1899, 12, 30), Module1.jlj(*buffer));
+        Module1.ToOleDateTime(buffer, date);
+        Assert.Equal(0, (int)Module1.OleDateTimeGetStatus(buffer));
+        Assert.Equal(date, Module1.ToManagedDateTime(*buffer));
+        Module1.OleDateTimeConstruct(buffer);
+        Assert.Equal(new DateTime(1899, 12, 30), Module1.ToManagedDateTime(*buffer));
     }
 
     [Fact]
     public void DecimalsRoundTripAndNaNThrows()
     {
-        Assert.Equal(1234.5678m, Module1.jlt(1234.5678));
-        Assert.Equal(-0.125, Module1.jlw(-0.125m));
-        Assert.Throws<OverflowException>(() => Module1.jlt(double.NaN));
+        Assert.Equal(1234.5678m, Module1.DoubleToDecimal(1234.5678));
+        Assert.Equal(-0.125, Module1.DecimalToDouble(-0.125m));
+        Assert.Throws<OverflowException>(() => Module1.DoubleToDecimal(double.NaN));
     }
 
     [Fact]
@@ -80,16 +80,16 @@ public unsafe class ValueConversionTests
     public void OptionalsAndNullables()
     {
         std.cld* optional = (std.cld*)Native.Alloc(8);
-        Module1.jly(optional, 42);
+        Module1.ToNativeOptional(optional, 42);
         Assert.Equal(new[] { 42, 1 }, new[] { *(int*)optional, *((byte*)optional + 4) });
-        Module1.jly(optional, null);
+        Module1.ToNativeOptional(optional, null);
         Assert.Equal(new[] { 42, 0 }, new[] { *(int*)optional, *((byte*)optional + 4) });
         int seven = 7;
-        Module1.jow(optional, &seven);
+        Module1.OptionalIntConstruct(optional, &seven);
         Assert.Equal(new[] { 7, 1 }, new[] { *(int*)optional, *((byte*)optional + 4) });
-        Module1.jlz(optional, default(std.nullopt_t));
+        Module1.OptionalIntConstructNullopt(optional, default(std.nullopt_t));
         Assert.Equal(0, *((byte*)optional + 4));
-        Assert.False(Module1.jkv(null));
-        Assert.True(Module1.jkv(true));
+        Assert.False(Module1.ToNativeBool(null));
+        Assert.True(Module1.ToNativeBool(true));
     }
 }

@@ -12,7 +12,7 @@ public unsafe class WindowProxyTests
     private static ATL.COleDateTime Date(DateTime date)
     {
         ATL.COleDateTime value;
-        Module1.jlk(&value, date);
+        Module1.ToOleDateTime(&value, date);
         return value;
     }
 
@@ -44,9 +44,9 @@ public unsafe class WindowProxyTests
         Module1.SetScadPolizza(proxy, Date(new DateTime(2025, 1, 31, 12, 0, 0)));
         Module1.SetDataUltimaRevisione(proxy, Date(new DateTime(2023, 11, 8)));
         Assert.Equal(new DateTime(2019, 5, 2), window.Immatricolazione);
-        Assert.Equal(new DateTime(2019, 5, 2), Module1.jlj(*Module1.GetImmatricolazione(proxy, buffer)));
-        Assert.Equal(new DateTime(2025, 1, 31, 12, 0, 0), Module1.jlj(*Module1.GetScadPolizza(proxy, buffer)));
-        Assert.Equal(new DateTime(2023, 11, 8), Module1.jlj(*Module1.GetDataUltimaRevisione(proxy, buffer)));
+        Assert.Equal(new DateTime(2019, 5, 2), Module1.ToManagedDateTime(*Module1.GetImmatricolazione(proxy, buffer)));
+        Assert.Equal(new DateTime(2025, 1, 31, 12, 0, 0), Module1.ToManagedDateTime(*Module1.GetScadPolizza(proxy, buffer)));
+        Assert.Equal(new DateTime(2023, 11, 8), Module1.ToManagedDateTime(*Module1.GetDataUltimaRevisione(proxy, buffer)));
 
         Module1.FreeVehicleBrowserWindowHandle(slot);
         Assert.Equal(0, *(int*)slot);
