@@ -22,7 +22,7 @@ internal partial class Module1
         *(int*)((nint)self + 4) = 0;
     }
 
-    internal static unsafe ccc* ijb(ccc* self, Dat.PositionItaly t)
+    internal static unsafe PositionItalyHandle* ijb(PositionItalyHandle* self, Dat.PositionItaly t)
     {
         SetHandleTarget(self, t);
         return self;
@@ -33,7 +33,7 @@ internal partial class Module1
         FreeNativeDatHandle(self);
     }
 
-    internal static unsafe ccb* iix(ccb* self, Dat.calcResultItaly t)
+    internal static unsafe CalcResultItalyHandle* iix(CalcResultItalyHandle* self, Dat.calcResultItaly t)
     {
         SetHandleTarget(self, t);
         return self;
@@ -44,7 +44,7 @@ internal partial class Module1
         FreeNativeDatHandle(self);
     }
 
-    internal static unsafe cbz* iim(cbz* self, Dat.RepairCalculation t)
+    internal static unsafe RepairCalculationHandle* iim(RepairCalculationHandle* self, Dat.RepairCalculation t)
     {
         SetHandleTarget(self, t);
         return self;
@@ -55,7 +55,7 @@ internal partial class Module1
         FreeNativeDatHandle(self);
     }
 
-    internal static unsafe cby* iif(cby* self, Dat.VehicleDataItaly t)
+    internal static unsafe VehicleDataItalyHandle* iif(VehicleDataItalyHandle* self, Dat.VehicleDataItaly t)
     {
         SetHandleTarget(self, t);
         return self;
@@ -66,7 +66,7 @@ internal partial class Module1
         FreeNativeDatHandle(self);
     }
 
-    internal static unsafe cbx* iib(cbx* self, Dat.RegistrationData t)
+    internal static unsafe RegistrationDataHandle* iib(RegistrationDataHandle* self, Dat.RegistrationData t)
     {
         SetHandleTarget(self, t);
         return self;
@@ -77,7 +77,7 @@ internal partial class Module1
         FreeNativeDatHandle(self);
     }
 
-    internal static unsafe cbw* ihx(cbw* self, Dat.Vehicle t)
+    internal static unsafe VehicleHandle* ihx(VehicleHandle* self, Dat.Vehicle t)
     {
         SetHandleTarget(self, t);
         return self;
@@ -88,7 +88,7 @@ internal partial class Module1
         FreeNativeDatHandle(self);
     }
 
-    internal static unsafe cbv* ihn(cbv* self, Dat.Dossier t)
+    internal static unsafe DossierHandle* ihn(DossierHandle* self, Dat.Dossier t)
     {
         SetHandleTarget(self, t);
         return self;
@@ -99,7 +99,7 @@ internal partial class Module1
         FreeNativeDatHandle(self);
     }
 
-    internal static unsafe cbu* ihd(cbu* self, Dat.getContractResponseContractResult t)
+    internal static unsafe ContractResultHandle* ihd(ContractResultHandle* self, Dat.getContractResponseContractResult t)
     {
         SetHandleTarget(self, t);
         return self;

@@ -93,15 +93,15 @@ internal partial class Module1
     internal static unsafe CDocRicambiWpfViewCLI* ConstructDocRicambiWpfViewCLI(CDocRicambiWpfViewCLI* self)
     {
         jiw((byte*)self, (byte*)self + sizeof(CDocRicambiWpfView));
-        AllocRicambiHwndSourceHandle((bwm*)((nint)self + 196));
-        AllocRicambiWindowViewModelHandle((bwn*)((nint)self + 200));
+        AllocRicambiHwndSourceHandle((RicambiHwndSourceHandle*)((nint)self + 196));
+        AllocRicambiWindowViewModelHandle((RicambiWindowViewModelHandle*)((nint)self + 200));
         return self;
     }
 
     internal static unsafe void DeleteDocRicambiWpfViewCLI(CDocRicambiWpfViewCLI* self)
     {
-        FreeRicambiWindowViewModelHandle((bwn*)((nint)self + 200));
-        FreeRicambiHwndSourceHandle((bwm*)((nint)self + 196));
+        FreeRicambiWindowViewModelHandle((RicambiWindowViewModelHandle*)((nint)self + 200));
+        FreeRicambiHwndSourceHandle((RicambiHwndSourceHandle*)((nint)self + 196));
         delete(self, (uint)sizeof(CDocRicambiWpfViewCLI));
     }
 
@@ -115,7 +115,7 @@ internal partial class Module1
             return -1;
         }
         WandView.ViewModels.RicambiWindowViewModel viewModel = new WandView.ViewModels.RicambiWindowViewModel();
-        SetRicambiWindowViewModel((bwn*)((nint)self + 200), viewModel);
+        SetRicambiWindowViewModel((RicambiWindowViewModelHandle*)((nint)self + 200), viewModel);
         CreateRicambiHwndSource(self, viewModel);
         return 0;
     }
@@ -133,7 +133,7 @@ internal partial class Module1
         parameters.WindowStyle = WS_CHILD | WS_VISIBLE;
         System.Windows.Interop.HwndSource source = new System.Windows.Interop.HwndSource(parameters);
         source.RootVisual = new WandView.Views.RicambiView { DataContext = viewModel };
-        SetRicambiHwndSource((bwm*)((nint)self + 196), source);
+        SetRicambiHwndSource((RicambiHwndSourceHandle*)((nint)self + 196), source);
     }
 
     internal static unsafe void lkg(CMultiStatusToolBar* self, int nPane, int iTipoCalcolo)

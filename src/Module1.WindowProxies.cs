@@ -214,14 +214,14 @@ internal unsafe partial class Module1
     /// The window handle sits 4 bytes into the proxy; the value is written straight onto the
     /// managed window.
     /// </summary>
-    internal static void hch(PacchettiRicercaTargheWindowProxy* _This, int value)
+    internal static void SetSentinelId(PacchettiRicercaTargheWindowProxy* _This, int value)
     {
-        hcx((bpm*)((bpm*)((byte*)_This + 4))).SentinelId = value;
+        GetPacchettiRicercaTargheWindow((PacchettiRicercaTargheWindowHandle*)((byte*)_This + 4)).SentinelId = value;
     }
 
-    internal static void hck(PacchettiRicercaTargheWindowProxy* _This, short value)
+    internal static void SetApiBancadatiPacchettiRicercaTargaTimeoutSec(PacchettiRicercaTargheWindowProxy* _This, short value)
     {
-        hcx((bpm*)((bpm*)((byte*)_This + 4))).ApiBancadatiPacchettiRicercaTargaTimeoutSec = value;
+        GetPacchettiRicercaTargheWindow((PacchettiRicercaTargheWindowHandle*)((byte*)_This + 4)).ApiBancadatiPacchettiRicercaTargaTimeoutSec = value;
     }
 
     /// <summary>
@@ -271,11 +271,11 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Reads the window back out of the GCHandle stored in _Ptr. The result is null until hcy has
+    /// Reads the window back out of the GCHandle stored in _Ptr. The result is null until SetPacchettiRicercaTargheWindow has
     /// set a target.
     /// </summary>
     [System.Security.SecuritySafeCritical]
-    internal static WandView.PacchettiRicercaTargheWindow hcx(bpm* _This)
+    internal static WandView.PacchettiRicercaTargheWindow GetPacchettiRicercaTargheWindow(PacchettiRicercaTargheWindowHandle* _This)
     {
         System.IntPtr temp_return_value;
         temp_return_value = new System.IntPtr(_This->_Ptr);
@@ -285,7 +285,7 @@ internal unsafe partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static bpm* hcy(bpm* _This, WandView.PacchettiRicercaTargheWindow t)
+    internal static PacchettiRicercaTargheWindowHandle* SetPacchettiRicercaTargheWindow(PacchettiRicercaTargheWindowHandle* _This, WandView.PacchettiRicercaTargheWindow t)
     {
         System.IntPtr temp_variable;
         temp_variable = new System.IntPtr(_This->_Ptr);
@@ -299,7 +299,7 @@ internal unsafe partial class Module1
     /// </summary>
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static void hcz(bpm* _This)
+    internal static void FreePacchettiRicercaTargheWindowHandle(PacchettiRicercaTargheWindowHandle* _This)
     {
         System.IntPtr temp_variable;
         temp_variable = new System.IntPtr(_This->_Ptr);
@@ -310,11 +310,11 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Allocates a handle with no target so the native object can hold a managed reference as a raw
-    /// pointer; hcy fills it in later.
+    /// pointer; SetPacchettiRicercaTargheWindow fills it in later.
     /// </summary>
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static bpm* hda(bpm* _This)
+    internal static PacchettiRicercaTargheWindowHandle* AllocPacchettiRicercaTargheWindowHandle(PacchettiRicercaTargheWindowHandle* _This)
     {
         var _Pptr = System.Runtime.InteropServices.GCHandle.Alloc(null);
         _This->_Ptr = System.Runtime.InteropServices.GCHandle.ToIntPtr(_Pptr).ToPointer();
@@ -510,19 +510,19 @@ internal unsafe partial class Module1
     /// <summary>
     /// Returns 0 when the view model has no selected job, otherwise that job's idPratica.
     /// </summary>
-    internal static int hgi(PraticheIRepairWindowProxy* _This)
+    internal static int GetSelectedPraticaId(PraticheIRepairWindowProxy* _This)
     {
-        var _Padapter = (PraticheIRepairWindowProxy*)((byte*)_This + 8);
-        return (hgz((brg*)_Padapter).selectedPratica is not null ? hgz((brg*)_Padapter).selectedPratica.idPratica : 0);
+        var _Padapter = (PraticheIRepairWindowViewModelHandle*)((byte*)_This + 8);
+        return (GetPraticheIRepairWindowViewModel(_Padapter).selectedPratica is not null ? GetPraticheIRepairWindowViewModel(_Padapter).selectedPratica.idPratica : 0);
     }
 
     /// <summary>
     /// Stores the exception in the handle 12 bytes into the proxy and marks it handled, so the
     /// dispatcher does not end the application.
     /// </summary>
-    internal static void hgl(PraticheIRepairWindowProxy* _This, object sender, System.Windows.Threading.DispatcherUnhandledExceptionEventArgs e)
+    internal static void OnDispatcherUnhandledException(PraticheIRepairWindowProxy* _This, object sender, System.Windows.Threading.DispatcherUnhandledExceptionEventArgs e)
     {
-        hgw((brf*)((byte*)_This + 12), e.Exception);
+        SetUnhandledException((UnhandledExceptionHandle*)((byte*)_This + 12), e.Exception);
         e.Handled = true;
         System.Windows.Threading.Dispatcher dispatcher = ((System.Windows.Threading.Dispatcher)sender);
     }
@@ -602,7 +602,7 @@ internal unsafe partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static brf* hgw(brf* _This, System.Exception t)
+    internal static UnhandledExceptionHandle* SetUnhandledException(UnhandledExceptionHandle* _This, System.Exception t)
     {
         System.IntPtr temp_variable = new System.IntPtr(_This->exceptionHandle);
 
@@ -618,7 +618,7 @@ internal unsafe partial class Module1
     /// </summary>
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static void hgx(brf* _This)
+    internal static void FreeUnhandledExceptionHandle(UnhandledExceptionHandle* _This)
     {
         System.IntPtr temp_variable = new System.IntPtr(_This->exceptionHandle);
 
@@ -629,11 +629,11 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The handle starts empty; hgw sets the caught exception as its target.
+    /// The handle starts empty; SetUnhandledException sets the caught exception as its target.
     /// </summary>
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static brf* hgy(brf* _This)
+    internal static UnhandledExceptionHandle* AllocUnhandledExceptionHandle(UnhandledExceptionHandle* _This)
     {
         var pClrHndl = System.Runtime.InteropServices.GCHandle.Alloc(null);
         _This->exceptionHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(pClrHndl).ToPointer();
@@ -641,7 +641,7 @@ internal unsafe partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static WandView.ViewModels.PraticheIRepairWindowViewModel hgz(brg* _This)
+    internal static WandView.ViewModels.PraticheIRepairWindowViewModel GetPraticheIRepairWindowViewModel(PraticheIRepairWindowViewModelHandle* _This)
     {
         System.IntPtr temp_variable;
         temp_variable = new System.IntPtr(_This->ViewModelHandle);
@@ -651,7 +651,7 @@ internal unsafe partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static WandView.ViewModels.PraticheIRepairWindowViewModel hha(brg* _This)
+    internal static WandView.ViewModels.PraticheIRepairWindowViewModel ReadPraticheIRepairWindowViewModel(PraticheIRepairWindowViewModelHandle* _This)
     {
         System.IntPtr temp_variable;
         temp_variable = new System.IntPtr(_This->ViewModelHandle);
@@ -662,7 +662,7 @@ internal unsafe partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static brg* hhb(brg* _This, WandView.ViewModels.PraticheIRepairWindowViewModel t)
+    internal static PraticheIRepairWindowViewModelHandle* SetPraticheIRepairWindowViewModel(PraticheIRepairWindowViewModelHandle* _This, WandView.ViewModels.PraticheIRepairWindowViewModel t)
     {
         System.IntPtr temp_variable = new System.IntPtr(_This->ViewModelHandle);
 
@@ -677,7 +677,7 @@ internal unsafe partial class Module1
     /// </summary>
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static void hhc(brg* _This)
+    internal static void FreePraticheIRepairWindowViewModelHandle(PraticheIRepairWindowViewModelHandle* _This)
     {
         System.IntPtr temp_variable = new System.IntPtr(_This->ViewModelHandle);
 
@@ -689,7 +689,7 @@ internal unsafe partial class Module1
 
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static brg* hhd(brg* _This)
+    internal static PraticheIRepairWindowViewModelHandle* AllocPraticheIRepairWindowViewModelHandle(PraticheIRepairWindowViewModelHandle* _This)
     {
         var pClrHndl = System.Runtime.InteropServices.GCHandle.Alloc(null);
         _This->ViewModelHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(pClrHndl).ToPointer();
@@ -697,7 +697,7 @@ internal unsafe partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static WandView.Views.PraticheIRepairWindow hhe(brh* _This)
+    internal static WandView.Views.PraticheIRepairWindow GetPraticheIRepairWindow(PraticheIRepairWindowHandle* _This)
     {
         System.IntPtr temp_variable;
         temp_variable = new System.IntPtr(_This->ViewHandle);
@@ -707,7 +707,7 @@ internal unsafe partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static WandView.Views.PraticheIRepairWindow hhf(brh* _This)
+    internal static WandView.Views.PraticheIRepairWindow ReadPraticheIRepairWindow(PraticheIRepairWindowHandle* _This)
     {
         System.IntPtr temp_variable;
         temp_variable = new System.IntPtr(_This->ViewHandle);
@@ -718,7 +718,7 @@ internal unsafe partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static brh* hhg(brh* _This, WandView.Views.PraticheIRepairWindow t)
+    internal static PraticheIRepairWindowHandle* SetPraticheIRepairWindow(PraticheIRepairWindowHandle* _This, WandView.Views.PraticheIRepairWindow t)
     {
         System.IntPtr temp_variable = new System.IntPtr(_This->ViewHandle);
 
@@ -733,7 +733,7 @@ internal unsafe partial class Module1
     /// </summary>
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static void hhh(brh* _This)
+    internal static void FreePraticheIRepairWindowHandle(PraticheIRepairWindowHandle* _This)
     {
         System.IntPtr temp_variable = new System.IntPtr(_This->ViewHandle);
 
@@ -745,7 +745,7 @@ internal unsafe partial class Module1
 
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static brh* hhi(brh* _This)
+    internal static PraticheIRepairWindowHandle* AllocPraticheIRepairWindowHandle(PraticheIRepairWindowHandle* _This)
     {
         var pClrHndl = System.Runtime.InteropServices.GCHandle.Alloc(null);
         _This->ViewHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(pClrHndl).ToPointer();
@@ -754,7 +754,7 @@ internal unsafe partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static bri* hhj(bri* _This, InfocarRepair.ElencoPratiche t)
+    internal static ElencoPraticheHandle* SetElencoPratiche(ElencoPraticheHandle* _This, InfocarRepair.ElencoPratiche t)
     {
         System.IntPtr temp_variable = new System.IntPtr(_This->ServiceClientHandle);
 

@@ -156,84 +156,84 @@ internal partial class Module1
 	{
 		// The managed window handle is stored 4 bytes into the proxy. Every accessor below goes
 		// through the same offset.
-		return GetVehicleBrowserWindow((btj*)((nint)self + 4)).ShowingBancadatiSelection;
+		return GetVehicleBrowserWindow((VehicleBrowserWindowHandle*)((nint)self + 4)).ShowingBancadatiSelection;
 	}
 
 	internal static unsafe void SetShowingBancadatiSelection(VehicleBrowserWindowProxy* self, [MarshalAs(UnmanagedType.U1)] bool value)
 	{
-		GetVehicleBrowserWindow((btj*)((nint)self + 4)).ShowingBancadatiSelection = value;
+		GetVehicleBrowserWindow((VehicleBrowserWindowHandle*)((nint)self + 4)).ShowingBancadatiSelection = value;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool GetNewVehicle(VehicleBrowserWindowProxy* self)
 	{
-		return GetVehicleBrowserWindow((btj*)((nint)self + 4)).NewVehicle;
+		return GetVehicleBrowserWindow((VehicleBrowserWindowHandle*)((nint)self + 4)).NewVehicle;
 	}
 
 	internal static unsafe int GetVerCod(VehicleBrowserWindowProxy* self)
 	{
-		return (int)GetVehicleBrowserWindow((btj*)((nint)self + 4)).VerCod;
+		return (int)GetVehicleBrowserWindow((VehicleBrowserWindowHandle*)((nint)self + 4)).VerCod;
 	}
 
 	internal static unsafe byte GetTipoBD(VehicleBrowserWindowProxy* self)
 	{
-		return GetVehicleBrowserWindow((btj*)((nint)self + 4)).TipoBD;
+		return GetVehicleBrowserWindow((VehicleBrowserWindowHandle*)((nint)self + 4)).TipoBD;
 	}
 
 	internal static unsafe int GetTipVeiCod(VehicleBrowserWindowProxy* self)
 	{
-		return (int)GetVehicleBrowserWindow((btj*)((nint)self + 4)).TipVeiCod;
+		return (int)GetVehicleBrowserWindow((VehicleBrowserWindowHandle*)((nint)self + 4)).TipVeiCod;
 	}
 
 	internal static unsafe void SetIsEnabledRicVeiByTarga(VehicleBrowserWindowProxy* self, [MarshalAs(UnmanagedType.U1)] bool bValue)
 	{
-		GetVehicleBrowserWindow((btj*)((nint)self + 4)).IsEnabledRicVeiByTarga = bValue;
+		GetVehicleBrowserWindow((VehicleBrowserWindowHandle*)((nint)self + 4)).IsEnabledRicVeiByTarga = bValue;
 	}
 
 	internal static unsafe ATL.COleDateTime* GetImmatricolazione(VehicleBrowserWindowProxy* self, ATL.COleDateTime* b)
 	{
 		// The managed date is copied into the caller's buffer b, and the same pointer is returned
 		// for chaining.
-		ToOleDateTime(b, GetVehicleBrowserWindow((btj*)((nint)self + 4)).Immatricolazione);
+		ToOleDateTime(b, GetVehicleBrowserWindow((VehicleBrowserWindowHandle*)((nint)self + 4)).Immatricolazione);
 		return b;
 	}
 
 	internal static unsafe void SetImmatricolazione(VehicleBrowserWindowProxy* self, ATL.COleDateTime immatricolazione)
 	{
 		// ToManagedDateTime converts the native COleDateTime before it is stored on the window.
-		GetVehicleBrowserWindow((btj*)((nint)self + 4)).Immatricolazione = ToManagedDateTime(immatricolazione);
+		GetVehicleBrowserWindow((VehicleBrowserWindowHandle*)((nint)self + 4)).Immatricolazione = ToManagedDateTime(immatricolazione);
 	}
 
 	internal static unsafe ATL.COleDateTime* GetScadPolizza(VehicleBrowserWindowProxy* self, ATL.COleDateTime* b)
 	{
-		ToOleDateTime(b, GetVehicleBrowserWindow((btj*)((nint)self + 4)).ScadPolizza);
+		ToOleDateTime(b, GetVehicleBrowserWindow((VehicleBrowserWindowHandle*)((nint)self + 4)).ScadPolizza);
 		return b;
 	}
 
 	internal static unsafe void SetScadPolizza(VehicleBrowserWindowProxy* self, ATL.COleDateTime value)
 	{
-		GetVehicleBrowserWindow((btj*)((nint)self + 4)).ScadPolizza = ToManagedDateTime(value);
+		GetVehicleBrowserWindow((VehicleBrowserWindowHandle*)((nint)self + 4)).ScadPolizza = ToManagedDateTime(value);
 	}
 
 	internal static unsafe ATL.COleDateTime* GetDataUltimaRevisione(VehicleBrowserWindowProxy* self, ATL.COleDateTime* b)
 	{
-		ToOleDateTime(b, GetVehicleBrowserWindow((btj*)((nint)self + 4)).dataUltimaRevisione);
+		ToOleDateTime(b, GetVehicleBrowserWindow((VehicleBrowserWindowHandle*)((nint)self + 4)).dataUltimaRevisione);
 		return b;
 	}
 
 	internal static unsafe void SetDataUltimaRevisione(VehicleBrowserWindowProxy* self, ATL.COleDateTime value)
 	{
-		GetVehicleBrowserWindow((btj*)((nint)self + 4)).dataUltimaRevisione = ToManagedDateTime(value);
+		GetVehicleBrowserWindow((VehicleBrowserWindowHandle*)((nint)self + 4)).dataUltimaRevisione = ToManagedDateTime(value);
 	}
 
 	internal static unsafe void SetSentinelId(VehicleBrowserWindowProxy* self, int value)
 	{
-		GetVehicleBrowserWindow((btj*)((nint)self + 4)).sentinelId = value;
+		GetVehicleBrowserWindow((VehicleBrowserWindowHandle*)((nint)self + 4)).sentinelId = value;
 	}
 
 	internal static unsafe void SetApiBancadatiTargaSearchTimeoutSec(VehicleBrowserWindowProxy* self, short value)
 	{
-		GetVehicleBrowserWindow((btj*)((nint)self + 4)).ApiBancadatiTargaSearchTimeoutSec = value;
+		GetVehicleBrowserWindow((VehicleBrowserWindowHandle*)((nint)self + 4)).ApiBancadatiTargaSearchTimeoutSec = value;
 	}
 
 	internal static unsafe void SetRicPredefByNewVei(CEsploraBancadati2* self, [MarshalAs(UnmanagedType.U1)] bool bRicPredefByNewVei)
@@ -249,7 +249,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe WandView.VehicleBrowserWindow GetVehicleBrowserWindow(btj* self)
+	internal static unsafe WandView.VehicleBrowserWindow GetVehicleBrowserWindow(VehicleBrowserWindowHandle* self)
 	{
 		// The first word of self is a GCHandle made by AllocVehicleBrowserWindowHandle. It must
 		// not be read after FreeVehicleBrowserWindowHandle has zeroed it.
@@ -259,7 +259,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe btj* SetVehicleBrowserWindow(btj* self, WandView.VehicleBrowserWindow t)
+	internal static unsafe VehicleBrowserWindowHandle* SetVehicleBrowserWindow(VehicleBrowserWindowHandle* self, WandView.VehicleBrowserWindow t)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
 		handle.Target = (object)t;
@@ -268,7 +268,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe void FreeVehicleBrowserWindowHandle(btj* self)
+	internal static unsafe void FreeVehicleBrowserWindowHandle(VehicleBrowserWindowHandle* self)
 	{
 		// The word is zeroed after Free so that a later read finds a zero handle and not a freed
 		// one.
@@ -279,7 +279,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static unsafe btj* AllocVehicleBrowserWindowHandle(btj* self)
+	internal static unsafe VehicleBrowserWindowHandle* AllocVehicleBrowserWindowHandle(VehicleBrowserWindowHandle* self)
 	{
 		// The handle is allocated with a null target, so GetVehicleBrowserWindow returns null
 		// until SetVehicleBrowserWindow stores a window.
@@ -701,19 +701,19 @@ internal partial class Module1
 
 	internal static unsafe void DocRicambiWpfViewCLIOnDestroy(CDocRicambiWpfViewCLI* self)
 	{
-		((WandView.Views.RicambiView)(object)GetRicambiHwndSource((bwm*)((nint)self + 196)).RootVisual).SaveSettings();
+		((WandView.Views.RicambiView)(object)GetRicambiHwndSource((RicambiHwndSourceHandle*)((nint)self + 196)).RootVisual).SaveSettings();
 		DocRicambiWpfViewOnDestroy((CDocRicambiWpfView*)self);
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe System.Windows.Interop.HwndSource GetRicambiHwndSource(bwm* self)
+	internal static unsafe System.Windows.Interop.HwndSource GetRicambiHwndSource(RicambiHwndSourceHandle* self)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
 		return (System.Windows.Interop.HwndSource)handle.Target;
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe System.Windows.Interop.HwndSource ReadRicambiHwndSource(bwm* self)
+	internal static unsafe System.Windows.Interop.HwndSource ReadRicambiHwndSource(RicambiHwndSourceHandle* self)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
 		return (System.Windows.Interop.HwndSource)handle.Target;
@@ -721,7 +721,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe bwm* SetRicambiHwndSource(bwm* self, System.Windows.Interop.HwndSource t)
+	internal static unsafe RicambiHwndSourceHandle* SetRicambiHwndSource(RicambiHwndSourceHandle* self, System.Windows.Interop.HwndSource t)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
 		handle.Target = (object)t;
@@ -730,7 +730,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeRicambiHwndSourceHandle(bwm* self)
+	internal static unsafe void FreeRicambiHwndSourceHandle(RicambiHwndSourceHandle* self)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
 		handle.Free();
@@ -739,7 +739,7 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe bwm* AllocRicambiHwndSourceHandle(bwm* self)
+	internal static unsafe RicambiHwndSourceHandle* AllocRicambiHwndSourceHandle(RicambiHwndSourceHandle* self)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
 		*(int*)self = (int)intPtr.ToPointer();
@@ -747,7 +747,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe WandView.ViewModels.RicambiWindowViewModel GetRicambiWindowViewModel(bwn* self)
+	internal static unsafe WandView.ViewModels.RicambiWindowViewModel GetRicambiWindowViewModel(RicambiWindowViewModelHandle* self)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
 		return (WandView.ViewModels.RicambiWindowViewModel)handle.Target;
@@ -755,7 +755,7 @@ internal partial class Module1
 
 	[SecurityCritical]
 	[DebuggerStepThrough]
-	internal static unsafe bwn* SetRicambiWindowViewModel(bwn* self, WandView.ViewModels.RicambiWindowViewModel t)
+	internal static unsafe RicambiWindowViewModelHandle* SetRicambiWindowViewModel(RicambiWindowViewModelHandle* self, WandView.ViewModels.RicambiWindowViewModel t)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
 		handle.Target = (object)t;
@@ -764,7 +764,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeRicambiWindowViewModelHandle(bwn* self)
+	internal static unsafe void FreeRicambiWindowViewModelHandle(RicambiWindowViewModelHandle* self)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
 		handle.Free();
@@ -773,7 +773,7 @@ internal partial class Module1
 
 	[SecuritySafeCritical]
 	[DebuggerStepThrough]
-	internal static unsafe bwn* AllocRicambiWindowViewModelHandle(bwn* self)
+	internal static unsafe RicambiWindowViewModelHandle* AllocRicambiWindowViewModelHandle(RicambiWindowViewModelHandle* self)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
 		*(int*)self = (int)intPtr.ToPointer();
@@ -866,12 +866,12 @@ internal partial class Module1
 
 	internal static unsafe void SetPositionItaly(NativeDatPositionItaly* self, Dat.PositionItaly value)
 	{
-		ijb((ccc*)((nint)self + 4), value);
+		ijb((PositionItalyHandle*)((nint)self + 4), value);
 	}
 
 	internal static unsafe void SetCalcResultItaly(NativeDatCalcResultItaly* self, Dat.calcResultItaly value)
 	{
-		iix((ccb*)((nint)self + 4), value);
+		iix((CalcResultItalyHandle*)((nint)self + 4), value);
 	}
 
 	internal static unsafe std.cat* ClearVectorPointers(std.cat* self)
@@ -890,7 +890,7 @@ internal partial class Module1
 
 	internal static unsafe void SetRepairCalculation(NativeDatRepairCalculation* self, Dat.RepairCalculation value)
 	{
-		iim((cbz*)((nint)self + 4), value);
+		iim((RepairCalculationHandle*)((nint)self + 4), value);
 	}
 
 	internal static unsafe std.caw* ClearVectorPointers(std.caw* self)
@@ -909,17 +909,17 @@ internal partial class Module1
 
 	internal static unsafe void SetVehicleDataItaly(NativeDatVehicleDataItaly* self, Dat.VehicleDataItaly vehicleDataItaly)
 	{
-		iif((cby*)((nint)self + 4), vehicleDataItaly);
+		iif((VehicleDataItalyHandle*)((nint)self + 4), vehicleDataItaly);
 	}
 
 	internal static unsafe void SetRegistrationData(NativeDatRegistrationData* self, Dat.RegistrationData value)
 	{
-		iib((cbx*)((nint)self + 4), value);
+		iib((RegistrationDataHandle*)((nint)self + 4), value);
 	}
 
 	internal static unsafe void SetVehicle(NativeDatVehicle* self, Dat.Vehicle vehicle)
 	{
-		ihx((cbw*)((nint)self + 4), vehicle);
+		ihx((VehicleHandle*)((nint)self + 4), vehicle);
 	}
 
 	internal static unsafe std.caz* ClearVectorPointers(std.caz* self)
@@ -952,7 +952,7 @@ internal partial class Module1
 
 	internal static unsafe void SetDossier(NativeDatDossier* self, Dat.Dossier value)
 	{
-		ihn((cbv*)((nint)self + 4), value);
+		ihn((DossierHandle*)((nint)self + 4), value);
 	}
 
 	internal static unsafe std.cbf* ClearVectorPointers(std.cbf* self)
@@ -985,7 +985,7 @@ internal partial class Module1
 
 	internal static unsafe void SetContractResult(NativeDatGetContractResponseContractResult* self, Dat.getContractResponseContractResult value)
 	{
-		ihd((cbu*)((nint)self + 4), value);
+		ihd((ContractResultHandle*)((nint)self + 4), value);
 	}
 
 	internal static unsafe std.cbl* ClearVectorPointers(std.cbl* self)
@@ -1054,7 +1054,7 @@ internal partial class Module1
 	}
 
 	[SecuritySafeCritical]
-	internal static unsafe Dat.VehicleRepairServiceClient GetVehicleRepairServiceClient(cbs* self)
+	internal static unsafe Dat.VehicleRepairServiceClient GetVehicleRepairServiceClient(VehicleRepairServiceClientHandle* self)
 	{
 		// The client lives behind a GCHandle in the first word of self, following the same alloc,
 		// set and free pattern as the window handles.
@@ -1064,7 +1064,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe cbs* SetVehicleRepairServiceClient(cbs* self, Dat.VehicleRepairServiceClient t)
+	internal static unsafe VehicleRepairServiceClientHandle* SetVehicleRepairServiceClient(VehicleRepairServiceClientHandle* self, Dat.VehicleRepairServiceClient t)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
 		handle.Target = (object)t;
@@ -1073,7 +1073,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecurityCritical]
-	internal static unsafe void FreeVehicleRepairServiceClientHandle(cbs* self)
+	internal static unsafe void FreeVehicleRepairServiceClientHandle(VehicleRepairServiceClientHandle* self)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
 		handle.Free();
@@ -1082,7 +1082,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[SecuritySafeCritical]
-	internal static unsafe cbs* AllocVehicleRepairServiceClientHandle(cbs* self)
+	internal static unsafe VehicleRepairServiceClientHandle* AllocVehicleRepairServiceClientHandle(VehicleRepairServiceClientHandle* self)
 	{
 		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
 		*(int*)self = (int)intPtr.ToPointer();

@@ -20,23 +20,23 @@ internal struct PacchettiRicercaTargheWindowProxy { }
 internal struct PraticheIRepairWindowProxy { }
 
 // One GCHandle slot each.
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct btj { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct bwm { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct bwn { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct cbs { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ccc { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ccb { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct cbz { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct cby { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct cbx { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct cbw { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct cbv { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct cbu { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct VehicleBrowserWindowHandle { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct RicambiHwndSourceHandle { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct RicambiWindowViewModelHandle { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct VehicleRepairServiceClientHandle { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct PositionItalyHandle { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct CalcResultItalyHandle { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct RepairCalculationHandle { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct VehicleDataItalyHandle { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct RegistrationDataHandle { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct VehicleHandle { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct DossierHandle { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct ContractResultHandle { }
 
 /// <summary>
 /// A GCHandle slot.
 /// </summary>
-internal unsafe struct bpm
+internal unsafe struct PacchettiRicercaTargheWindowHandle
 {
     private int handle;
 
@@ -46,7 +46,7 @@ internal unsafe struct bpm
 /// <summary>
 /// A GCHandle slot.
 /// </summary>
-internal unsafe struct brf
+internal unsafe struct UnhandledExceptionHandle
 {
     private int handle;
 
@@ -56,7 +56,7 @@ internal unsafe struct brf
 /// <summary>
 /// A GCHandle slot.
 /// </summary>
-internal unsafe struct brg
+internal unsafe struct PraticheIRepairWindowViewModelHandle
 {
     private int handle;
 
@@ -66,7 +66,7 @@ internal unsafe struct brg
 /// <summary>
 /// A GCHandle slot.
 /// </summary>
-internal unsafe struct brh
+internal unsafe struct PraticheIRepairWindowHandle
 {
     private int handle;
 
@@ -76,7 +76,7 @@ internal unsafe struct brh
 /// <summary>
 /// A GCHandle slot.
 /// </summary>
-internal unsafe struct bri
+internal unsafe struct ElencoPraticheHandle
 {
     private int handle;
 

@@ -86,7 +86,7 @@ internal static unsafe class Program
         Console.WriteLine("WandEfEntities: " + connectionStrings["WandEfEntities"].ConnectionString);
 
         VehicleBrowserWindowProxy* proxy = (VehicleBrowserWindowProxy*)Alloc(8);
-        btj* window = Module1.AllocVehicleBrowserWindowHandle((btj*)((nint)proxy + 4));
+        VehicleBrowserWindowHandle* window = Module1.AllocVehicleBrowserWindowHandle((VehicleBrowserWindowHandle*)((nint)proxy + 4));
         Module1.SetVehicleBrowserWindow(window, new WandView.VehicleBrowserWindow());
         ATL.COleDateTime* date = (ATL.COleDateTime*)Alloc(16);
         Module1.ToOleDateTime(date, DateTime.Parse(args[4], CultureInfo.InvariantCulture));

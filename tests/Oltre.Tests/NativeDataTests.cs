@@ -135,7 +135,7 @@ public unsafe class NativeDataTests
             Assert.Equal(0, Native.Slot(wrapper, 4));
         }
 
-        cbs* client = Module1.AllocVehicleRepairServiceClientHandle((cbs*)Native.Alloc(4));
+        VehicleRepairServiceClientHandle* client = Module1.AllocVehicleRepairServiceClientHandle((VehicleRepairServiceClientHandle*)Native.Alloc(4));
         Dat.VehicleRepairServiceClient service = new Dat.VehicleRepairServiceClient();
         Module1.SetVehicleRepairServiceClient(client, service);
         Assert.Same(service, Module1.GetVehicleRepairServiceClient(client));

@@ -22,7 +22,7 @@ public unsafe class WindowProxyTests
     public void VehicleBrowserWindowProxyReachesEveryProperty()
     {
         VehicleBrowserWindowProxy* proxy = (VehicleBrowserWindowProxy*)Native.Alloc(8);
-        btj* slot = (btj*)((nint)proxy + 4);
+        VehicleBrowserWindowHandle* slot = (VehicleBrowserWindowHandle*)((nint)proxy + 4);
         Module1.AllocVehicleBrowserWindowHandle(slot);
         Assert.Null(Module1.GetVehicleBrowserWindow(slot));
         VehicleBrowserWindow window = new VehicleBrowserWindow { NewVehicle = true, VerCod = 5012, TipoBD = 3, TipVeiCod = 7 };
@@ -56,15 +56,15 @@ public unsafe class WindowProxyTests
     public void PlateSearchPackagesProxyReachesTheWindow()
     {
         PacchettiRicercaTargheWindowProxy* proxy = (PacchettiRicercaTargheWindowProxy*)Native.Alloc(8);
-        bpm* slot = (bpm*)((nint)proxy + 4);
-        Module1.hda(slot);
+        PacchettiRicercaTargheWindowHandle* slot = (PacchettiRicercaTargheWindowHandle*)((nint)proxy + 4);
+        Module1.AllocPacchettiRicercaTargheWindowHandle(slot);
         PacchettiRicercaTargheWindow window = new PacchettiRicercaTargheWindow();
-        Module1.hcy(slot, window);
-        Module1.hch(proxy, 1234);
-        Module1.hck(proxy, 20);
-        Assert.Same(window, Module1.hcx(slot));
+        Module1.SetPacchettiRicercaTargheWindow(slot, window);
+        Module1.SetSentinelId(proxy, 1234);
+        Module1.SetApiBancadatiPacchettiRicercaTargaTimeoutSec(proxy, 20);
+        Assert.Same(window, Module1.GetPacchettiRicercaTargheWindow(slot));
         Assert.Equal((1234, (short)20), (window.SentinelId, window.ApiBancadatiPacchettiRicercaTargaTimeoutSec));
-        Module1.hcz(slot);
+        Module1.FreePacchettiRicercaTargheWindowHandle(slot);
         Assert.Equal(0, *(int*)slot);
     }
 
@@ -72,40 +72,40 @@ public unsafe class WindowProxyTests
     public void IRepairJobsProxyKeepsSelectionExceptionAndHandles()
     {
         PraticheIRepairWindowProxy* proxy = (PraticheIRepairWindowProxy*)Native.Alloc(20);
-        brh* view = (brh*)((nint)proxy + 4);
-        brg* viewModelSlot = (brg*)((nint)proxy + 8);
-        brf* exceptionSlot = (brf*)((nint)proxy + 12);
-        bri* serviceClient = (bri*)((nint)proxy + 16);
-        Module1.hhi(view);
-        Module1.hhd(viewModelSlot);
-        Module1.hgy(exceptionSlot);
+        PraticheIRepairWindowHandle* view = (PraticheIRepairWindowHandle*)((nint)proxy + 4);
+        PraticheIRepairWindowViewModelHandle* viewModelSlot = (PraticheIRepairWindowViewModelHandle*)((nint)proxy + 8);
+        UnhandledExceptionHandle* exceptionSlot = (UnhandledExceptionHandle*)((nint)proxy + 12);
+        ElencoPraticheHandle* serviceClient = (ElencoPraticheHandle*)((nint)proxy + 16);
+        Module1.AllocPraticheIRepairWindowHandle(view);
+        Module1.AllocPraticheIRepairWindowViewModelHandle(viewModelSlot);
+        Module1.AllocUnhandledExceptionHandle(exceptionSlot);
         *(int*)serviceClient = (int)GCHandle.ToIntPtr(GCHandle.Alloc(null));
 
         PraticheIRepairWindowViewModel viewModel = new PraticheIRepairWindowViewModel();
-        Module1.hhb(viewModelSlot, viewModel);
-        Assert.Equal(0, Module1.hgi(proxy));
+        Module1.SetPraticheIRepairWindowViewModel(viewModelSlot, viewModel);
+        Assert.Equal(0, Module1.GetSelectedPraticaId(proxy));
         viewModel.selectedPratica = new PraticheIRepairWindowViewModel.Pratica { idPratica = 31 };
-        Assert.Equal(31, Module1.hgi(proxy));
+        Assert.Equal(31, Module1.GetSelectedPraticaId(proxy));
 
         Dispatcher dispatcher = Dispatcher.CurrentDispatcher;
         Exception exception = new InvalidOperationException("lost connection");
         DispatcherUnhandledExceptionEventArgs args = (DispatcherUnhandledExceptionEventArgs)typeof(DispatcherUnhandledExceptionEventArgs)
             .GetConstructor(BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(Dispatcher), typeof(Exception) }, null)
             .Invoke(new object[] { dispatcher, exception });
-        Module1.hgl(proxy, dispatcher, args);
+        Module1.OnDispatcherUnhandledException(proxy, dispatcher, args);
         Assert.True(args.Handled);
         Assert.Same(exception, HandleTarget(exceptionSlot));
 
         PraticheIRepairWindow window = new PraticheIRepairWindow();
         InfocarRepair.ElencoPratiche client = new InfocarRepair.ElencoPratiche();
-        Module1.hhg(view, window);
-        Module1.hhj(serviceClient, client);
-        Assert.Same(window, Module1.hhe(view));
-        Assert.Same(viewModel, Module1.hha(viewModelSlot));
+        Module1.SetPraticheIRepairWindow(view, window);
+        Module1.SetElencoPratiche(serviceClient, client);
+        Assert.Same(window, Module1.GetPraticheIRepairWindow(view));
+        Assert.Same(viewModel, Module1.ReadPraticheIRepairWindowViewModel(viewModelSlot));
         Assert.Same(client, HandleTarget(serviceClient));
-        Module1.hhh(view);
-        Module1.hhc(viewModelSlot);
-        Module1.hgx(exceptionSlot);
+        Module1.FreePraticheIRepairWindowHandle(view);
+        Module1.FreePraticheIRepairWindowViewModelHandle(viewModelSlot);
+        Module1.FreeUnhandledExceptionHandle(exceptionSlot);
         Assert.Equal(new[] { 0, 0, 0 }, new[] { *(int*)view, *(int*)viewModelSlot, *(int*)exceptionSlot });
     }
 }
