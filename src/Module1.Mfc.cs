@@ -14,37 +14,37 @@ internal partial class Module1
     private static int mapDocRicambiWpfViewCLI;
     private static int mapDocRicambiChildFrm;
 
-    internal static unsafe CRuntimeClass* hsi()
+    internal static unsafe CRuntimeClass* DocRicambiWpfViewRuntimeClass()
     {
         return RuntimeClassOnce(ref classDocRicambiWpfView, "CDocRicambiWpfView", sizeof(CDocRicambiWpfView), null, GetViewBaseRuntimeClass());
     }
 
-    internal static unsafe AFX_MSGMAP* hsl()
+    internal static unsafe AFX_MSGMAP* DocRicambiWpfViewMessageMap()
     {
         return MessageMapOnce(ref mapDocRicambiWpfView, CViewMessageMap(),
             (WM_CREATE, (nint)(delegate*<CDocRicambiWpfView*, tagCREATESTRUCTA*, int>)&DocRicambiWpfViewOnCreate),
             (WM_DESTROY, (nint)(delegate*<CDocRicambiWpfView*, void>)&DocRicambiWpfViewOnDestroy));
     }
 
-    internal static unsafe CRuntimeClass* hvj()
+    internal static unsafe CRuntimeClass* DocRicambiWpfViewCLIRuntimeClass()
     {
         return RuntimeClassOnce(ref classDocRicambiWpfViewCLI, "CDocRicambiWpfViewCLI", sizeof(CDocRicambiWpfViewCLI), &CreateDocRicambiWpfViewCLI, GetViewCLIBaseRuntimeClass());
     }
 
-    internal static unsafe AFX_MSGMAP* hvm()
+    internal static unsafe AFX_MSGMAP* DocRicambiWpfViewCLIMessageMap()
     {
-        return MessageMapOnce(ref mapDocRicambiWpfViewCLI, hsl(),
+        return MessageMapOnce(ref mapDocRicambiWpfViewCLI, DocRicambiWpfViewMessageMap(),
             (WM_CREATE, (nint)(delegate*<CDocRicambiWpfViewCLI*, tagCREATESTRUCTA*, int>)&DocRicambiWpfViewCLIOnCreate),
             (WM_TIMER, (nint)(delegate*<CDocRicambiWpfViewCLI*, uint, void>)&DocRicambiWpfViewCLIOnTimer),
             (WM_DESTROY, (nint)(delegate*<CDocRicambiWpfViewCLI*, void>)&DocRicambiWpfViewCLIOnDestroy));
     }
 
-    internal static unsafe CRuntimeClass* jhf()
+    internal static unsafe CRuntimeClass* DocRicambiChildFrmRuntimeClass()
     {
-        return RuntimeClassOnce(ref classDocRicambiChildFrm, "CDocRicambiChildFrm", sizeof(CDocRicambiChildFrm), &jhd, jhe());
+        return RuntimeClassOnce(ref classDocRicambiChildFrm, "CDocRicambiChildFrm", sizeof(CDocRicambiChildFrm), &CreateDocRicambiChildFrm, GetChildFrmBaseRuntimeClass());
     }
 
-    internal static unsafe AFX_MSGMAP* jhl()
+    internal static unsafe AFX_MSGMAP* DocRicambiChildFrmMessageMap()
     {
         return MessageMapOnce(ref mapDocRicambiChildFrm, CMDIChildWndMessageMap());
     }
@@ -52,19 +52,19 @@ internal partial class Module1
     /// <summary>
     /// The frame base, the status bar at 720 and both view slots start empty.
     /// </summary>
-    internal static unsafe CDocRicambiChildFrm* jhh(CDocRicambiChildFrm* self)
+    internal static unsafe CDocRicambiChildFrm* ConstructDocRicambiChildFrm(CDocRicambiChildFrm* self)
     {
         jiw((byte*)self, (byte*)self + sizeof(CDocRicambiChildFrm));
         return self;
     }
 
-    internal static unsafe void hrk(void* frame)
+    internal static unsafe void DeleteDocRicambiChildFrm(void* frame)
     {
         delete(frame, (uint)sizeof(CDocRicambiChildFrm));
     }
 
     /// <summary>
-    /// Allocates a CLI view and constructs it, as jhd does the frame; a failed construction frees
+    /// Allocates a CLI view and constructs it, as CreateDocRicambiChildFrm does the frame; a failed construction frees
     /// the block.
     /// </summary>
     internal static unsafe CObject* CreateDocRicambiWpfViewCLI()
@@ -136,22 +136,22 @@ internal partial class Module1
         SetRicambiHwndSource((RicambiHwndSourceHandle*)((nint)self + 196), source);
     }
 
-    internal static unsafe void lkg(CMultiStatusToolBar* self, int nPane, int iTipoCalcolo)
+    internal static unsafe void MultiStatusToolBarSetTipoCalcolo(CMultiStatusToolBar* self, int nPane, int iTipoCalcolo)
     {
         self->m_TipoCalcolo[nPane] = iTipoCalcolo;
     }
 
-    internal static unsafe CRuntimeClass* lij()
+    internal static unsafe CRuntimeClass* OltrePraDocRuntimeClass()
     {
         return RuntimeClassOnce(ref classOltrePraDoc, "COltrePraDoc", sizeof(COltrePraDoc), null, null);
     }
 
-    internal static unsafe sbyte lil(int pDoc)
+    internal static unsafe sbyte OltrePraDocGetTipoDoc(int pDoc)
     {
         return ((COltrePraDoc*)pDoc)->m_cTipoDoc;
     }
 
-    internal static unsafe CSMultiDocTemplate* lhz(CSMultiDocTemplate* self, uint nIDResource, CRuntimeClass* pDocClass, CRuntimeClass* pFrameClass, CRuntimeClass* pViewClass)
+    internal static unsafe CSMultiDocTemplate* ConstructSMultiDocTemplate(CSMultiDocTemplate* self, uint nIDResource, CRuntimeClass* pDocClass, CRuntimeClass* pFrameClass, CRuntimeClass* pViewClass)
     {
         ConstructMultiDocTemplate((CMultiDocTemplate*)self, nIDResource, pDocClass, pFrameClass, pViewClass);
         return self;

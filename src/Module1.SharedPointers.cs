@@ -883,10 +883,9 @@ internal partial class Module1
   /// Always shows an OK information box with the caption "oltre" and returns 0, whatever nType and
   /// nIDHelp say.
   /// </summary>
-  internal static unsafe int jfc(IOltreNativeNotifier* self, sbyte* lpszText, uint nType, uint nIDHelp)
+  internal static unsafe int OltreNativeNotifierMessageBox(IOltreNativeNotifier* self, sbyte* lpszText, uint nType, uint nIDHelp)
   {
-    string caption = "oltre";
-    System.Windows.MessageBox.Show(ToManagedString(lpszText), caption, System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
+    System.Windows.MessageBox.Show(ToManagedString(lpszText), "oltre", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Information);
     return 0;
   }
 
@@ -902,13 +901,13 @@ internal partial class Module1
   /// <summary>
   /// The height is bottom minus top, reading the fields at offsets 12 and 4.
   /// </summary>
-  internal static unsafe int jgk(CRect* rect) => *(int*) ((nint) rect + 12) - *(int*) ((nint) rect + 4);
+  internal static unsafe int RectHeight(CRect* rect) => *(int*) ((nint) rect + 12) - *(int*) ((nint) rect + 4);
 
   internal static unsafe int jgt(CMDIChildWnd* self) => 0;
 
   internal static unsafe CWinApp* AfxGetApp() => (CWinApp*) *(int*) ((nint) AfxGetModuleState() + 4);
 
-  internal static unsafe void jgu(CWnd* self, tagRECT* lpRect)
+  internal static unsafe void GetWindowScreenRect(CWnd* self, tagRECT* lpRect)
   {
     GetWindowRect(*(int*) ((nint) self + 32), lpRect);
   }
@@ -917,32 +916,32 @@ internal partial class Module1
   /// Allocates 1192 bytes and constructs the frame in them. If the constructor throws, the finally
   /// block frees the memory through the unwind helper.
   /// </summary>
-  internal static unsafe CObject* jhd()
+  internal static unsafe CObject* CreateDocRicambiChildFrm()
   {
     CDocRicambiChildFrm* frame = (CDocRicambiChildFrm*) @new(1192U);
     bool constructed = false;
     CDocRicambiChildFrm* result;
     try
     {
-      result = frame != null ? jhh(frame) : null;
+      result = frame != null ? ConstructDocRicambiChildFrm(frame) : null;
       constructed = true;
     }
     finally
     {
       if (!constructed)
-        ___CxxCallUnwindDelDtor((delegate*<void*, void>) (&hrk), (void*) frame);
+        ___CxxCallUnwindDelDtor((delegate*<void*, void>) (&DeleteDocRicambiChildFrm), (void*) frame);
     }
     return (CObject*) result;
   }
 
-  internal static unsafe CRuntimeClass* jhe() => llq();
+  internal static unsafe CRuntimeClass* GetChildFrmBaseRuntimeClass() => CMDIChildWndRuntimeClass();
 
-  internal static unsafe AFX_MSGMAP* jhk(CDocRicambiChildFrm* self) => jhl();
+  internal static unsafe AFX_MSGMAP* DocRicambiChildFrmGetMessageMap(CDocRicambiChildFrm* self) => DocRicambiChildFrmMessageMap();
 
-  internal static unsafe void jhn(CDocRicambiChildFrm* self, int iTipoCalcolo)
+  internal static unsafe void DocRicambiChildFrmSetTipoCalcolo(CDocRicambiChildFrm* self, int iTipoCalcolo)
   {
     // The toolbar embedded at offset 720 gets the calculation type for index 0.
-    lkg((CMultiStatusToolBar*) ((nint) self + 720), 0, iTipoCalcolo);
+    MultiStatusToolBarSetTipoCalcolo((CMultiStatusToolBar*) ((nint) self + 720), 0, iTipoCalcolo);
   }
 
   /// <summary>
@@ -951,30 +950,30 @@ internal partial class Module1
   [return: MarshalAs(UnmanagedType.U1)]
   internal static bool Pressed(byte key) => (key >> 7) != 0;
 
-  internal static unsafe void jhr(CDocRicambiChildFrm* self)
+  internal static unsafe void DocRicambiChildFrmSwitchView(CDocRicambiChildFrm* self)
   {
     uint secondBar = (uint) *(int*) ((nint) self + 1180);
     uint firstBar;
     // Toggles between the two toolbars kept at offsets 1176 and 1180: if the second one is the
     // frame's current bar, the first becomes active, otherwise the second.
-    if ((nint) lkm((CFrameWnd*) self) == (nint) (nuint) secondBar)
+    if ((nint) CFrameWndGetActiveView((CFrameWnd*) self) == (nint) (nuint) secondBar)
     {
       if (secondBar != 0U && *(int*) ((nint) self + 1176) != 0)
-        llp(secondBar, 0);
+        CWndShowWindow(secondBar, 0);
       firstBar = (uint) *(int*) ((nint) self + 1176);
       if (firstBar != 0U)
       {
-        llp(firstBar, 5);
+        CWndShowWindow(firstBar, 5);
         // Deselect the other bar only when both bars exist, then make the first bar the active one
         // with state 5 and show it.
-        lkn((CFrameWnd*) self, *(int*) ((nint) self + 1176), 1);
+        CFrameWndSetActiveView((CFrameWnd*) self, *(int*) ((nint) self + 1176), 1);
       }
     }
     else
     {
       firstBar = (uint) *(int*) ((nint) self + 1176);
       if (firstBar != 0U && secondBar != 0U)
-        llp(firstBar, 0);
+        CWndShowWindow(firstBar, 0);
       // Re-read from the object rather than reusing the earlier value, so the bar that is shown is
       // the one stored in the frame now.
       secondBar = (uint) *(int*) ((nint) self + 1180);
@@ -982,8 +981,8 @@ internal partial class Module1
       {
         // Same order as the other branch: the outgoing bar is set to state 0 before the incoming
         // one gets state 5 and is shown.
-        llp(secondBar, 5);
-        lkn((CFrameWnd*) self, *(int*) ((nint) self + 1180), 1);
+        CWndShowWindow(secondBar, 5);
+        CFrameWndSetActiveView((CFrameWnd*) self, *(int*) ((nint) self + 1180), 1);
       }
     }
   }

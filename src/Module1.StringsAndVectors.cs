@@ -366,9 +366,9 @@ internal partial class Module1 {
         return System.Runtime.InteropServices.Marshal.PtrToStringAnsi((System.IntPtr)strAnsi);
     }
 
-    internal static unsafe string ToManagedString(ATL.fe* s)
+    internal static unsafe string ToManagedString(ATL.CStringT* s)
     {
-        return System.Runtime.InteropServices.Marshal.PtrToStringAnsi((System.IntPtr)ljv((ATL.la*)s));
+        return System.Runtime.InteropServices.Marshal.PtrToStringAnsi((System.IntPtr)CSimpleStringGetString((ATL.CSimpleStringT*)s));
     }
 
     /// <summary>

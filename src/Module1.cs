@@ -361,17 +361,17 @@ internal partial class Module1
 
 	internal static unsafe CRuntimeClass* GetViewBaseRuntimeClass()
 	{
-		return lhb();
+		return CViewRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* DocRicambiWpfViewGetMessageMap(CDocRicambiWpfView* self)
 	{
-		return hsl();
+		return DocRicambiWpfViewMessageMap();
 	}
 
 	internal static unsafe int DocRicambiWpfViewPreCreateWindow(CDocRicambiWpfView* self, tagCREATESTRUCTA* cs)
 	{
-		return lgz((CView*)self, cs);
+		return CViewPreCreateWindow((CView*)self, cs);
 	}
 
 	internal static unsafe void DocRicambiWpfViewOnDraw(CDocRicambiWpfView* self, CDC* pDC)
@@ -383,7 +383,7 @@ internal partial class Module1
 		// Returns 0 on success and -1 on failure: ~(-1) is 0, matching the create convention of
 		// the base view.
 		int result = -1;
-		if (lha((CView*)self, lpCreateStruct) != -1)
+		if (CViewOnCreate((CView*)self, lpCreateStruct) != -1)
 		{
 			result = ~result;
 		}
@@ -471,8 +471,8 @@ internal partial class Module1
 
 	internal static unsafe void CreateRicambiWpfDocTemplates(CSMultiDocTemplate** RicambiWpfPreventivoDocTemplate, CSMultiDocTemplate** RicambiWpfConsuntivoDocTemplate, CSMultiDocTemplate** RicambiWpfRicevutaPreventivoDocTemplate, CSMultiDocTemplate** RicambiWpfRicevutaConsuntivoDocTemplate, CSMultiDocTemplate** RicambiWpfFatturaPreventivoDocTemplate, CSMultiDocTemplate** RicambiWpfFatturaConsuntivoDocTemplate, CSMultiDocTemplate** RicambiWpfPeriziaTemplate)
 	{
-		// Each template gets its own 176-byte block, and lhz runs on it with a different resource
-		// id. The flag is set only after lhz returns, so if construction throws, the finally block
+		// Each template gets its own 176-byte block, and ConstructSMultiDocTemplate runs on it with a different resource
+		// id. The flag is set only after ConstructSMultiDocTemplate returns, so if construction throws, the finally block
 		// hands the raw block to DeleteAllocation and it is not leaked.
 		CSMultiDocTemplate* preventivoTemplate = (CSMultiDocTemplate*)@new(176u);
 		bool preventivoConstructed = false;
@@ -480,10 +480,10 @@ internal partial class Module1
 		{
 			if (preventivoTemplate != null)
 			{
-				CRuntimeClass* viewClass = hvj();
-				CRuntimeClass* frameClass = jhf();
-				CRuntimeClass* documentClass = lij();
-				*(int*)RicambiWpfPreventivoDocTemplate = (int)lhz(preventivoTemplate, 153u, documentClass, frameClass, viewClass);
+				CRuntimeClass* viewClass = DocRicambiWpfViewCLIRuntimeClass();
+				CRuntimeClass* frameClass = DocRicambiChildFrmRuntimeClass();
+				CRuntimeClass* documentClass = OltrePraDocRuntimeClass();
+				*(int*)RicambiWpfPreventivoDocTemplate = (int)ConstructSMultiDocTemplate(preventivoTemplate, 153u, documentClass, frameClass, viewClass);
 				preventivoConstructed = true;
 			}
 			else
@@ -505,10 +505,10 @@ internal partial class Module1
 		{
 			if (consuntivoTemplate != null)
 			{
-				CRuntimeClass* viewClass = hvj();
-				CRuntimeClass* frameClass = jhf();
-				CRuntimeClass* documentClass = lij();
-				*(int*)RicambiWpfConsuntivoDocTemplate = (int)lhz(consuntivoTemplate, 156u, documentClass, frameClass, viewClass);
+				CRuntimeClass* viewClass = DocRicambiWpfViewCLIRuntimeClass();
+				CRuntimeClass* frameClass = DocRicambiChildFrmRuntimeClass();
+				CRuntimeClass* documentClass = OltrePraDocRuntimeClass();
+				*(int*)RicambiWpfConsuntivoDocTemplate = (int)ConstructSMultiDocTemplate(consuntivoTemplate, 156u, documentClass, frameClass, viewClass);
 				consuntivoConstructed = true;
 			}
 			else
@@ -530,10 +530,10 @@ internal partial class Module1
 		{
 			if (ricevutaPreventivoTemplate != null)
 			{
-				CRuntimeClass* viewClass = hvj();
-				CRuntimeClass* frameClass = jhf();
-				CRuntimeClass* documentClass = lij();
-				*(int*)RicambiWpfRicevutaPreventivoDocTemplate = (int)lhz(ricevutaPreventivoTemplate, 720u, documentClass, frameClass, viewClass);
+				CRuntimeClass* viewClass = DocRicambiWpfViewCLIRuntimeClass();
+				CRuntimeClass* frameClass = DocRicambiChildFrmRuntimeClass();
+				CRuntimeClass* documentClass = OltrePraDocRuntimeClass();
+				*(int*)RicambiWpfRicevutaPreventivoDocTemplate = (int)ConstructSMultiDocTemplate(ricevutaPreventivoTemplate, 720u, documentClass, frameClass, viewClass);
 				ricevutaPreventivoConstructed = true;
 			}
 			else
@@ -555,10 +555,10 @@ internal partial class Module1
 		{
 			if (ricevutaConsuntivoTemplate != null)
 			{
-				CRuntimeClass* viewClass = hvj();
-				CRuntimeClass* frameClass = jhf();
-				CRuntimeClass* documentClass = lij();
-				*(int*)RicambiWpfRicevutaConsuntivoDocTemplate = (int)lhz(ricevutaConsuntivoTemplate, 719u, documentClass, frameClass, viewClass);
+				CRuntimeClass* viewClass = DocRicambiWpfViewCLIRuntimeClass();
+				CRuntimeClass* frameClass = DocRicambiChildFrmRuntimeClass();
+				CRuntimeClass* documentClass = OltrePraDocRuntimeClass();
+				*(int*)RicambiWpfRicevutaConsuntivoDocTemplate = (int)ConstructSMultiDocTemplate(ricevutaConsuntivoTemplate, 719u, documentClass, frameClass, viewClass);
 				ricevutaConsuntivoConstructed = true;
 			}
 			else
@@ -580,10 +580,10 @@ internal partial class Module1
 		{
 			if (fatturaPreventivoTemplate != null)
 			{
-				CRuntimeClass* viewClass = hvj();
-				CRuntimeClass* frameClass = jhf();
-				CRuntimeClass* documentClass = lij();
-				*(int*)RicambiWpfFatturaPreventivoDocTemplate = (int)lhz(fatturaPreventivoTemplate, 718u, documentClass, frameClass, viewClass);
+				CRuntimeClass* viewClass = DocRicambiWpfViewCLIRuntimeClass();
+				CRuntimeClass* frameClass = DocRicambiChildFrmRuntimeClass();
+				CRuntimeClass* documentClass = OltrePraDocRuntimeClass();
+				*(int*)RicambiWpfFatturaPreventivoDocTemplate = (int)ConstructSMultiDocTemplate(fatturaPreventivoTemplate, 718u, documentClass, frameClass, viewClass);
 				fatturaPreventivoConstructed = true;
 			}
 			else
@@ -605,10 +605,10 @@ internal partial class Module1
 		{
 			if (fatturaConsuntivoTemplate != null)
 			{
-				CRuntimeClass* viewClass = hvj();
-				CRuntimeClass* frameClass = jhf();
-				CRuntimeClass* documentClass = lij();
-				*(int*)RicambiWpfFatturaConsuntivoDocTemplate = (int)lhz(fatturaConsuntivoTemplate, 717u, documentClass, frameClass, viewClass);
+				CRuntimeClass* viewClass = DocRicambiWpfViewCLIRuntimeClass();
+				CRuntimeClass* frameClass = DocRicambiChildFrmRuntimeClass();
+				CRuntimeClass* documentClass = OltrePraDocRuntimeClass();
+				*(int*)RicambiWpfFatturaConsuntivoDocTemplate = (int)ConstructSMultiDocTemplate(fatturaConsuntivoTemplate, 717u, documentClass, frameClass, viewClass);
 				fatturaConsuntivoConstructed = true;
 			}
 			else
@@ -630,10 +630,10 @@ internal partial class Module1
 		{
 			if (periziaTemplate != null)
 			{
-				CRuntimeClass* viewClass = hvj();
-				CRuntimeClass* frameClass = jhf();
-				CRuntimeClass* documentClass = lij();
-				*(int*)RicambiWpfPeriziaTemplate = (int)lhz(periziaTemplate, 160u, documentClass, frameClass, viewClass);
+				CRuntimeClass* viewClass = DocRicambiWpfViewCLIRuntimeClass();
+				CRuntimeClass* frameClass = DocRicambiChildFrmRuntimeClass();
+				CRuntimeClass* documentClass = OltrePraDocRuntimeClass();
+				*(int*)RicambiWpfPeriziaTemplate = (int)ConstructSMultiDocTemplate(periziaTemplate, 160u, documentClass, frameClass, viewClass);
 				periziaConstructed = true;
 			}
 			else
@@ -653,17 +653,17 @@ internal partial class Module1
 
 	internal static unsafe CRuntimeClass* GetViewCLIBaseRuntimeClass()
 	{
-		return hsi();
+		return DocRicambiWpfViewRuntimeClass();
 	}
 
 	internal static unsafe AFX_MSGMAP* DocRicambiWpfViewCLIGetMessageMap(CDocRicambiWpfViewCLI* self)
 	{
-		return hvm();
+		return DocRicambiWpfViewCLIMessageMap();
 	}
 
 	internal static unsafe int DocRicambiWpfViewCLIPreCreateWindow(CDocRicambiWpfViewCLI* self, tagCREATESTRUCTA* cs)
 	{
-		return lgz((CView*)self, cs);
+		return CViewPreCreateWindow((CView*)self, cs);
 	}
 
 	internal static unsafe void DocRicambiWpfViewCLIOnDraw(CDocRicambiWpfViewCLI* self, CDC* pDC)
@@ -672,7 +672,7 @@ internal partial class Module1
 
 	internal static unsafe sbyte DocRicambiWpfViewCLIQueryDocument(CDocRicambiWpfViewCLI* self)
 	{
-		return lil(*(int*)((nint)self + 128));
+		return OltrePraDocGetTipoDoc(*(int*)((nint)self + 128));
 	}
 
 	/// <summary>
@@ -796,7 +796,7 @@ internal partial class Module1
 		return (__POSITION*)(*(int*)((nint)self + 4));
 	}
 
-	internal static unsafe ATL.fe* StringListGetNext(CStringList* self, __POSITION** rPosition)
+	internal static unsafe ATL.CStringT* StringListGetNext(CStringList* self, __POSITION** rPosition)
 	{
 		// A null position means the list is past its end. AfxThrowInvalidArgException throws, so
 		// the dereference below is never reached with a null node.
@@ -806,7 +806,7 @@ internal partial class Module1
 			AfxThrowInvalidArgException();
 		}
 		*(int*)rPosition = *(int*)node;
-		return (ATL.fe*)((nint)node + 8);
+		return (ATL.CStringT*)((nint)node + 8);
 	}
 
 	internal static unsafe void RegisterStaticCleanup4()

@@ -149,10 +149,10 @@ namespace ATL
     /// A CString: its character pointer at 0.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct fe { }
+    internal struct CStringT { }
 
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct la { }
+    internal struct CSimpleStringT { }
 }
 
 internal partial class Module1
@@ -232,12 +232,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe CRuntimeClass* lhb()
+    internal static unsafe CRuntimeClass* CViewRuntimeClass()
     {
         return RuntimeClassOnce(ref classCView, "CView", sizeof(CView), null, null);
     }
 
-    internal static unsafe CRuntimeClass* llq()
+    internal static unsafe CRuntimeClass* CMDIChildWndRuntimeClass()
     {
         return RuntimeClassOnce(ref classCMDIChildWnd, "CMDIChildWnd", sizeof(CMDIChildWnd), null, null);
     }
@@ -252,7 +252,7 @@ internal partial class Module1
         return MessageMapOnce(ref mapCMDIChildWnd, null);
     }
 
-    internal static unsafe int lgz(CView* self, tagCREATESTRUCTA* cs)
+    internal static unsafe int CViewPreCreateWindow(CView* self, tagCREATESTRUCTA* cs)
     {
         return 1;
     }
@@ -261,7 +261,7 @@ internal partial class Module1
     /// CView::OnCreate: a view without a window fails; otherwise it joins the document that the
     /// create context names.
     /// </summary>
-    internal static unsafe int lha(CView* self, tagCREATESTRUCTA* lpcs)
+    internal static unsafe int CViewOnCreate(CView* self, tagCREATESTRUCTA* lpcs)
     {
         if (*(int*)((nint)self + 32) == 0)
         {
@@ -275,17 +275,17 @@ internal partial class Module1
         return 0;
     }
 
-    internal static unsafe CView* lkm(CFrameWnd* self)
+    internal static unsafe CView* CFrameWndGetActiveView(CFrameWnd* self)
     {
         return self->m_pViewActive;
     }
 
-    internal static unsafe void lkn(CFrameWnd* self, int pViewNew, int bNotify)
+    internal static unsafe void CFrameWndSetActiveView(CFrameWnd* self, int pViewNew, int bNotify)
     {
         self->m_pViewActive = (CView*)pViewNew;
     }
 
-    internal static unsafe void llp(uint wnd, int nCmdShow)
+    internal static unsafe void CWndShowWindow(uint wnd, int nCmdShow)
     {
         ShowWindow(*(int*)((nint)wnd + 32), nCmdShow);
     }
@@ -298,7 +298,7 @@ internal partial class Module1
         self->m_pViewClass = pViewClass;
     }
 
-    internal static unsafe sbyte* ljv(ATL.la* self)
+    internal static unsafe sbyte* CSimpleStringGetString(ATL.CSimpleStringT* self)
     {
         return (sbyte*)*(int*)self;
     }

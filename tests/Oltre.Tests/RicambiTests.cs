@@ -41,8 +41,8 @@ public unsafe class RicambiTests
         CMultiDocTemplate* perizia = (CMultiDocTemplate*)Native.Slot(slots, 24);
         CRuntimeClass* view = perizia->m_pViewClass;
         Assert.Equal("CDocRicambiWpfView", Name(view->m_pBaseClass));
-        Assert.True(view->m_pBaseClass->m_pBaseClass == Module1.lhb());
-        Assert.True(perizia->m_pFrameClass->m_pBaseClass == Module1.llq());
+        Assert.True(view->m_pBaseClass->m_pBaseClass == Module1.CViewRuntimeClass());
+        Assert.True(perizia->m_pFrameClass->m_pBaseClass == Module1.CMDIChildWndRuntimeClass());
         Assert.Equal(204, view->m_nObjectSize);
     }
 
@@ -57,7 +57,7 @@ public unsafe class RicambiTests
         Assert.Equal((nint)(delegate*<CDocRicambiWpfView*, void>)&Module1.DocRicambiWpfViewOnDestroy, Handler(view, 0x0002));
         Assert.Equal((nint)(delegate*<CDocRicambiWpfView*, tagCREATESTRUCTA*, int>)&Module1.DocRicambiWpfViewOnCreate, Handler(view, 0x0001));
         Assert.Equal(0, Handler(view, 0x0113));
-        Assert.True(Module1.jhk(null)->pBaseMap == Module1.CMDIChildWndMessageMap());
+        Assert.True(Module1.DocRicambiChildFrmGetMessageMap(null)->pBaseMap == Module1.CMDIChildWndMessageMap());
     }
 
     [Fact]
@@ -120,35 +120,35 @@ public unsafe class RicambiTests
     [Fact]
     public void ChildFrameIsCreatedEmptyAndSetsItsCalculationType()
     {
-        CDocRicambiChildFrm* frame = (CDocRicambiChildFrm*)Module1.jhf()->m_pfnCreateObject();
+        CDocRicambiChildFrm* frame = (CDocRicambiChildFrm*)Module1.DocRicambiChildFrmRuntimeClass()->m_pfnCreateObject();
         Assert.True(Module1.IsHeapBlockInUse(frame));
         Assert.Equal(new[] { 0, 0, 0 }, new[] { Native.Slot(frame, 720 + 36), Native.Slot(frame, 1176), Native.Slot(frame, 1180) });
-        Module1.jhn(frame, 2);
+        Module1.DocRicambiChildFrmSetTipoCalcolo(frame, 2);
         Assert.Equal(2, ((CMultiStatusToolBar*)((nint)frame + 720))->m_TipoCalcolo[0]);
-        Module1.hrk(frame);
+        Module1.DeleteDocRicambiChildFrm(frame);
         Assert.False(Module1.IsHeapBlockInUse(frame));
     }
 
     [Fact]
     public void ChildFrameSwitchesBetweenItsTwoViews()
     {
-        CDocRicambiChildFrm* frame = (CDocRicambiChildFrm*)Module1.jhd();
+        CDocRicambiChildFrm* frame = (CDocRicambiChildFrm*)Module1.CreateDocRicambiChildFrm();
         void* first = Native.WindowObject(204);
         void* second = Native.WindowObject(204);
         Native.SetSlot(frame, 1176, first);
         Native.SetSlot(frame, 1180, second);
-        Module1.lkn((CFrameWnd*)frame, (int)first, 1);
+        Module1.CFrameWndSetActiveView((CFrameWnd*)frame, (int)first, 1);
 
-        Module1.jhr(frame);
-        Assert.True(Module1.lkm((CFrameWnd*)frame) == second);
+        Module1.DocRicambiChildFrmSwitchView(frame);
+        Assert.True(Module1.CFrameWndGetActiveView((CFrameWnd*)frame) == second);
         Assert.Equal((false, true), (Module1.windows[Native.Slot(first, 32)].Visible, Module1.windows[Native.Slot(second, 32)].Visible));
-        Module1.jhr(frame);
-        Assert.True(Module1.lkm((CFrameWnd*)frame) == first);
+        Module1.DocRicambiChildFrmSwitchView(frame);
+        Assert.True(Module1.CFrameWndGetActiveView((CFrameWnd*)frame) == first);
         Assert.Equal((true, false), (Module1.windows[Native.Slot(first, 32)].Visible, Module1.windows[Native.Slot(second, 32)].Visible));
 
         Native.SetSlot(frame, 1176, null);
-        Module1.lkn((CFrameWnd*)frame, (int)second, 1);
-        Module1.jhr(frame);
-        Assert.True(Module1.lkm((CFrameWnd*)frame) == second);
+        Module1.CFrameWndSetActiveView((CFrameWnd*)frame, (int)second, 1);
+        Module1.DocRicambiChildFrmSwitchView(frame);
+        Assert.True(Module1.CFrameWndGetActiveView((CFrameWnd*)frame) == second);
     }
 }

@@ -15,9 +15,9 @@ public unsafe class WindowHelperTests
         tagRECT* rect = (tagRECT*)Native.Alloc(16);
         Module1.GetWindowClientRect(wnd, rect);
         Assert.Equal((0, 0, 300, 120), (rect->left, rect->top, rect->right, rect->bottom));
-        Module1.jgu(wnd, rect);
+        Module1.GetWindowScreenRect(wnd, rect);
         Assert.Equal((10, 20, 310, 140), (rect->left, rect->top, rect->right, rect->bottom));
-        Assert.Equal(120, Module1.jgk((CRect*)rect));
+        Assert.Equal(120, Module1.RectHeight((CRect*)rect));
 
         Module1.InvalidateWindow(wnd, 1);
         Assert.True(Module1.windows[window].Invalidated);
