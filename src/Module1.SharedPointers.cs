@@ -952,36 +952,36 @@ internal partial class Module1
 
   internal static unsafe void DocRicambiChildFrmSwitchView(CDocRicambiChildFrm* self)
   {
-    uint secondBar = (uint) *(int*) ((nint) self + 1180);
-    uint firstBar;
-    // Toggles between the two toolbars kept at offsets 1176 and 1180: if the second one is the
-    // frame's current bar, the first becomes active, otherwise the second.
-    if ((nint) CFrameWndGetActiveView((CFrameWnd*) self) == (nint) (nuint) secondBar)
+    uint secondView = (uint) *(int*) ((nint) self + 1180);
+    uint firstView;
+    // Toggles between the two views kept at offsets 1176 and 1180: if the second one is the
+    // frame's active view, the first becomes active, otherwise the second.
+    if ((nint) CFrameWndGetActiveView((CFrameWnd*) self) == (nint) (nuint) secondView)
     {
-      if (secondBar != 0U && *(int*) ((nint) self + 1176) != 0)
-        CWndShowWindow(secondBar, 0);
-      firstBar = (uint) *(int*) ((nint) self + 1176);
-      if (firstBar != 0U)
+      if (secondView != 0U && *(int*) ((nint) self + 1176) != 0)
+        CWndShowWindow(secondView, 0);
+      firstView = (uint) *(int*) ((nint) self + 1176);
+      if (firstView != 0U)
       {
-        CWndShowWindow(firstBar, 5);
-        // Deselect the other bar only when both bars exist, then make the first bar the active one
-        // with state 5 and show it.
+        CWndShowWindow(firstView, 5);
+        // The other view was hidden only when both views exist; the first view is shown (5) and
+        // becomes the active one.
         CFrameWndSetActiveView((CFrameWnd*) self, *(int*) ((nint) self + 1176), 1);
       }
     }
     else
     {
-      firstBar = (uint) *(int*) ((nint) self + 1176);
-      if (firstBar != 0U && secondBar != 0U)
-        CWndShowWindow(firstBar, 0);
-      // Re-read from the object rather than reusing the earlier value, so the bar that is shown is
+      firstView = (uint) *(int*) ((nint) self + 1176);
+      if (firstView != 0U && secondView != 0U)
+        CWndShowWindow(firstView, 0);
+      // Re-read from the object rather than reusing the earlier value, so the view that is shown is
       // the one stored in the frame now.
-      secondBar = (uint) *(int*) ((nint) self + 1180);
-      if (secondBar != 0U)
+      secondView = (uint) *(int*) ((nint) self + 1180);
+      if (secondView != 0U)
       {
-        // Same order as the other branch: the outgoing bar is set to state 0 before the incoming
-        // one gets state 5 and is shown.
-        CWndShowWindow(secondBar, 5);
+        // Same order as the other branch: the outgoing view is hidden (0) before the incoming one
+        // is shown (5) and becomes active.
+        CWndShowWindow(secondView, 5);
         CFrameWndSetActiveView((CFrameWnd*) self, *(int*) ((nint) self + 1180), 1);
       }
     }
