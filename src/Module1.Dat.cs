@@ -22,90 +22,90 @@ internal partial class Module1
         *(int*)((nint)self + 4) = 0;
     }
 
-    internal static unsafe PositionItalyHandle* ijb(PositionItalyHandle* self, Dat.PositionItaly t)
+    internal static unsafe PositionItalyHandle* SetPositionItaly(PositionItalyHandle* self, Dat.PositionItaly t)
     {
         SetHandleTarget(self, t);
         return self;
     }
 
-    internal static unsafe void icb(NativeDatPositionItaly* self)
+    internal static unsafe void NativeDatPositionItalyDestroy(NativeDatPositionItaly* self)
     {
         FreeNativeDatHandle(self);
     }
 
-    internal static unsafe CalcResultItalyHandle* iix(CalcResultItalyHandle* self, Dat.calcResultItaly t)
+    internal static unsafe CalcResultItalyHandle* SetCalcResultItaly(CalcResultItalyHandle* self, Dat.calcResultItaly t)
     {
         SetHandleTarget(self, t);
         return self;
     }
 
-    internal static unsafe void icx(NativeDatCalcResultItaly* self)
+    internal static unsafe void NativeDatCalcResultItalyDestroy(NativeDatCalcResultItaly* self)
     {
         FreeNativeDatHandle(self);
     }
 
-    internal static unsafe RepairCalculationHandle* iim(RepairCalculationHandle* self, Dat.RepairCalculation t)
+    internal static unsafe RepairCalculationHandle* SetRepairCalculation(RepairCalculationHandle* self, Dat.RepairCalculation t)
     {
         SetHandleTarget(self, t);
         return self;
     }
 
-    internal static unsafe void idh(NativeDatRepairCalculation* self)
+    internal static unsafe void NativeDatRepairCalculationDestroy(NativeDatRepairCalculation* self)
     {
         FreeNativeDatHandle(self);
     }
 
-    internal static unsafe VehicleDataItalyHandle* iif(VehicleDataItalyHandle* self, Dat.VehicleDataItaly t)
+    internal static unsafe VehicleDataItalyHandle* SetVehicleDataItaly(VehicleDataItalyHandle* self, Dat.VehicleDataItaly t)
     {
         SetHandleTarget(self, t);
         return self;
     }
 
-    internal static unsafe void idr(NativeDatVehicleDataItaly* self)
+    internal static unsafe void NativeDatVehicleDataItalyDestroy(NativeDatVehicleDataItaly* self)
     {
         FreeNativeDatHandle(self);
     }
 
-    internal static unsafe RegistrationDataHandle* iib(RegistrationDataHandle* self, Dat.RegistrationData t)
+    internal static unsafe RegistrationDataHandle* SetRegistrationData(RegistrationDataHandle* self, Dat.RegistrationData t)
     {
         SetHandleTarget(self, t);
         return self;
     }
 
-    internal static unsafe void ieb(NativeDatRegistrationData* self)
+    internal static unsafe void NativeDatRegistrationDataDestroy(NativeDatRegistrationData* self)
     {
         FreeNativeDatHandle(self);
     }
 
-    internal static unsafe VehicleHandle* ihx(VehicleHandle* self, Dat.Vehicle t)
+    internal static unsafe VehicleHandle* SetVehicle(VehicleHandle* self, Dat.Vehicle t)
     {
         SetHandleTarget(self, t);
         return self;
     }
 
-    internal static unsafe void iej(NativeDatVehicle* self)
+    internal static unsafe void NativeDatVehicleDestroy(NativeDatVehicle* self)
     {
         FreeNativeDatHandle(self);
     }
 
-    internal static unsafe DossierHandle* ihn(DossierHandle* self, Dat.Dossier t)
+    internal static unsafe DossierHandle* SetDossier(DossierHandle* self, Dat.Dossier t)
     {
         SetHandleTarget(self, t);
         return self;
     }
 
-    internal static unsafe void ifb(NativeDatDossier* self)
+    internal static unsafe void NativeDatDossierDestroy(NativeDatDossier* self)
     {
         FreeNativeDatHandle(self);
     }
 
-    internal static unsafe ContractResultHandle* ihd(ContractResultHandle* self, Dat.getContractResponseContractResult t)
+    internal static unsafe ContractResultHandle* SetContractResult(ContractResultHandle* self, Dat.getContractResponseContractResult t)
     {
         SetHandleTarget(self, t);
         return self;
     }
 
-    internal static unsafe void ifo(NativeDatGetContractResponseContractResult* self)
+    internal static unsafe void NativeDatGetContractResponseContractResultDestroy(NativeDatGetContractResponseContractResult* self)
     {
         FreeNativeDatHandle(self);
     }

@@ -164,23 +164,23 @@ internal partial class Module1
 
   internal static unsafe std.ccm* lpt(std.cco* self) => (std.ccm*) self;
 
-  internal static unsafe void iua(NativeDatPositionItaly* _Obj) => icb(_Obj);
+  internal static unsafe void DestroyInPlace(NativeDatPositionItaly* _Obj) => NativeDatPositionItalyDestroy(_Obj);
 
-  internal static unsafe void iub(NativeDatCalcResultItaly* _Obj) => icx(_Obj);
+  internal static unsafe void DestroyInPlace(NativeDatCalcResultItaly* _Obj) => NativeDatCalcResultItalyDestroy(_Obj);
 
-  internal static unsafe void iuc(NativeDatVehicleDataItaly* _Obj) => idr(_Obj);
+  internal static unsafe void DestroyInPlace(NativeDatVehicleDataItaly* _Obj) => NativeDatVehicleDataItalyDestroy(_Obj);
 
-  internal static unsafe void iud(NativeDatRegistrationData* _Obj) => ieb(_Obj);
+  internal static unsafe void DestroyInPlace(NativeDatRegistrationData* _Obj) => NativeDatRegistrationDataDestroy(_Obj);
 
-  internal static unsafe void iue(NativeDatRepairCalculation* _Obj) => idh(_Obj);
+  internal static unsafe void DestroyInPlace(NativeDatRepairCalculation* _Obj) => NativeDatRepairCalculationDestroy(_Obj);
 
-  internal static unsafe void iuf(NativeDatVehicle* _Obj) => iej(_Obj);
+  internal static unsafe void DestroyInPlace(NativeDatVehicle* _Obj) => NativeDatVehicleDestroy(_Obj);
 
-  internal static unsafe void iug(NativeDatDossier* _Obj) => ifb(_Obj);
+  internal static unsafe void DestroyInPlace(NativeDatDossier* _Obj) => NativeDatDossierDestroy(_Obj);
 
-  internal static unsafe void iuh(NativeDatGetContractResponseContractResult* _Obj)
+  internal static unsafe void DestroyInPlace(NativeDatGetContractResponseContractResult* _Obj)
   {
-    ifo(_Obj);
+    NativeDatGetContractResponseContractResultDestroy(_Obj);
   }
 
   internal static unsafe INativeDatDossier** iul(INativeDatDossier** _Arg) => _Arg;

@@ -866,12 +866,12 @@ internal partial class Module1
 
 	internal static unsafe void SetPositionItaly(NativeDatPositionItaly* self, Dat.PositionItaly value)
 	{
-		ijb((PositionItalyHandle*)((nint)self + 4), value);
+		SetPositionItaly((PositionItalyHandle*)((nint)self + 4), value);
 	}
 
 	internal static unsafe void SetCalcResultItaly(NativeDatCalcResultItaly* self, Dat.calcResultItaly value)
 	{
-		iix((CalcResultItalyHandle*)((nint)self + 4), value);
+		SetCalcResultItaly((CalcResultItalyHandle*)((nint)self + 4), value);
 	}
 
 	internal static unsafe std.cat* ClearVectorPointers(std.cat* self)
@@ -890,7 +890,7 @@ internal partial class Module1
 
 	internal static unsafe void SetRepairCalculation(NativeDatRepairCalculation* self, Dat.RepairCalculation value)
 	{
-		iim((RepairCalculationHandle*)((nint)self + 4), value);
+		SetRepairCalculation((RepairCalculationHandle*)((nint)self + 4), value);
 	}
 
 	internal static unsafe std.caw* ClearVectorPointers(std.caw* self)
@@ -909,17 +909,17 @@ internal partial class Module1
 
 	internal static unsafe void SetVehicleDataItaly(NativeDatVehicleDataItaly* self, Dat.VehicleDataItaly vehicleDataItaly)
 	{
-		iif((VehicleDataItalyHandle*)((nint)self + 4), vehicleDataItaly);
+		SetVehicleDataItaly((VehicleDataItalyHandle*)((nint)self + 4), vehicleDataItaly);
 	}
 
 	internal static unsafe void SetRegistrationData(NativeDatRegistrationData* self, Dat.RegistrationData value)
 	{
-		iib((RegistrationDataHandle*)((nint)self + 4), value);
+		SetRegistrationData((RegistrationDataHandle*)((nint)self + 4), value);
 	}
 
 	internal static unsafe void SetVehicle(NativeDatVehicle* self, Dat.Vehicle vehicle)
 	{
-		ihx((VehicleHandle*)((nint)self + 4), vehicle);
+		SetVehicle((VehicleHandle*)((nint)self + 4), vehicle);
 	}
 
 	internal static unsafe std.caz* ClearVectorPointers(std.caz* self)
@@ -952,7 +952,7 @@ internal partial class Module1
 
 	internal static unsafe void SetDossier(NativeDatDossier* self, Dat.Dossier value)
 	{
-		ihn((DossierHandle*)((nint)self + 4), value);
+		SetDossier((DossierHandle*)((nint)self + 4), value);
 	}
 
 	internal static unsafe std.cbf* ClearVectorPointers(std.cbf* self)
@@ -985,7 +985,7 @@ internal partial class Module1
 
 	internal static unsafe void SetContractResult(NativeDatGetContractResponseContractResult* self, Dat.getContractResponseContractResult value)
 	{
-		ihd((ContractResultHandle*)((nint)self + 4), value);
+		SetContractResult((ContractResultHandle*)((nint)self + 4), value);
 	}
 
 	internal static unsafe std.cbl* ClearVectorPointers(std.cbl* self)

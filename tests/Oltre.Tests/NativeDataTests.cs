@@ -117,14 +117,14 @@ public unsafe class NativeDataTests
     {
         var wrappers = new (Action<IntPtr, object> set, Action<IntPtr> destroy, object value)[]
         {
-            ((w, v) => Module1.SetPositionItaly((NativeDatPositionItaly*)w, (Dat.PositionItaly)v), w => Module1.iua((NativeDatPositionItaly*)w), new Dat.PositionItaly()),
-            ((w, v) => Module1.SetCalcResultItaly((NativeDatCalcResultItaly*)w, (Dat.calcResultItaly)v), w => Module1.iub((NativeDatCalcResultItaly*)w), new Dat.calcResultItaly()),
-            ((w, v) => Module1.SetVehicleDataItaly((NativeDatVehicleDataItaly*)w, (Dat.VehicleDataItaly)v), w => Module1.iuc((NativeDatVehicleDataItaly*)w), new Dat.VehicleDataItaly()),
-            ((w, v) => Module1.SetRegistrationData((NativeDatRegistrationData*)w, (Dat.RegistrationData)v), w => Module1.iud((NativeDatRegistrationData*)w), new Dat.RegistrationData()),
-            ((w, v) => Module1.SetRepairCalculation((NativeDatRepairCalculation*)w, (Dat.RepairCalculation)v), w => Module1.iue((NativeDatRepairCalculation*)w), new Dat.RepairCalculation()),
-            ((w, v) => Module1.SetVehicle((NativeDatVehicle*)w, (Dat.Vehicle)v), w => Module1.iuf((NativeDatVehicle*)w), new Dat.Vehicle()),
-            ((w, v) => Module1.SetDossier((NativeDatDossier*)w, (Dat.Dossier)v), w => Module1.iug((NativeDatDossier*)w), new Dat.Dossier()),
-            ((w, v) => Module1.SetContractResult((NativeDatGetContractResponseContractResult*)w, (Dat.getContractResponseContractResult)v), w => Module1.iuh((NativeDatGetContractResponseContractResult*)w), new Dat.getContractResponseContractResult()),
+            ((w, v) => Module1.SetPositionItaly((NativeDatPositionItaly*)w, (Dat.PositionItaly)v), w => Module1.DestroyInPlace((NativeDatPositionItaly*)w), new Dat.PositionItaly()),
+            ((w, v) => Module1.SetCalcResultItaly((NativeDatCalcResultItaly*)w, (Dat.calcResultItaly)v), w => Module1.DestroyInPlace((NativeDatCalcResultItaly*)w), new Dat.calcResultItaly()),
+            ((w, v) => Module1.SetVehicleDataItaly((NativeDatVehicleDataItaly*)w, (Dat.VehicleDataItaly)v), w => Module1.DestroyInPlace((NativeDatVehicleDataItaly*)w), new Dat.VehicleDataItaly()),
+            ((w, v) => Module1.SetRegistrationData((NativeDatRegistrationData*)w, (Dat.RegistrationData)v), w => Module1.DestroyInPlace((NativeDatRegistrationData*)w), new Dat.RegistrationData()),
+            ((w, v) => Module1.SetRepairCalculation((NativeDatRepairCalculation*)w, (Dat.RepairCalculation)v), w => Module1.DestroyInPlace((NativeDatRepairCalculation*)w), new Dat.RepairCalculation()),
+            ((w, v) => Module1.SetVehicle((NativeDatVehicle*)w, (Dat.Vehicle)v), w => Module1.DestroyInPlace((NativeDatVehicle*)w), new Dat.Vehicle()),
+            ((w, v) => Module1.SetDossier((NativeDatDossier*)w, (Dat.Dossier)v), w => Module1.DestroyInPlace((NativeDatDossier*)w), new Dat.Dossier()),
+            ((w, v) => Module1.SetContractResult((NativeDatGetContractResponseContractResult*)w, (Dat.getContractResponseContractResult)v), w => Module1.DestroyInPlace((NativeDatGetContractResponseContractResult*)w), new Dat.getContractResponseContractResult()),
         };
         foreach (var (set, destroy, value) in wrappers)
         {
