@@ -18,38 +18,38 @@ internal partial class Module1
         InitializeModuleState5();
         RegisterStaticCleanup6();
         InitializeModuleState6();
-        jkm();
-        jko();
-        gyi();
-        gyk();
-        gzw();
-        gzy();
-        hbq();
-        hbs();
-        hfx();
-        hfz();
+        RegisterStaticCleanup7();
+        InitializeModuleState7();
+        RegisterStaticCleanup8();
+        InitializeModuleState8();
+        RegisterStaticCleanup9();
+        InitializeModuleState9();
+        RegisterStaticCleanup10();
+        InitializeModuleState10();
+        RegisterStaticCleanup11();
+        InitializeModuleState11();
     }
 
     // Each translation unit's cleanup undoes its initialization of the native runtime.
-    internal static void hnd() => runtimeInitializations--;
+    internal static void StaticCleanup1() => runtimeInitializations--;
 
-    internal static void hrt() => runtimeInitializations--;
+    internal static void StaticCleanup2() => runtimeInitializations--;
 
-    internal static void hui() => runtimeInitializations--;
+    internal static void StaticCleanup3() => runtimeInitializations--;
 
-    internal static void hyk() => runtimeInitializations--;
+    internal static void StaticCleanup4() => runtimeInitializations--;
 
-    internal static void iad() => runtimeInitializations--;
+    internal static void StaticCleanup5() => runtimeInitializations--;
 
-    internal static void ibu() => runtimeInitializations--;
+    internal static void StaticCleanup6() => runtimeInitializations--;
 
-    internal static void jkn() => runtimeInitializations--;
+    internal static void StaticCleanup7() => runtimeInitializations--;
 
-    internal static void gyj() => runtimeInitializations--;
+    internal static void StaticCleanup8() => runtimeInitializations--;
 
-    internal static void gzx() => runtimeInitializations--;
+    internal static void StaticCleanup9() => runtimeInitializations--;
 
-    internal static void hbr() => runtimeInitializations--;
+    internal static void StaticCleanup10() => runtimeInitializations--;
 
-    internal static void hfy() => runtimeInitializations--;
+    internal static void StaticCleanup11() => runtimeInitializations--;
 }

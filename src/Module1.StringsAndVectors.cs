@@ -257,16 +257,16 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Registers jkn with _atexit_m.
+    /// Registers StaticCleanup7 with _atexit_m.
     /// </summary>
-    internal static unsafe void jkm()
+    internal static unsafe void RegisterStaticCleanup7()
     {
-        _atexit_m((delegate*<void>)(&jkn));
+        _atexit_m((delegate*<void>)(&StaticCleanup7));
     }
 
-    internal static unsafe void jko()
+    internal static unsafe void InitializeModuleState7()
     {
-        eza();
+        InitializeNativeRuntime();
     }
 
     /// <summary>

@@ -20,14 +20,14 @@ internal unsafe partial class Module1
         return _It;
     }
 
-    internal static void gyi()
+    internal static void RegisterStaticCleanup8()
     {
-        _atexit_m(&gyj);
+        _atexit_m(&StaticCleanup8);
     }
 
-    internal static void gyk()
+    internal static void InitializeModuleState8()
     {
-        eza();
+        InitializeNativeRuntime();
     }
 
     internal static void* @new(uint __unnamed000, void* _Where, z.__clr_placement_new_t __unnamed002)
@@ -39,14 +39,14 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void gzw()
+    internal static void RegisterStaticCleanup9()
     {
-        _atexit_m(&gzx);
+        _atexit_m(&StaticCleanup9);
     }
 
-    internal static void gzy()
+    internal static void InitializeModuleState9()
     {
-        eza();
+        InitializeNativeRuntime();
     }
 
     /// <summary>
@@ -169,14 +169,14 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void hbq()
+    internal static void RegisterStaticCleanup10()
     {
-        _atexit_m(&hbr);
+        _atexit_m(&StaticCleanup10);
     }
 
-    internal static void hbs()
+    internal static void InitializeModuleState10()
     {
-        eza();
+        InitializeNativeRuntime();
     }
 
     internal static void hbu(std._Ref_count_base* _This)
@@ -493,14 +493,14 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void hfx()
+    internal static void RegisterStaticCleanup11()
     {
-        _atexit_m(&hfy);
+        _atexit_m(&StaticCleanup11);
     }
 
-    internal static void hfz()
+    internal static void InitializeModuleState11()
     {
-        eza();
+        InitializeNativeRuntime();
     }
 
     internal static void hgf(IPraticheIRepairWindowProxy* _This)

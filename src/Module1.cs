@@ -142,13 +142,13 @@ internal partial class Module1
 
 	internal static unsafe void RegisterStaticCleanup1()
 	{
-		// Static cleanup is registered through _atexit_m, so hnd runs when the module unloads.
-		_atexit_m((delegate*<void>)(&hnd));
+		// Static cleanup is registered through _atexit_m, so StaticCleanup1 runs when the module unloads.
+		_atexit_m((delegate*<void>)(&StaticCleanup1));
 	}
 
 	internal static unsafe void InitializeModuleState1()
 	{
-		eza();
+		InitializeNativeRuntime();
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -328,12 +328,12 @@ internal partial class Module1
 
 	internal static unsafe void RegisterStaticCleanup2()
 	{
-		_atexit_m((delegate*<void>)(&hrt));
+		_atexit_m((delegate*<void>)(&StaticCleanup2));
 	}
 
 	internal static unsafe void InitializeModuleState2()
 	{
-		eza();
+		InitializeNativeRuntime();
 	}
 
 	internal static unsafe void WindowDoDataExchange(CWnd* self, CDataExchange* pDX)
@@ -418,12 +418,12 @@ internal partial class Module1
 
 	internal static unsafe void RegisterStaticCleanup3()
 	{
-		_atexit_m((delegate*<void>)(&hui));
+		_atexit_m((delegate*<void>)(&StaticCleanup3));
 	}
 
 	internal static unsafe void InitializeModuleState3()
 	{
-		eza();
+		InitializeNativeRuntime();
 	}
 
 	internal static unsafe void GetWindowClientRect(CWnd* self, tagRECT* lpRect)
@@ -811,12 +811,12 @@ internal partial class Module1
 
 	internal static unsafe void RegisterStaticCleanup4()
 	{
-		_atexit_m((delegate*<void>)(&hyk));
+		_atexit_m((delegate*<void>)(&StaticCleanup4));
 	}
 
 	internal static unsafe void InitializeModuleState4()
 	{
-		eza();
+		InitializeNativeRuntime();
 	}
 
 	internal static unsafe int* MaxOf(int* _Left, int* _Right)
@@ -837,12 +837,12 @@ internal partial class Module1
 
 	internal static unsafe void RegisterStaticCleanup5()
 	{
-		_atexit_m((delegate*<void>)(&iad));
+		_atexit_m((delegate*<void>)(&StaticCleanup5));
 	}
 
 	internal static unsafe void InitializeModuleState5()
 	{
-		eza();
+		InitializeNativeRuntime();
 	}
 
 	internal static unsafe void* @new(uint __unnamed000, void* _Where, at.__clr_placement_new_t __unnamed002)
@@ -856,12 +856,12 @@ internal partial class Module1
 
 	internal static unsafe void RegisterStaticCleanup6()
 	{
-		_atexit_m((delegate*<void>)(&ibu));
+		_atexit_m((delegate*<void>)(&StaticCleanup6));
 	}
 
 	internal static unsafe void InitializeModuleState6()
 	{
-		eza();
+		InitializeNativeRuntime();
 	}
 
 	internal static unsafe void SetPositionItaly(NativeDatPositionItaly* self, Dat.PositionItaly value)

@@ -30,7 +30,7 @@ internal partial class Module1
     [DllImport("libc")]
     private static extern int munmap(IntPtr addr, UIntPtr length);
 
-    internal static void eza()
+    internal static void InitializeNativeRuntime()
     {
         lock (heapLock)
         {
