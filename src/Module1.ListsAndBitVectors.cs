@@ -261,15 +261,15 @@ internal partial class Module1
         // ResultAllocatorMaxSize return the same limit.
         if (_Count > 26843545U)
         {
-            fac();
+            _Throw_bad_array_new_length();
         }
         uint size = _Count * 160U;
         void* memory;
-        // Requests of 4096 bytes or more go through fhd and smaller ones through new. A zero count
+        // Requests of 4096 bytes or more go through _Allocate_manually_vector_aligned and smaller ones through new. A zero count
         // yields null without allocating.
         if (size >= 4096U)
         {
-            memory = Module1.fhd(size);
+            memory = Module1._Allocate_manually_vector_aligned(size);
         }
         else if (size != 0U)
         {
@@ -304,13 +304,13 @@ internal partial class Module1
         // 4294967232).
         if (_Count > 67108863U)
         {
-            fac();
+            _Throw_bad_array_new_length();
         }
         uint size = _Count * 64U;
         void* memory;
         if (size >= 4096U)
         {
-            memory = Module1.fhd(size);
+            memory = Module1._Allocate_manually_vector_aligned(size);
         }
         else if (size != 0U)
         {
@@ -340,13 +340,13 @@ internal partial class Module1
         // 4294967264).
         if (_Count > 134217727U)
         {
-            fac();
+            _Throw_bad_array_new_length();
         }
         uint size = _Count * 32U;
         void* memory;
         if (size >= 4096U)
         {
-            memory = Module1.fhd(size);
+            memory = Module1._Allocate_manually_vector_aligned(size);
         }
         else if (size != 0U)
         {
@@ -767,7 +767,7 @@ internal partial class Module1
     {
         if (_Count > 26843545U)
         {
-            fac();
+            _Throw_bad_array_new_length();
         }
         return _Count * 160U;
     }
@@ -776,7 +776,7 @@ internal partial class Module1
     {
         if (_Count > 67108863U)
         {
-            fac();
+            _Throw_bad_array_new_length();
         }
         return _Count * 64U;
     }
@@ -785,7 +785,7 @@ internal partial class Module1
     {
         if (_Count > 134217727U)
         {
-            fac();
+            _Throw_bad_array_new_length();
         }
         return _Count * 32U;
     }

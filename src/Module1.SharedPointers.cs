@@ -39,7 +39,7 @@ internal partial class Module1
     {
       uint counter = (uint) *(int*) ((nint) current + 4);
       if (counter != 0U)
-        hbv(counter);
+        _Decref(counter);
       current = (std.cbt*) ((nint) current + 8);
     }
     while (current != last);
@@ -77,16 +77,16 @@ internal partial class Module1
 
   internal static unsafe std.cbt* itl(std.ccg* self, uint _Count)
   {
-    // Counts above 536870911 would overflow the 32-bit byte size when multiplied by 8, so fac is
+    // Counts above 536870911 would overflow the 32-bit byte size when multiplied by 8, so _Throw_bad_array_new_length is
     // called first.
     if (_Count > 536870911U)
-      fac();
+      _Throw_bad_array_new_length();
     uint size = _Count * 8U;
     void* memory;
-    // Blocks of 4096 bytes or more go through fhd and smaller ones through new. A count of zero
+    // Blocks of 4096 bytes or more go through _Allocate_manually_vector_aligned and smaller ones through new. A count of zero
     // allocates nothing and returns null.
     if (size >= 4096U)
-      memory = (void*) fhd(size);
+      memory = (void*) _Allocate_manually_vector_aligned(size);
     else if (size != 0U)
       memory = (void*) @new(size);
     else
@@ -116,11 +116,11 @@ internal partial class Module1
   internal static unsafe std.cca* itr(std.ccm* self, uint _Count)
   {
     if (_Count > 536870911U)
-      fac();
+      _Throw_bad_array_new_length();
     uint size = _Count * 8U;
     void* memory;
     if (size >= 4096U)
-      memory = (void*) fhd(size);
+      memory = (void*) _Allocate_manually_vector_aligned(size);
     else if (size != 0U)
       memory = (void*) @new(size);
     else
@@ -190,7 +190,7 @@ internal partial class Module1
   internal static uint iun(uint _Count)
   {
     if (_Count > 536870911U)
-      fac();
+      _Throw_bad_array_new_length();
     return _Count << 3;
   }
 
@@ -354,7 +354,7 @@ internal partial class Module1
     // it is set, and the result is always true.
     uint counter = (uint) *(int*) ((nint) pMTouchParameters + 4);
     if (counter != 0U)
-      hbv(counter);
+      _Decref(counter);
     return true;
   }
 
@@ -367,7 +367,7 @@ internal partial class Module1
   {
     uint counter = (uint) *(int*) ((nint) pMTouchParameters + 4);
     if (counter != 0U)
-      hbv(counter);
+      _Decref(counter);
     return true;
   }
 
@@ -380,7 +380,7 @@ internal partial class Module1
   {
     uint counter = (uint) *(int*) ((nint) pMTouchParameters + 4);
     if (counter != 0U)
-      hbv(counter);
+      _Decref(counter);
     return true;
   }
 
@@ -389,7 +389,7 @@ internal partial class Module1
   {
     uint counter = (uint) *(int*) ((nint) pProdServiceInfo + 4);
     if (counter != 0U)
-      hbv(counter);
+      _Decref(counter);
     return true;
   }
 
@@ -397,7 +397,7 @@ internal partial class Module1
   {
     uint counter = (uint) *(int*) ((nint) self + 4);
     if (counter != 0U)
-      hbv(counter);
+      _Decref(counter);
   }
 
   internal static unsafe void ixy(std.cey* self, std.cez* _Val) => iyq(self, *(int*) self, _Val);
@@ -429,14 +429,14 @@ internal partial class Module1
   {
     uint counter = (uint) *(int*) ((nint) self + 4);
     if (counter != 0U)
-      hbv(counter);
+      _Decref(counter);
   }
 
   internal static unsafe void iyc(std.aeu* self)
   {
     uint counter = (uint) *(int*) ((nint) self + 4);
     if (counter != 0U)
-      hbv(counter);
+      _Decref(counter);
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
@@ -450,7 +450,7 @@ internal partial class Module1
   {
     uint counter = (uint) *(int*) ((nint) self + 4);
     if (counter != 0U)
-      hbv(counter);
+      _Decref(counter);
   }
 
   internal static unsafe std.cfb* iyf(std.cey* self) => (std.cfb*) self;
@@ -483,14 +483,14 @@ internal partial class Module1
   {
     uint counter = (uint) *(int*) ((nint) self + 4);
     if (counter != 0U)
-      hbv(counter);
+      _Decref(counter);
   }
 
   internal static unsafe void iyk(std.aev* self)
   {
     uint counter = (uint) *(int*) ((nint) self + 4);
     if (counter != 0U)
-      hbv(counter);
+      _Decref(counter);
   }
 
   internal static unsafe std.cfb* iyl(std.cfc* self) => (std.cfb*) self;
@@ -500,11 +500,11 @@ internal partial class Module1
     // Each list node is 16 bytes, so 268435455 is the largest count whose byte size fits in 32
     // bits.
     if (_Count > 268435455U)
-      fac();
+      _Throw_bad_array_new_length();
     uint size = _Count * 16U;
     void* memory;
     if (size >= 4096U)
-      memory = (void*) fhd(size);
+      memory = (void*) _Allocate_manually_vector_aligned(size);
     else if (size != 0U)
       memory = (void*) @new(size);
     else
@@ -552,7 +552,7 @@ internal partial class Module1
   internal static uint iyy(uint _Count)
   {
     if (_Count > 268435455U)
-      fac();
+      _Throw_bad_array_new_length();
     return _Count * 16U;
   }
 
@@ -651,7 +651,7 @@ internal partial class Module1
   {
     uint counter = (uint) *(int*) ((nint) _Ptr + 8 + 4);
     if (counter != 0U)
-      hbv(counter);
+      _Decref(counter);
     delete((void*) _Ptr, 16U);
   }
 
@@ -667,7 +667,7 @@ internal partial class Module1
   {
     uint counter = (uint) *(int*) ((nint) _Ptr + 4);
     if (counter != 0U)
-      hbv(counter);
+      _Decref(counter);
   }
 
   internal static unsafe void jaf(CMitoFotoInfo* _Obj) => ljo(_Obj);
@@ -690,7 +690,7 @@ internal partial class Module1
   {
     uint counter = (uint) *(int*) ((nint) self + 4);
     if (counter != 0U)
-      hbv(counter);
+      _Decref(counter);
     if ((flags & 1U) != 0U)
       delete((void*) self, 8U);
     return (void*) self;
@@ -779,14 +779,14 @@ internal partial class Module1
   {
     uint counter = (uint) *(int*) ((nint) self + 4);
     if (counter != 0U)
-      hbv(counter);
+      _Decref(counter);
   }
 
   internal static unsafe void jcr(std.cgv* self)
   {
     uint counter = (uint) *(int*) ((nint) self + 4);
     if (counter != 0U)
-      hbv(counter);
+      _Decref(counter);
   }
 
   /// <summary>
@@ -816,14 +816,14 @@ internal partial class Module1
   {
     uint counter = (uint) *(int*) ((nint) self + 4);
     if (counter != 0U)
-      hbv(counter);
+      _Decref(counter);
   }
 
   internal static unsafe void jcv(std.cgw* self)
   {
     uint counter = (uint) *(int*) ((nint) self + 4);
     if (counter != 0U)
-      hbv(counter);
+      _Decref(counter);
   }
 
   internal static unsafe void jcw(std.cgu* self, std.cgu* _Right)

@@ -206,7 +206,7 @@ internal partial class Module1
             uint size = jms(self);
             if (size == jin(self))
             {
-                jil();
+                _Xlength();
             }
             jnx(self, jqa(self, size + 1U));
         }
@@ -231,7 +231,7 @@ internal partial class Module1
     internal static unsafe void jrg(std.clb* self, uint _Newcapacity)
     {
         uint bytes = jqz(_Newcapacity);
-        int block = (int)(bytes >= 4096U ? fhd(bytes) : (bytes != 0U ? @new(bytes) : null));
+        int block = (int)(bytes >= 4096U ? _Allocate_manually_vector_aligned(bytes) : (bytes != 0U ? @new(bytes) : null));
         *(int*)self = block;
         *(int*)((nint)self + 4) = block;
         *(int*)((nint)self + 8) = block + (int)bytes;
@@ -278,13 +278,13 @@ internal partial class Module1
         uint maximum = WordVectorMaxSize(self);
         if (_Newsize > maximum)
         {
-            jrf();
+            _Xlength();
         }
         uint size = WordVectorSize(self);
         uint capacity = (uint)(*(int*)((nint)self + 8) - *(int*)self >> 2);
         uint newCapacity = capacity > maximum - (capacity >> 1) ? maximum : Math.Max(_Newsize, capacity + (capacity >> 1));
         uint bytes = newCapacity * 4U;
-        uint* block = (uint*)(bytes >= 4096U ? fhd(bytes) : @new(bytes));
+        uint* block = (uint*)(bytes >= 4096U ? _Allocate_manually_vector_aligned(bytes) : @new(bytes));
         uint* end = CopyWords((uint*)*(int*)self, (uint*)*(int*)((nint)self + 4), block);
         klp(end, _Newsize - size, _Val, (std.cqx*)self);
         kfv(self);
@@ -485,7 +485,7 @@ internal partial class Module1
     /// the weak count that all uses held together; the last weak reference frees the block
     /// (entry 1).
     /// </summary>
-    internal static unsafe void hbv(std._Ref_count_base* self)
+    internal static unsafe void _Decref(std._Ref_count_base* self)
     {
         if (--self->_Uses == 0)
         {
@@ -498,9 +498,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void hbv(uint counter)
+    internal static unsafe void _Decref(uint counter)
     {
-        hbv((std._Ref_count_base*)counter);
+        _Decref((std._Ref_count_base*)counter);
     }
 
     private static int mitoFotoInfoBlockTable;

@@ -85,13 +85,13 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Values above 2147483647 call jil before anything is allocated.
+    /// Values above 2147483647 call _Xlength before anything is allocated.
     /// </summary>
     internal static unsafe void jij(std.cji* a, uint _Newcapacity)
     {
         if (_Newcapacity > ((uint)2147483647))
         {
-            jil();
+            _Xlength();
         }
 
         jim(a, _Newcapacity);
@@ -107,7 +107,7 @@ internal partial class Module1 {
         void* _Ptr;
         if (_Newcapacity >= 4096)
         {
-            _Ptr = fhd(_Newcapacity);
+            _Ptr = _Allocate_manually_vector_aligned(_Newcapacity);
         }
         else
         {
@@ -148,7 +148,7 @@ internal partial class Module1 {
     {
         if (_Count >= 4096)
         {
-            return (byte*)fhd(_Count);
+            return (byte*)_Allocate_manually_vector_aligned(_Count);
         }
 
         void* _Ptr;
@@ -322,10 +322,10 @@ internal partial class Module1 {
         for (int i = 0; i < _Length; i = i + 1)
         {
             // The index is checked against the stored length on every pass. When it is out of
-            // range, fsy is called and the copy stops, leaving the rest of the array zero.
+            // range, _Xran is called and the copy stops, leaving the rest of the array zero.
             if ((((uint)(*((int*)((byte*)s + 16)))) <= ((uint)i)))
             {
-                fsy();
+                _Xran();
                 break;
             }
 
@@ -521,7 +521,7 @@ internal partial class Module1 {
 
     /// <summary>
     /// Elements are 24 bytes apart. A position at or past the count (last minus first, divided by
-    /// 24) calls jnm. With 3 elements, position 3 fails and position 2 returns the start plus 48
+    /// 24) calls _Xrange. With 3 elements, position 3 fails and position 2 returns the start plus 48
     /// bytes.
     /// </summary>
     internal static unsafe std.hf* jme(std.agn* a, uint _Pos)
@@ -529,7 +529,7 @@ internal partial class Module1 {
         std.hf* _Start = (std.hf*)*((int*)a);
         if ((((uint)((((int)((long)((byte*)((std.hf*)*((int*)((byte*)a + 4))) - (byte*)_Start))) / 24)) <= _Pos)))
         {
-            jnm();
+            _Xrange();
         }
 
         return (std.hf*)((byte*)_Start + (_Pos * 24));
@@ -624,7 +624,7 @@ internal partial class Module1 {
         byte* _Start = (byte*)*((int*)a);
         if ((((uint)((int)((long)(*((byte**)((byte*)a + 4)) - _Start)))) <= _Pos))
         {
-            jnv();
+            _Xrange();
         }
 
         return _Start + _Pos;
@@ -666,7 +666,7 @@ internal partial class Module1 {
         {
             if (_Newcapacity > ((uint)2147483647))
             {
-                jil();
+                _Xlength();
             }
 
             jnx(a, _Newcapacity);
@@ -777,14 +777,14 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// The offset must be below the size stored at offset 16; otherwise fsy is called before the
+    /// The offset must be below the size stored at offset 16; otherwise _Xran is called before the
     /// pointer is formed.
     /// </summary>
     internal static unsafe sbyte* jnf(std.hf* a, uint _Off)
     {
         if ((((uint)(*((uint*)((byte*)a + 16)))) <= _Off))
         {
-            fsy();
+            _Xran();
         }
 
         byte* _Ptr = ((byte*)a);
@@ -800,7 +800,7 @@ internal partial class Module1 {
     {
         if ((((uint)(*((uint*)((byte*)a + 16)))) <= _Off))
         {
-            fsy();
+            _Xran();
         }
 
         byte* _Ptr = ((byte*)a);
@@ -937,7 +937,7 @@ internal partial class Module1 {
     {
         if ((((uint)(*((uint*)((byte*)a + 16)))) <= _Off))
         {
-            fsy();
+            _Xran();
         }
     }
 
@@ -1356,7 +1356,7 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Converts an int count to a byte count. Counts above 1073741823 call fac because multiplying
+    /// Converts an int count to a byte count. Counts above 1073741823 call _Throw_bad_array_new_length because multiplying
     /// them by 4 would overflow uint; 1073741823 * 4 = 4294967292 still fits. A count of 10 gives
     /// 40.
     /// </summary>
@@ -1364,7 +1364,7 @@ internal partial class Module1 {
     {
         if (_Count > ((uint)1073741823))
         {
-            fac();
+            _Throw_bad_array_new_length();
         }
 
         return _Count << 2;
@@ -1399,13 +1399,13 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same limit as jqz: more than 1073741823 ints calls jrf.
+    /// Same limit as jqz: more than 1073741823 ints calls _Xlength.
     /// </summary>
     internal static unsafe void jrc(std.clb* a, uint _Newcapacity)
     {
         if (_Newcapacity > ((uint)1073741823))
         {
-            jrf();
+            _Xlength();
         }
 
         jrg(a, _Newcapacity);

@@ -192,7 +192,7 @@ internal unsafe partial class Module1
     /// A new control block starts with one strong and one weak reference; the weak count is held on
     /// behalf of all strong owners together.
     /// </summary>
-    internal static std._Ref_count_base* hby(std._Ref_count_base* _This)
+    internal static std._Ref_count_base* RefCountBaseConstruct(std._Ref_count_base* _This)
     {
         _This->_Uses = 1;
         _This->_Weaks = 1;
@@ -225,21 +225,21 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Releases the shared owner's control block through hbv; an empty pointer has none and skips
+    /// Releases the shared owner's control block through _Decref; an empty pointer has none and skips
     /// the release.
     /// </summary>
     internal static void hcm(std.bpl* _This)
     {
         var _Rx = _This->_Mycont;
         if (_Rx != null)
-            hbv(_Rx);
+            _Decref(_Rx);
     }
 
     internal static void hcn(std.bpk* _This)
     {
         var _Rx = _This->_Mycont;
         if (_Rx != null)
-            hbv(_Rx);
+            _Decref(_Rx);
     }
 
     /// <summary>
@@ -330,14 +330,14 @@ internal unsafe partial class Module1
     {
         var _Rx = _This->_Mycont;
         if (_Rx != null)
-            hbv(_Rx);
+            _Decref(_Rx);
     }
 
     internal static void hdf(std.bpo* _This)
     {
         var _Rx = _This->_Mycont;
         if (_Rx != null)
-            hbv(_Rx);
+            _Decref(_Rx);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -531,28 +531,28 @@ internal unsafe partial class Module1
     {
         var _Rx = _This->_Mycont;
         if (_Rx != null)
-            hbv(_Rx);
+            _Decref(_Rx);
     }
 
     internal static void hgo(std.brb* _This)
     {
         var _Rx = _This->_Mycont;
         if (_Rx != null)
-            hbv(_Rx);
+            _Decref(_Rx);
     }
 
     internal static void hgp(std.brd* _This)
     {
         var _Rx = _This->_Mycont;
         if (_Rx != null)
-            hbv(_Rx);
+            _Decref(_Rx);
     }
 
     internal static void hgq(std.bra* _This)
     {
         var _Rx = _This->_Mycont;
         if (_Rx != null)
-            hbv(_Rx);
+            _Decref(_Rx);
     }
 
     internal static std.bra* hgr(std.bra* _This, void* __unnamed000)
@@ -768,28 +768,28 @@ internal unsafe partial class Module1
     {
         var _Rx = _This->_Mycont;
         if (_Rx != null)
-            hbv(_Rx);
+            _Decref(_Rx);
     }
 
     internal static void hhl(std.brk* _This)
     {
         var _Rx = _This->_Mycont;
         if (_Rx != null)
-            hbv(_Rx);
+            _Decref(_Rx);
     }
 
     internal static void hhm(std.brl* _This)
     {
         var _Rx = _This->_Mycont;
         if (_Rx != null)
-            hbv(_Rx);
+            _Decref(_Rx);
     }
 
     internal static void hhn(std.bre* _This)
     {
         var _Rx = _This->_Mycont;
         if (_Rx != null)
-            hbv(_Rx);
+            _Decref(_Rx);
     }
 
     internal static std.brm* hho(std.bqz* _This)
@@ -868,19 +868,19 @@ internal unsafe partial class Module1
     internal static std.bro* hhx(std.brm* _This, uint _Count)
     {
         // 357913941 is 4294967295 / 12 rounded down, the most 12-byte nodes whose byte count still
-        // fits in a uint; larger counts go to fac before the multiply can wrap.
+        // fits in a uint; larger counts go to _Throw_bad_array_new_length before the multiply can wrap.
         if (_Count > 357913941)
         {
-            fac();
+            _Throw_bad_array_new_length();
         }
 
         var _Size_bytes = _Count * 12;
         void* _Ptr;
-        // Blocks of 4096 bytes or more come from fhd and smaller ones from new, so they must be
+        // Blocks of 4096 bytes or more come from _Allocate_manually_vector_aligned and smaller ones from new, so they must be
         // released through the matching path; a zero count yields null with no allocation.
         if (_Size_bytes >= 4096)
         {
-            _Ptr = fhd(_Size_bytes);
+            _Ptr = _Allocate_manually_vector_aligned(_Size_bytes);
         }
         else if (_Size_bytes != 0)
         {

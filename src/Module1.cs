@@ -444,7 +444,7 @@ internal partial class Module1
 
 	internal static unsafe void InitContextBase(std.@decimal._ContextBase* self)
 	{
-		*(int*)((nint)self + 16) = (int)evq;
+		*(int*)((nint)self + 16) = (int)DefaultTraps;
 	}
 
 	internal static unsafe void ReleaseContextBase(std.@decimal._ContextBase* self)
@@ -453,15 +453,15 @@ internal partial class Module1
 
 	internal static unsafe std.@decimal._DecNumber* MultiplyDecNumbers(std.@decimal._DecNumber* self, std.@decimal._DecNumber* _Lhs, std.@decimal._DecNumber* _Rhs, decContext* _Context)
 	{
-		// lib prepares self before decNumberMultiply writes the product into it.
-		lib(self);
+		// DecNumberConstruct prepares self before decNumberMultiply writes the product into it.
+		DecNumberConstruct(self);
 		decNumberMultiply((decNumber*)self, (decNumber*)_Lhs, (decNumber*)_Rhs, _Context);
 		return self;
 	}
 
 	internal static unsafe void ConvertDecNumber(std.@decimal.ds* _Tgt, std.@decimal._DecNumber* _Src, std.@decimal._Context128* _Ctxt)
 	{
-		lid(_Src, _Tgt, _Ctxt);
+		DecNumberStore(_Src, _Tgt, _Ctxt);
 	}
 
 	internal static unsafe COltrePraDoc* DocRicambiWpfViewCLIGetDocument(CDocRicambiWpfViewCLI* self)
@@ -1022,7 +1022,7 @@ internal partial class Module1
 		uint buffer = (uint)(*(int*)((nint)self + 4));
 		if (buffer != 0)
 		{
-			hbv(buffer);
+			_Decref(buffer);
 		}
 	}
 
@@ -1031,7 +1031,7 @@ internal partial class Module1
 		uint buffer = (uint)(*(int*)((nint)self + 4));
 		if (buffer != 0)
 		{
-			hbv(buffer);
+			_Decref(buffer);
 		}
 	}
 
@@ -1040,7 +1040,7 @@ internal partial class Module1
 		uint buffer = (uint)(*(int*)((nint)self + 4));
 		if (buffer != 0)
 		{
-			hbv(buffer);
+			_Decref(buffer);
 		}
 	}
 
@@ -1049,7 +1049,7 @@ internal partial class Module1
 		uint buffer = (uint)(*(int*)((nint)self + 4));
 		if (buffer != 0)
 		{
-			hbv(buffer);
+			_Decref(buffer);
 		}
 	}
 
@@ -1094,7 +1094,7 @@ internal partial class Module1
 		uint buffer = (uint)(*(int*)((nint)self + 4));
 		if (buffer != 0)
 		{
-			hbv(buffer);
+			_Decref(buffer);
 		}
 	}
 

@@ -90,7 +90,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void* fhd(uint size)
+    internal static unsafe void* _Allocate_manually_vector_aligned(uint size)
     {
         return @new(size);
     }
@@ -174,32 +174,22 @@ internal partial class Module1
         dtor(p);
     }
 
-    internal static void fac()
+    internal static void _Throw_bad_array_new_length()
     {
         throw new OutOfMemoryException("array too large");
     }
 
-    internal static void fsy()
+    internal static void _Xran()
     {
         throw new ArgumentOutOfRangeException(null, "invalid string position");
     }
 
-    internal static void jil()
+    internal static void _Xlength()
     {
         throw new InvalidOperationException("vector too long");
     }
 
-    internal static void jrf()
-    {
-        throw new InvalidOperationException("vector too long");
-    }
-
-    internal static void jnm()
-    {
-        throw new ArgumentOutOfRangeException(null, "invalid vector subscript");
-    }
-
-    internal static void jnv()
+    internal static void _Xrange()
     {
         throw new ArgumentOutOfRangeException(null, "invalid vector subscript");
     }

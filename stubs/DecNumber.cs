@@ -58,7 +58,7 @@ internal partial class Module1
     /// <summary>
     /// The default traps: the stand-in traps on no condition.
     /// </summary>
-    internal const uint evq = 0;
+    internal const uint DefaultTraps = 0;
 
     private static unsafe BigInteger DecCoefficient(decNumber* number)
     {
@@ -122,7 +122,7 @@ internal partial class Module1
         return res;
     }
 
-    internal static unsafe void lib(std.@decimal._DecNumber* self)
+    internal static unsafe void DecNumberConstruct(std.@decimal._DecNumber* self)
     {
         *self = default(std.@decimal._DecNumber);
         self->number.digits = 1;
@@ -133,7 +133,7 @@ internal partial class Module1
     /// 28 decimal places and 96 coefficient bits that it holds; a larger value throws
     /// OverflowException.
     /// </summary>
-    internal static unsafe void lid(std.@decimal._DecNumber* _Src, std.@decimal.ds* _Tgt, std.@decimal._Context128* _Ctxt)
+    internal static unsafe void DecNumberStore(std.@decimal._DecNumber* _Src, std.@decimal.ds* _Tgt, std.@decimal._Context128* _Ctxt)
     {
         BigInteger coefficient = DecCoefficient(&_Src->number);
         int scale = -_Src->number.exponent;

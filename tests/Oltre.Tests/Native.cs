@@ -50,7 +50,7 @@ internal static unsafe class Native
     {
         std._Ref_count_base* block = (std._Ref_count_base*)Alloc(168);
         SetSlot(block, 0, Module1.MitoFotoInfoBlockTable());
-        Module1.hby(block);
+        Module1.RefCountBaseConstruct(block);
         String((byte*)block + 12, path);
         String((byte*)block + 36, description);
         return block;
