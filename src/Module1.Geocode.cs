@@ -3,7 +3,7 @@ internal partial class Module1
     /// <summary>
     /// Destroys the result's address components list; the rest of the result needs no teardown.
     /// </summary>
-    internal static unsafe void kax(GoogleApisMapsApiGeocode.Result* self)
+    internal static unsafe void ResultDestroy(GoogleApisMapsApiGeocode.Result* self)
     {
         std.cqh* components = (std.cqh*)self;
         std.cqk* head = (std.cqk*)*(int*)components;
@@ -11,18 +11,18 @@ internal partial class Module1
         std.cps last;
         AddressComponentListIteratorConstruct(&first, (std.cqk*)*(int*)head, null);
         AddressComponentListIteratorConstruct(&last, head, null);
-        kky(components, first, last);
+        AddressComponentListErase(components, first, last);
         DeallocateAddressComponentNode((std.cqu*)components, head);
     }
 
     /// <summary>
     /// Destroys the component's names and types; bit 0 of flags frees its 56 bytes as well.
     /// </summary>
-    internal static unsafe void* klq(GoogleApisMapsApiGeocode.AddressComponent* self, uint flags)
+    internal static unsafe void* DeleteAddressComponent(GoogleApisMapsApiGeocode.AddressComponent* self, uint flags)
     {
         fdh((std.hf*)self);
         fdh((std.hf*)((nint)self + 24));
-        jnr((std.clc*)((nint)self + 48));
+        EntryListTidy((std.clc*)((nint)self + 48));
         if ((flags & 1U) != 0U)
         {
             delete(self, 56U);
@@ -34,7 +34,7 @@ internal partial class Module1
     /// Sorts the _Size nodes after _Head by the comparer, keeping equal results in their order,
     /// and relinks them.
     /// </summary>
-    internal static unsafe void kjz(std.cqi* _Head, uint _Size, GoogleApisMapsApiGeocode.ResultPostalCodeComp _Pred)
+    internal static unsafe void SortResultNodes(std.cqi* _Head, uint _Size, GoogleApisMapsApiGeocode.ResultPostalCodeComp _Pred)
     {
         int[] nodes = new int[_Size];
         int node = *(int*)_Head;

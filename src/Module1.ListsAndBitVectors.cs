@@ -565,7 +565,7 @@ internal partial class Module1
     {
         GoogleApisMapsApiGeocode.ResultPostalCodeComp comparer = _Pred;
         // The sort receives the head node and the element count stored in the list's second word.
-        Module1.kjz((std.cqi*)*(int*)self, (uint)(*(int*)((uint)self + 4)), comparer);
+        Module1.SortResultNodes((std.cqi*)*(int*)self, (uint)(*(int*)((uint)self + 4)), comparer);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -692,7 +692,7 @@ internal partial class Module1
 
     internal static unsafe void ResultListEraseRange(std.cqa* self, std.cpq _First, std.cpq _Last)
     {
-        Module1.kks(self, _First, _Last);
+        Module1.ResultListErase(self, _First, _Last);
     }
 
     internal static unsafe std.cpq* UnwrapResultListIterator(std.cpq* _It)
@@ -723,7 +723,7 @@ internal partial class Module1
 
     internal static unsafe void AddressComponentListEraseRange(std.cqh* self, std.cps _First, std.cps _Last)
     {
-        Module1.kky(self, _First, _Last);
+        Module1.AddressComponentListErase(self, _First, _Last);
     }
 
     internal static unsafe std.cps* UnwrapAddressComponentListIterator(std.cps* _It)
@@ -742,7 +742,7 @@ internal partial class Module1
 
     internal static unsafe void EntryListEraseRange(std.clc* self, std.cli _First, std.cli _Last)
     {
-        Module1.klc(self, _First, _Last);
+        Module1.EntryListErase(self, _First, _Last);
     }
 
     internal static unsafe std.cli* UnwrapEntryListIterator(std.cli* _It)
@@ -1070,7 +1070,7 @@ internal partial class Module1
         // The Result sits 8 bytes into the node, after the two link words. It is torn down before
         // the node's memory is freed. The node is 160 bytes: 8 bytes of links plus the 152-byte
         // Result that DeleteResult frees.
-        Module1.kax((GoogleApisMapsApiGeocode.Result*)((uint)_Ptr + 8));
+        Module1.ResultDestroy((GoogleApisMapsApiGeocode.Result*)((uint)_Ptr + 8));
         Module1.delete((void*)_Ptr, 160U);
     }
 
@@ -1097,7 +1097,7 @@ internal partial class Module1
     {
         // The component sits 8 bytes into the 64-byte node and is torn down before the node is
         // freed.
-        Module1.klq((GoogleApisMapsApiGeocode.AddressComponent*)((uint)_Ptr + 8), 0U);
+        Module1.DeleteAddressComponent((GoogleApisMapsApiGeocode.AddressComponent*)((uint)_Ptr + 8), 0U);
         Module1.delete((void*)_Ptr, 64U);
     }
 
@@ -1149,7 +1149,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyAddressComponent(std.cqu* allocator, GoogleApisMapsApiGeocode.AddressComponent* _Ptr)
     {
-        Module1.klq(_Ptr, 0U);
+        Module1.DeleteAddressComponent(_Ptr, 0U);
     }
 
     internal static unsafe void StoreResultNodePointer(std.cqi** _Obj, std.cqi** source)
@@ -1172,12 +1172,12 @@ internal partial class Module1
 
     internal static unsafe void DestroyResult(std.cqp* allocator, GoogleApisMapsApiGeocode.Result* _Ptr)
     {
-        Module1.kax(_Ptr);
+        Module1.ResultDestroy(_Ptr);
     }
 
     internal static unsafe void* DeleteResult(GoogleApisMapsApiGeocode.Result* self, uint flags)
     {
-        Module1.kax(self);
+        Module1.ResultDestroy(self);
         // Bit 0 of flags decides whether the 152 bytes are freed. Without it, only the contents
         // are torn down and the memory stays with its owner.
         if ((flags & 1U) != 0U)

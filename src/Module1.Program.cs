@@ -38,7 +38,7 @@ internal partial class Module1
     /// <summary>
     /// The photo info's destructor: its path and description.
     /// </summary>
-    internal static unsafe void ljo(CMitoFotoInfo* self)
+    internal static unsafe void MitoFotoInfoDestroy(CMitoFotoInfo* self)
     {
         fdh((std.hf*)self);
         fdh((std.hf*)((nint)self + 24));

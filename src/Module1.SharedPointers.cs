@@ -400,28 +400,28 @@ internal partial class Module1
       _Decref(counter);
   }
 
-  internal static unsafe void ixy(std.cey* self, std.cez* _Val) => iyq(self, *(int*) self, _Val);
+  internal static unsafe void PhotoListPushBack(std.cey* self, std.cez* _Val) => PhotoListInsert(self, *(int*) self, _Val);
 
-  internal static unsafe void ixz(std.cey* self) => iyh(self);
+  internal static unsafe void PhotoListDestroy(std.cey* self) => PhotoListTidy(self);
 
   /// <summary>
   /// The head is zeroed and a fresh sentinel is built before swapping, so the source is left
   /// holding a valid empty list.
   /// </summary>
-  internal static unsafe std.cey* iya(std.cey* self, std.cey* _Right)
+  internal static unsafe std.cey* PhotoListConstruct(std.cey* self, std.cey* _Right)
   {
     *(int*) self = 0;
     *(int*) ((nint) self + 4) = 0;
-    iyg(self);
-    iyi(self, _Right);
+    PhotoListCreateHead(self);
+    PhotoListSwap(self, _Right);
     return self;
   }
 
-  internal static unsafe std.cey* iya(std.cey* self)
+  internal static unsafe std.cey* PhotoListConstruct(std.cey* self)
   {
     *(int*) self = 0;
     *(int*) ((nint) self + 4) = 0;
-    iyg(self);
+    PhotoListCreateHead(self);
     return self;
   }
 
@@ -455,11 +455,11 @@ internal partial class Module1
 
   internal static unsafe std.cfb* iyf(std.cey* self) => (std.cfb*) self;
 
-  internal static unsafe void iyg(std.cey* self)
+  internal static unsafe void PhotoListCreateHead(std.cey* self)
   {
     // Allocates the sentinel node and links it to itself both ways, so an empty list has its head
     // pointing at itself.
-    std.cfd* head = iym((std.cfb*) self, 1U);
+    std.cfd* head = AllocatePhotoNodes((std.cfb*) self, 1U);
     *(int*) head = (int) head;
     *(int*) ((nint) head + 4) = (int) head;
     *(int*) self = (int) head;
@@ -469,7 +469,7 @@ internal partial class Module1
   /// Swaps both the head pointers and the sizes, so each list keeps a consistent node chain and
   /// count after the exchange.
   /// </summary>
-  internal static unsafe void iyi(std.cey* self, std.cey* _Right)
+  internal static unsafe void PhotoListSwap(std.cey* self, std.cey* _Right)
   {
     std.cfd* head = (std.cfd*) *(int*) self;
     *(int*) self = *(int*) _Right;
@@ -495,7 +495,7 @@ internal partial class Module1
 
   internal static unsafe std.cfb* iyl(std.cfc* self) => (std.cfb*) self;
 
-  internal static unsafe std.cfd* iym(std.cfb* allocator, uint _Count)
+  internal static unsafe std.cfd* AllocatePhotoNodes(std.cfb* allocator, uint _Count)
   {
     // Each list node is 16 bytes, so 268435455 is the largest count whose byte size fits in 32
     // bits.
@@ -537,7 +537,7 @@ internal partial class Module1
     *(int*) _Obj = *(int*) source;
   }
 
-  internal static unsafe void iyw(std.cfb* _Al, std.cfd* _Ptr)
+  internal static unsafe void DeallocatePhotoNode(std.cfb* _Al, std.cfd* _Ptr)
   {
     delete((void*) _Ptr, 16U);
   }
@@ -570,12 +570,12 @@ internal partial class Module1
     return self;
   }
 
-  internal static unsafe void ize(std.cff* self)
+  internal static unsafe void PhotoInfoBlockDestroy(std.cff* self)
   {
-    ljo((CMitoFotoInfo*) ((nint) self + 12));
+    MitoFotoInfoDestroy((CMitoFotoInfo*) ((nint) self + 12));
   }
 
-  internal static unsafe std.cez* lpw(std.cez* self, std.cez* _Right)
+  internal static unsafe std.cez* PhotoPointerMoveConstruct(std.cez* self, std.cez* _Right)
   {
     *(int*) self = *(int*) _Right;
     *(int*) ((nint) self + 4) = *(int*) ((nint) _Right + 4);
@@ -593,7 +593,7 @@ internal partial class Module1
     return self;
   }
 
-  internal static unsafe uint izi(std.cey* self) => 268435455U;
+  internal static unsafe uint PhotoListMaxSize(std.cey* self) => 268435455U;
 
   internal static unsafe std.cfb* izk(std.cfb* self) => self;
 
@@ -647,7 +647,7 @@ internal partial class Module1
   /// Releases the counter of the shared pointer held in the node's value at offset 8, then frees
   /// the 16-byte node itself.
   /// </summary>
-  internal static unsafe void jaa(std.cfb* _Al, std.cfd* _Ptr)
+  internal static unsafe void DestroyPhotoNode(std.cfb* _Al, std.cfd* _Ptr)
   {
     uint counter = (uint) *(int*) ((nint) _Ptr + 8 + 4);
     if (counter != 0U)
@@ -670,7 +670,7 @@ internal partial class Module1
       _Decref(counter);
   }
 
-  internal static unsafe void jaf(CMitoFotoInfo* _Obj) => ljo(_Obj);
+  internal static unsafe void jaf(CMitoFotoInfo* _Obj) => MitoFotoInfoDestroy(_Obj);
 
   internal static unsafe std.cez* jag(std.cez* _Arg) => _Arg;
 
@@ -701,7 +701,7 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void* jaj(CMitoFotoInfo* self, uint flags)
   {
-    ljo(self);
+    MitoFotoInfoDestroy(self);
     if ((flags & 1U) != 0U)
       delete((void*) self, 156U);
     return (void*) self;
@@ -715,7 +715,7 @@ internal partial class Module1
   {
     *(int*) ((nint) self + 4) = 0;
     int allocator = *(int*) self;
-    *(int*) ((nint) self + 4) = (int) iym((std.cfb*) allocator, 1U);
+    *(int*) ((nint) self + 4) = (int) AllocatePhotoNodes((std.cfb*) allocator, 1U);
   }
 
   internal static unsafe std.cfk* jal(std.cfk* self, std.cfb* _Al_)
@@ -727,7 +727,7 @@ internal partial class Module1
 
   internal static unsafe std.cfd** jam(std.cfd** _Arg) => _Arg;
 
-  internal static unsafe void jan(CMitoFotoInfo* _Obj) => ljo(_Obj);
+  internal static unsafe void jan(CMitoFotoInfo* _Obj) => MitoFotoInfoDestroy(_Obj);
 
   internal static unsafe std.cfd** jap(std.cfd** _Arg) => _Arg;
 

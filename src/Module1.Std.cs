@@ -378,7 +378,7 @@ internal partial class Module1
     /// <summary>
     /// Destroys the list of strings: every node's string, the nodes and the head.
     /// </summary>
-    internal static unsafe void jnr(std.clc* self)
+    internal static unsafe void EntryListTidy(std.clc* self)
     {
         int head = *(int*)self;
         int node = *(int*)head;
@@ -386,10 +386,10 @@ internal partial class Module1
         {
             int next = *(int*)node;
             fdh((std.hf*)(node + 8));
-            jpn((std.clq*)self, (std.clj*)node);
+            DeallocateEntryNode((std.clq*)self, (std.clj*)node);
             node = next;
         }
-        jpn((std.clq*)self, (std.clj*)head);
+        DeallocateEntryNode((std.clq*)self, (std.clj*)head);
     }
 
     /// <summary>
@@ -417,7 +417,7 @@ internal partial class Module1
     private static unsafe void DestroyEntryNode(void* list, int node)
     {
         fdh((std.hf*)(node + 8));
-        jpn((std.clq*)list, (std.clj*)node);
+        DeallocateEntryNode((std.clq*)list, (std.clj*)node);
     }
 
     private static unsafe void DestroyResultNodeInList(void* list, int node)
@@ -430,17 +430,17 @@ internal partial class Module1
         DestroyAddressComponentNode((std.cqu*)list, (std.cqk*)node);
     }
 
-    internal static unsafe void klc(std.clc* self, std.cli _First, std.cli _Last)
+    internal static unsafe void EntryListErase(std.clc* self, std.cli _First, std.cli _Last)
     {
         EraseListNodes(self, *(int*)&_First, *(int*)&_Last, &DestroyEntryNode);
     }
 
-    internal static unsafe void kks(std.cqa* self, std.cpq _First, std.cpq _Last)
+    internal static unsafe void ResultListErase(std.cqa* self, std.cpq _First, std.cpq _Last)
     {
         EraseListNodes(self, *(int*)&_First, *(int*)&_Last, &DestroyResultNodeInList);
     }
 
-    internal static unsafe void kky(std.cqh* self, std.cps _First, std.cps _Last)
+    internal static unsafe void AddressComponentListErase(std.cqh* self, std.cps _First, std.cps _Last)
     {
         EraseListNodes(self, *(int*)&_First, *(int*)&_Last, &DestroyAddressComponentNodeInList);
     }
@@ -448,14 +448,14 @@ internal partial class Module1
     /// <summary>
     /// Inserts a node before _Where and moves the shared pointer *_Val into it.
     /// </summary>
-    internal static unsafe void iyq(std.cey* self, int _Where, std.cez* _Val)
+    internal static unsafe void PhotoListInsert(std.cey* self, int _Where, std.cez* _Val)
     {
-        if ((uint)*(int*)((nint)self + 4) == izi(self))
+        if ((uint)*(int*)((nint)self + 4) == PhotoListMaxSize(self))
         {
             throw new InvalidOperationException("list too long");
         }
-        std.cfd* node = iym((std.cfb*)self, 1U);
-        lpw((std.cez*)((nint)node + 8), _Val);
+        std.cfd* node = AllocatePhotoNodes((std.cfb*)self, 1U);
+        PhotoPointerMoveConstruct((std.cez*)((nint)node + 8), _Val);
         int previous = *(int*)(_Where + 4);
         *(int*)node = _Where;
         *(int*)((nint)node + 4) = previous;
@@ -467,17 +467,17 @@ internal partial class Module1
     /// <summary>
     /// Destroys the photo list: every node releases its pointer and is freed, then the head.
     /// </summary>
-    internal static unsafe void iyh(std.cey* self)
+    internal static unsafe void PhotoListTidy(std.cey* self)
     {
         int head = *(int*)self;
         int node = *(int*)head;
         while (node != head)
         {
             int next = *(int*)node;
-            jaa((std.cfb*)self, (std.cfd*)node);
+            DestroyPhotoNode((std.cfb*)self, (std.cfd*)node);
             node = next;
         }
-        iyw((std.cfb*)self, (std.cfd*)head);
+        DeallocatePhotoNode((std.cfb*)self, (std.cfd*)head);
     }
 
     /// <summary>
@@ -506,7 +506,7 @@ internal partial class Module1
     private static int mitoFotoInfoBlockTable;
 
     /// <summary>
-    /// The table of make_shared's block for a CMitoFotoInfo: destroy the info (ize), free the 168
+    /// The table of make_shared's block for a CMitoFotoInfo: destroy the info (PhotoInfoBlockDestroy), free the 168
     /// bytes.
     /// </summary>
     internal static unsafe nint* MitoFotoInfoBlockTable()
@@ -516,7 +516,7 @@ internal partial class Module1
             if (mitoFotoInfoBlockTable == 0)
             {
                 nint* table = (nint*)@new(16U);
-                table[0] = (nint)(delegate*<std.cff*, void>)&ize;
+                table[0] = (nint)(delegate*<std.cff*, void>)&PhotoInfoBlockDestroy;
                 table[1] = (nint)(delegate*<std.cff*, void>)&FreeMitoFotoInfoBlock;
                 mitoFotoInfoBlockTable = (int)table;
             }

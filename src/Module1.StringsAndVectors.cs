@@ -593,9 +593,9 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe void jmn(std.clc* a)
+    internal static unsafe void EntryListDestroy(std.clc* a)
     {
-        jnr(a);
+        EntryListTidy(a);
     }
 
     /// <summary>
@@ -1112,7 +1112,7 @@ internal partial class Module1 {
     /// Nodes are released as 32 bytes: the string that jnp and jmj return starts 8 bytes into the
     /// node and is 24 bytes long.
     /// </summary>
-    internal static unsafe void jpn(std.clq* _Al, std.clj* _Ptr)
+    internal static unsafe void DeallocateEntryNode(std.clq* _Al, std.clj* _Ptr)
     {
         const uint _Bytes = 32;
         delete(_Ptr, _Bytes);

@@ -80,7 +80,7 @@ public unsafe class NativeDataTests
     [Fact]
     public void PhotoListReleasesItsPointersAndDestroysTheLastUse()
     {
-        std.cey* photos = Module1.iya((std.cey*)Native.Alloc(8));
+        std.cey* photos = Module1.PhotoListConstruct((std.cey*)Native.Alloc(8));
         std._Ref_count_base* only = Native.PhotoInfoBlock("C:\\Pratiche\\2026\\foto\\anteriore.jpg", "front");
         std._Ref_count_base* shared = Native.PhotoInfoBlock("C:\\Pratiche\\2026\\foto\\posteriore.jpg", "rear");
         shared->_Uses = 2;
@@ -91,13 +91,13 @@ public unsafe class NativeDataTests
             std.cez* pointer = (std.cez*)Native.Alloc(8);
             Native.SetSlot(pointer, 0, (byte*)block + 12);
             Native.SetSlot(pointer, 4, (void*)block);
-            Module1.ixy(photos, pointer);
+            Module1.PhotoListPushBack(photos, pointer);
             Assert.Equal((0, 0), (Native.Slot(pointer, 0), Native.Slot(pointer, 4)));
         }
         Assert.Equal(2, Native.Slot(photos, 4));
         Assert.Equal((int)shared + 12, *(int*)(*(int*)(head + 4) + 8));
 
-        Module1.ixz(photos);
+        Module1.PhotoListDestroy(photos);
         Assert.False(Module1.IsHeapBlockInUse(only));
         Assert.False(Module1.IsHeapBlockInUse((void*)onlyPath));
         Assert.False(Module1.IsHeapBlockInUse((void*)head));
