@@ -23,14 +23,14 @@ namespace GoogleApisMapsApiGeocode
     {
         internal unsafe bool Less(Result* left, Result* right)
         {
-            std.hf empty;
-            Module1.jqt(&empty, 1U, null);
-            std.hf* leftCode = PostalCode(left);
-            std.hf* rightCode = PostalCode(right);
-            return Module1.kdc(leftCode != null ? leftCode : &empty, rightCode != null ? rightCode : &empty) < 0;
+            std.@string empty;
+            Module1.ConstructEmptyStrings(&empty, 1U, null);
+            std.@string* leftCode = PostalCode(left);
+            std.@string* rightCode = PostalCode(right);
+            return Module1.StringCompare(leftCode != null ? leftCode : &empty, rightCode != null ? rightCode : &empty) < 0;
         }
 
-        private static unsafe std.hf* PostalCode(Result* result)
+        private static unsafe std.@string* PostalCode(Result* result)
         {
             int head = *(int*)result;
             for (int node = *(int*)head; node != head; node = *(int*)node)
@@ -38,9 +38,9 @@ namespace GoogleApisMapsApiGeocode
                 int typesHead = *(int*)(node + 8 + 48);
                 for (int type = *(int*)typesHead; type != typesHead; type = *(int*)type)
                 {
-                    if (Module1.ToManagedString((std.hf*)(type + 8)) == "postal_code")
+                    if (Module1.ToManagedString((std.@string*)(type + 8)) == "postal_code")
                     {
-                        return (std.hf*)(node + 8);
+                        return (std.@string*)(node + 8);
                     }
                 }
             }

@@ -20,8 +20,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* DeleteAddressComponent(GoogleApisMapsApiGeocode.AddressComponent* self, uint flags)
     {
-        fdh((std.hf*)self);
-        fdh((std.hf*)((nint)self + 24));
+        StringTidyDeallocate((std.@string*)self);
+        StringTidyDeallocate((std.@string*)((nint)self + 24));
         EntryListTidy((std.clc*)((nint)self + 48));
         if ((flags & 1U) != 0U)
         {

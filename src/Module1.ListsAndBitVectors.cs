@@ -549,16 +549,16 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool StringEquals(std.hf* _Left, std.hf* _Right)
+    internal static unsafe bool StringEquals(std.@string* _Left, std.@string* _Right)
     {
         return Module1.StringEqualsCore(_Left, _Right);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool StringLess(std.hf* _Left, std.hf* _Right)
+    internal static unsafe bool StringLess(std.@string* _Left, std.@string* _Right)
     {
-        // Only a negative result from kdc counts as less, so equal strings give false.
-        return (byte)((Module1.kdc(_Left, _Right) < 0) ? 1 : 0) != 0;
+        // Only a negative result from StringCompare counts as less, so equal strings give false.
+        return (byte)((Module1.StringCompare(_Left, _Right) < 0) ? 1 : 0) != 0;
     }
 
     internal static unsafe void ResultListSortByPostalCode(std.cqa* self, GoogleApisMapsApiGeocode.ResultPostalCodeComp _Pred)
@@ -569,12 +569,12 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool StringNotEquals(std.hf* _Left, std.hf* _Right)
+    internal static unsafe bool StringNotEquals(std.@string* _Left, std.@string* _Right)
     {
         return (byte)((!Module1.StringEqualsCore(_Left, _Right)) ? 1 : 0) != 0;
     }
 
-    internal static unsafe std.hf* ForwardString(std.hf* _Arg)
+    internal static unsafe std.@string* ForwardString(std.@string* _Arg)
     {
         return _Arg;
     }
@@ -910,7 +910,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool StringEqualsCore(std.hf* self, std.hf* _Right)
+    internal static unsafe bool StringEqualsCore(std.@string* self, std.@string* _Right)
     {
         // The string layout is a 16-byte inline buffer, the length at offset 16 and the capacity
         // at offset 20. A capacity of 16 or more means the characters live elsewhere and the first
@@ -1041,7 +1041,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.hf* UnfancyString(std.hf* _Arg)
+    internal static unsafe std.@string* UnfancyString(std.@string* _Arg)
     {
         return _Arg;
     }

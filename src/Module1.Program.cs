@@ -13,23 +13,23 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void SetExeConfigurationSqlConnectionStringBuilder(System.Data.SqlClient.SqlConnectionStringBuilder sqlConnectionStringBuilder, CDbConnectionInfo* ConnectionInfo)
     {
-        std.hf* server = (std.hf*)ConnectionInfo;
-        std.hf* database = (std.hf*)((nint)ConnectionInfo + 24);
-        std.hf* user = (std.hf*)((nint)ConnectionInfo + 48);
-        std.hf* password = (std.hf*)((nint)ConnectionInfo + 72);
-        if (!iyd(server))
+        std.@string* server = (std.@string*)ConnectionInfo;
+        std.@string* database = (std.@string*)((nint)ConnectionInfo + 24);
+        std.@string* user = (std.@string*)((nint)ConnectionInfo + 48);
+        std.@string* password = (std.@string*)((nint)ConnectionInfo + 72);
+        if (!StringEmpty(server))
         {
             sqlConnectionStringBuilder.DataSource = ToManagedString(server);
         }
-        if (!iyd(database))
+        if (!StringEmpty(database))
         {
             sqlConnectionStringBuilder.InitialCatalog = ToManagedString(database);
         }
-        if (!iyd(user))
+        if (!StringEmpty(user))
         {
             sqlConnectionStringBuilder.UserID = ToManagedString(user);
         }
-        if (!iyd(password))
+        if (!StringEmpty(password))
         {
             sqlConnectionStringBuilder.Password = ToManagedString(password);
         }
@@ -40,7 +40,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void MitoFotoInfoDestroy(CMitoFotoInfo* self)
     {
-        fdh((std.hf*)self);
-        fdh((std.hf*)((nint)self + 24));
+        StringTidyDeallocate((std.@string*)self);
+        StringTidyDeallocate((std.@string*)((nint)self + 24));
     }
 }

@@ -440,7 +440,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool iyd(std.hf* self)
+  internal static unsafe bool StringEmpty(std.@string* self)
   {
     // Reports empty when the count at offset 16 is zero.
     return *(int*) ((nint) self + 16) == 0;

@@ -7,7 +7,7 @@ internal partial class Module1
     /// A byte string keeps its characters inline while the capacity at 20 is below 16, otherwise
     /// in the block whose address is at 0.
     /// </summary>
-    internal static unsafe sbyte* StringChars(std.hf* self)
+    internal static unsafe sbyte* StringChars(std.@string* self)
     {
         return *(uint*)((nint)self + 20) < 16U ? (sbyte*)self : (sbyte*)*(int*)self;
     }
@@ -17,7 +17,7 @@ internal partial class Module1
     /// less than 1.5 times the old capacity, copying the first keep characters of source. The old
     /// block, if any, is freed.
     /// </summary>
-    private static unsafe sbyte* ReallocateString(std.hf* self, uint newSize, sbyte* source, uint keep)
+    private static unsafe sbyte* ReallocateString(std.@string* self, uint newSize, sbyte* source, uint keep)
     {
         uint capacity = *(uint*)((nint)self + 20);
         uint newCapacity = Math.Max(newSize, capacity + (capacity >> 1));
@@ -32,7 +32,7 @@ internal partial class Module1
         return chars;
     }
 
-    internal static unsafe std.hf* fnd(std.hf* self, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.@string* StringAssign(std.@string* self, sbyte* _Ptr, uint _Count)
     {
         sbyte* chars = StringChars(self);
         if (_Count > *(uint*)((nint)self + 20))
@@ -48,7 +48,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.hf* jod(std.hf* self, uint _Count, sbyte _Ch)
+    internal static unsafe std.@string* StringAppend(std.@string* self, uint _Count, sbyte _Ch)
     {
         uint size = *(uint*)((nint)self + 16);
         sbyte* chars = StringChars(self);
@@ -69,11 +69,11 @@ internal partial class Module1
     /// Wide strings keep up to 7 characters inline; a longer one moves to a block of at least 1.5
     /// times the old capacity.
     /// </summary>
-    internal static unsafe std.hg* joa(std.hg* self, uint _Count, char _Ch)
+    internal static unsafe std.wstring* WideStringAppend(std.wstring* self, uint _Count, char _Ch)
     {
         uint size = *(uint*)((nint)self + 16);
         uint capacity = *(uint*)((nint)self + 20);
-        char* chars = jnd(self);
+        char* chars = WideStringChars(self);
         if (size + _Count > capacity)
         {
             uint newCapacity = Math.Max(size + _Count, capacity + (capacity >> 1));
@@ -96,29 +96,29 @@ internal partial class Module1
     /// <summary>
     /// Frees the string's block, if any, and leaves it empty with the inline capacity of 15.
     /// </summary>
-    internal static unsafe void fdh(std.hf* self)
+    internal static unsafe void StringTidyDeallocate(std.@string* self)
     {
         uint capacity = *(uint*)((nint)self + 20);
         if (capacity >= 16U)
         {
             delete((void*)*(int*)self, capacity + 1U);
         }
-        jqt(self, 1U, null);
+        ConstructEmptyStrings(self, 1U, null);
     }
 
     /// <summary>
     /// Takes _Right's characters, inline or block, and leaves _Right empty.
     /// </summary>
-    internal static unsafe void fdk(std.hf* self, std.hf* _Right)
+    internal static unsafe void StringTakeContents(std.@string* self, std.@string* _Right)
     {
         memmove(self, _Right, 24U);
-        jqt(_Right, 1U, null);
+        ConstructEmptyStrings(_Right, 1U, null);
     }
 
     /// <summary>
     /// Compares the bytes as unsigned values, then the lengths: negative, zero or positive.
     /// </summary>
-    internal static unsafe int kdc(std.hf* self, std.hf* _Right)
+    internal static unsafe int StringCompare(std.@string* self, std.@string* _Right)
     {
         uint leftLength = *(uint*)((nint)self + 16);
         uint rightLength = *(uint*)((nint)_Right + 16);
@@ -138,16 +138,16 @@ internal partial class Module1
     /// <summary>
     /// Constructs _Count empty strings from _Dest on and returns the end of the range.
     /// </summary>
-    internal static unsafe std.hf* jqt(std.hf* _Dest, uint _Count, std.ago* _Al)
+    internal static unsafe std.@string* ConstructEmptyStrings(std.@string* _Dest, uint _Count, std.ago* _Al)
     {
         for (uint index = 0U; index < _Count; index++)
         {
-            std.hf* text = (std.hf*)((nint)_Dest + index * 24U);
+            std.@string* text = (std.@string*)((nint)_Dest + index * 24U);
             *(uint*)((nint)text + 16) = 0U;
             *(uint*)((nint)text + 20) = 15U;
             *(sbyte*)text = 0;
         }
-        return (std.hf*)((nint)_Dest + _Count * 24U);
+        return (std.@string*)((nint)_Dest + _Count * 24U);
     }
 
     /// <summary>
@@ -385,7 +385,7 @@ internal partial class Module1
         while (node != head)
         {
             int next = *(int*)node;
-            fdh((std.hf*)(node + 8));
+            StringTidyDeallocate((std.@string*)(node + 8));
             DeallocateEntryNode((std.clq*)self, (std.clj*)node);
             node = next;
         }
@@ -416,7 +416,7 @@ internal partial class Module1
 
     private static unsafe void DestroyEntryNode(void* list, int node)
     {
-        fdh((std.hf*)(node + 8));
+        StringTidyDeallocate((std.@string*)(node + 8));
         DeallocateEntryNode((std.clq*)list, (std.clj*)node);
     }
 

@@ -10,10 +10,10 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Measures a zero-terminated string and passes its length to fnd, not counting the terminator.
+    /// Measures a zero-terminated string and passes its length to StringAssign, not counting the terminator.
     /// An empty string gives a count of 0.
     /// </summary>
-    internal static unsafe std.hf* hab(std.hf* a, sbyte* _Ptr)
+    internal static unsafe std.@string* StringAssign(std.@string* a, sbyte* _Ptr)
     {
         sbyte* _P = _Ptr;
         if (((int)(*_Ptr)) != 0)
@@ -25,7 +25,7 @@ internal partial class Module1 {
         }
 
         int _Count = ((int)((long)(_P - _Ptr)));
-        return fnd(a, _Ptr, ((uint)(_Count)));
+        return StringAssign(a, _Ptr, ((uint)(_Count)));
     }
 
     internal static unsafe std.cjj* jhz(std.cji* a)
@@ -315,7 +315,7 @@ internal partial class Module1 {
     /// capacity of 16 or more means the characters live in a separate block whose pointer is at
     /// offset 0; otherwise they are stored inline at the start of the object.
     /// </summary>
-    internal static unsafe byte[] ToManagedBytes(std.hf* s)
+    internal static unsafe byte[] ToManagedBytes(std.@string* s)
     {
         int _Length = *((int*)((byte*)s + 16));
         byte[] _Bytes = new byte[_Length];
@@ -345,7 +345,7 @@ internal partial class Module1 {
     /// The text is decoded as Base64. Convert.FromBase64String throws FormatException for
     /// characters outside the alphabet or wrong padding.
     /// </summary>
-    internal static unsafe byte[] DecodeBase64(std.hf* s)
+    internal static unsafe byte[] DecodeBase64(std.@string* s)
     {
         return System.Convert.FromBase64String(ToManagedString(s));
     }
@@ -375,7 +375,7 @@ internal partial class Module1 {
     /// Uses the same inline-or-pointer choice as ToManagedBytes. PtrToStringAnsi converts up to the first zero
     /// byte using the system ANSI code page, so any text after an embedded zero is dropped.
     /// </summary>
-    internal static unsafe string ToManagedString(std.hf* s)
+    internal static unsafe string ToManagedString(std.@string* s)
     {
         sbyte* _Ptr = (sbyte*)s;
         if ((16 <= (((uint)(*((int*)((byte*)s + 20)))))))
@@ -524,20 +524,20 @@ internal partial class Module1 {
     /// 24) calls _Xrange. With 3 elements, position 3 fails and position 2 returns the start plus 48
     /// bytes.
     /// </summary>
-    internal static unsafe std.hf* jme(std.agn* a, uint _Pos)
+    internal static unsafe std.@string* jme(std.agn* a, uint _Pos)
     {
-        std.hf* _Start = (std.hf*)*((int*)a);
-        if ((((uint)((((int)((long)((byte*)((std.hf*)*((int*)((byte*)a + 4))) - (byte*)_Start))) / 24)) <= _Pos)))
+        std.@string* _Start = (std.@string*)*((int*)a);
+        if ((((uint)((((int)((long)((byte*)((std.@string*)*((int*)((byte*)a + 4))) - (byte*)_Start))) / 24)) <= _Pos)))
         {
             _Xrange();
         }
 
-        return (std.hf*)((byte*)_Start + (_Pos * 24));
+        return (std.@string*)((byte*)_Start + (_Pos * 24));
     }
 
     internal static unsafe uint jmf(std.agn* a)
     {
-        return ((uint)((((int)((long)((byte*)((std.hf*)*((int*)((byte*)a + 4))) - (byte*)((std.hf*)*((int*)a))))) / 24)));
+        return ((uint)((((int)((long)((byte*)((std.@string*)*((int*)((byte*)a + 4))) - (byte*)((std.@string*)*((int*)a))))) / 24)));
     }
 
     /// <summary>
@@ -547,11 +547,11 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe std.agn* flm(std.agn* a, std.agn* _Right)
     {
-        std.hf* _Right_myfirst = (std.hf*)*((int*)((byte*)_Right + 8));
+        std.@string* _Right_myfirst = (std.@string*)*((int*)((byte*)_Right + 8));
         *((int*)((byte*)_Right + 8)) = default(int);
-        std.hf* _Right_mylast = (std.hf*)*((int*)((byte*)_Right + 4));
+        std.@string* _Right_mylast = (std.@string*)*((int*)((byte*)_Right + 4));
         *((int*)((byte*)_Right + 4)) = default(int);
-        std.hf* _Right_myend = (std.hf*)*((int*)_Right);
+        std.@string* _Right_myend = (std.@string*)*((int*)_Right);
         *((int*)_Right) = default(int);
         *((int*)a) = (int)_Right_myend;
         *((int*)((byte*)a + 4)) = (int)_Right_mylast;
@@ -573,9 +573,9 @@ internal partial class Module1 {
         return b;
     }
 
-    internal static unsafe std.hf* jmj(std.clh* a)
+    internal static unsafe std.@string* jmj(std.clh* a)
     {
-        return (std.hf*)((byte*)((void*)*((int*)a)) + 8);
+        return (std.@string*)((byte*)((void*)*((int*)a)) + 8);
     }
 
     /// <summary>
@@ -721,24 +721,24 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Resizes a wide string. A new size not above the current one truncates through jnz; a larger
-    /// one appends the difference, filled with _Ch, through joa. Old size 5 and new size 8 append 3
+    /// Resizes a wide string. A new size not above the current one truncates through WideStringSetSize; a larger
+    /// one appends the difference, filled with _Ch, through WideStringAppend. Old size 5 and new size 8 append 3
     /// copies of _Ch.
     /// </summary>
-    internal static unsafe void jnb(std.hg* a, uint _Newsize, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch)
+    internal static unsafe void WideStringResize(std.wstring* a, uint _Newsize, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch)
     {
         uint _Oldsize = *((uint*)((byte*)a + 16));
         if ((_Newsize <= _Oldsize))
         {
-            jnz(a, _Newsize);
+            WideStringSetSize(a, _Newsize);
         }
         else
         {
-            joa(a, (_Newsize - _Oldsize), _Ch);
+            WideStringAppend(a, (_Newsize - _Oldsize), _Ch);
         }
     }
 
-    internal static unsafe uint jnc(std.hg* a)
+    internal static unsafe uint WideStringSize(std.wstring* a)
     {
         return *((uint*)((byte*)a + 16));
     }
@@ -748,7 +748,7 @@ internal partial class Module1 {
     /// the pointer stored at offset 0. Byte strings use 16 instead, because both inline buffers are
     /// 16 bytes.
     /// </summary>
-    internal static unsafe char* jnd(std.hg* a)
+    internal static unsafe char* WideStringChars(std.wstring* a)
     {
         char* _Ptr = ((char*)a);
         if ((8 <= (((uint)(*((uint*)((byte*)a + 20)))))))
@@ -760,19 +760,19 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Byte-string counterpart of jnb: truncates through joc, or appends _Newsize minus the old
-    /// size copies of _Ch through jod.
+    /// Byte-string counterpart of WideStringResize: truncates through StringSetSize, or appends _Newsize minus the old
+    /// size copies of _Ch through StringAppend.
     /// </summary>
-    internal static unsafe void jne(std.hf* a, uint _Newsize, sbyte _Ch)
+    internal static unsafe void StringResize(std.@string* a, uint _Newsize, sbyte _Ch)
     {
         uint _Oldsize = *((uint*)((byte*)a + 16));
         if ((_Newsize <= _Oldsize))
         {
-            joc(a, _Newsize);
+            StringSetSize(a, _Newsize);
         }
         else
         {
-            jod(a, (_Newsize - _Oldsize), _Ch);
+            StringAppend(a, (_Newsize - _Oldsize), _Ch);
         }
     }
 
@@ -780,7 +780,7 @@ internal partial class Module1 {
     /// The offset must be below the size stored at offset 16; otherwise _Xran is called before the
     /// pointer is formed.
     /// </summary>
-    internal static unsafe sbyte* jnf(std.hf* a, uint _Off)
+    internal static unsafe sbyte* StringAt(std.@string* a, uint _Off)
     {
         if ((((uint)(*((uint*)((byte*)a + 16)))) <= _Off))
         {
@@ -796,7 +796,7 @@ internal partial class Module1 {
         return (sbyte*)(_Ptr + _Off);
     }
 
-    internal static unsafe sbyte* lqb(std.hf* a, uint _Off)
+    internal static unsafe sbyte* StringAtConst(std.@string* a, uint _Off)
     {
         if ((((uint)(*((uint*)((byte*)a + 16)))) <= _Off))
         {
@@ -853,9 +853,9 @@ internal partial class Module1 {
         return (std.clj*)*((int*)a) == (std.clj*)*((int*)_Right);
     }
 
-    internal static unsafe std.hf* jnp(std.cli* a)
+    internal static unsafe std.@string* jnp(std.cli* a)
     {
-        return (std.hf*)((byte*)((void*)*((int*)a)) + 8);
+        return (std.@string*)((byte*)((void*)*((int*)a)) + 8);
     }
 
     internal static unsafe std.cli* jnq(std.cli* a, std.clj* _Pnode, std.clk* _Plist)
@@ -898,7 +898,7 @@ internal partial class Module1 {
     /// Sets the size and writes a zero character at the new end so the buffer stays terminated.
     /// _Newsize must not exceed the capacity, since nothing here checks it.
     /// </summary>
-    internal static unsafe void jnz(std.hg* a, uint _Newsize)
+    internal static unsafe void WideStringSetSize(std.wstring* a, uint _Newsize)
     {
         char* _Ptr = ((char*)a);
         if ((8 <= (((uint)(*((uint*)((byte*)a + 20)))))))
@@ -921,7 +921,7 @@ internal partial class Module1 {
         return _Ptr;
     }
 
-    internal static unsafe void joc(std.hf* a, uint _Newsize)
+    internal static unsafe void StringSetSize(std.@string* a, uint _Newsize)
     {
         sbyte* _Ptr = ((sbyte*)a);
         if ((16 <= (((uint)(*((uint*)((byte*)a + 20)))))))
@@ -1040,14 +1040,14 @@ internal partial class Module1 {
     /// <summary>
     /// Stores the new pointer and returns the one it replaced.
     /// </summary>
-    internal static unsafe std.hf* joy(std.hf** _Val, void** _New_val)
+    internal static unsafe std.@string* joy(std.@string** _Val, void** _New_val)
     {
-        std.hf* _Old_val = (std.hf*)*((int*)_Val);
+        std.@string* _Old_val = (std.@string*)*((int*)_Val);
         *((int*)_Val) = *((int*)_New_val);
         return _Old_val;
     }
 
-    internal static unsafe std.avu* joz(std.avu* a, std._One_then_variadic_args_t __unnamed000, std.ago* _Val1, std.hf** _First, std.hf** _Last, std.hf** _End)
+    internal static unsafe std.avu* joz(std.avu* a, std._One_then_variadic_args_t __unnamed000, std.ago* _Val1, std.@string** _First, std.@string** _Last, std.@string** _End)
     {
         *((int*)a) = *((int*)_First);
         *((int*)((byte*)a + 4)) = *((int*)_Last);
@@ -1145,7 +1145,7 @@ internal partial class Module1 {
         return (byte*)(*((int*)_It));
     }
 
-    internal static unsafe std.bap* fzr(std.bap* a, std.hf* _First, std.hf* _Last, std.hf* _End)
+    internal static unsafe std.bap* fzr(std.bap* a, std.@string* _First, std.@string* _Last, std.@string* _End)
     {
         *((int*)a) = (int)_First;
         *((int*)((byte*)a + 4)) = (int)_Last;
@@ -1153,9 +1153,9 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe std.hf* jpu(std.agn* a, std.hf* _Dest, uint _Count, std._Value_init_tag __unnamed002)
+    internal static unsafe std.@string* jpu(std.agn* a, std.@string* _Dest, uint _Count, std._Value_init_tag __unnamed002)
     {
-        return jqt(_Dest, _Count, (std.ago*)(a));
+        return ConstructEmptyStrings(_Dest, _Count, (std.ago*)(a));
     }
 
     internal static unsafe int* lqa(std.clb* a, uint _Pos)
@@ -1299,7 +1299,7 @@ internal partial class Module1 {
         return _Arg;
     }
 
-    internal static unsafe std.hf** jqm(std.hf** _Arg)
+    internal static unsafe std.@string** jqm(std.@string** _Arg)
     {
         return _Arg;
     }

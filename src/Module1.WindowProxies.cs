@@ -15,7 +15,7 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static void* gww(std.hf* _It)
+    internal static void* gww(std.@string* _It)
     {
         return _It;
     }
@@ -126,7 +126,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static uint haa(std.hf* _This)
+    internal static uint StringSize(std.@string* _This)
     {
         return (uint)_This->_Mysize;
     }
@@ -134,24 +134,24 @@ internal unsafe partial class Module1
     /// <summary>
     /// The self-assignment guard matters, because clearing _This first would also wipe the source.
     /// </summary>
-    internal static std.hf* hab(std.hf* _This, std.hf* _Right)
+    internal static std.@string* StringAssign(std.@string* _This, std.@string* _Right)
     {
         if (_This != _Right)
         {
-            fdh(_This);
-            fdk(_This, _Right);
+            StringTidyDeallocate(_This);
+            StringTakeContents(_This, _Right);
         }
 
         return _This;
     }
 
-    internal static void hac(std.hf* _This, std.hf* _Right, std._Equal_allocators __unnamed001)
+    internal static void StringMoveAssign(std.@string* _This, std.@string* _Right, std._Equal_allocators __unnamed001)
     {
-        fdh(_This);
-        fdk(_This, _Right);
+        StringTidyDeallocate(_This);
+        StringTakeContents(_This, _Right);
     }
 
-    internal static std.hf* had(std.hf* _Val)
+    internal static std.@string* had(std.@string* _Val)
     {
         return _Val;
     }
@@ -437,7 +437,7 @@ internal unsafe partial class Module1
         return _Arg;
     }
 
-    internal static std.hf* hea(std.hf* _Arg)
+    internal static std.@string* hea(std.@string* _Arg)
     {
         return _Arg;
     }

@@ -4,14 +4,14 @@ using System.Runtime.InteropServices;
 namespace std
 {
     [StructLayout(LayoutKind.Explicit, Size = 24)]
-    internal struct hf
+    internal struct @string
     {
         [FieldOffset(16)]
         internal uint _Mysize;
     }
 
     // Byte and wide strings: characters inline or their block at 0, size at 16, capacity at 20.
-    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct hg { }
+    [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct wstring { }
     [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct ls { }
     [StructLayout(LayoutKind.Sequential, Size = 24)] internal struct lt { }
 

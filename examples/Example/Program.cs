@@ -16,13 +16,13 @@ internal static unsafe class Program
         return block;
     }
 
-    private static std.hf* String(void* self, string text)
+    private static std.@string* String(void* self, string text)
     {
-        Module1.jqt((std.hf*)self, 1U, null);
+        Module1.ConstructEmptyStrings((std.@string*)self, 1U, null);
         byte[] bytes = Encoding.ASCII.GetBytes(text);
         fixed (byte* chars = bytes)
         {
-            return Module1.fnd((std.hf*)self, (sbyte*)chars, (uint)bytes.Length);
+            return Module1.StringAssign((std.@string*)self, (sbyte*)chars, (uint)bytes.Length);
         }
     }
 
@@ -116,7 +116,7 @@ internal static unsafe class Program
         int head = *(int*)results;
         for (int node = *(int*)head; node != head; node = *(int*)node)
         {
-            sorted.Append(' ').Append(Module1.ToManagedString((std.hf*)(*(int*)*(int*)(node + 8) + 8)));
+            sorted.Append(' ').Append(Module1.ToManagedString((std.@string*)(*(int*)*(int*)(node + 8) + 8)));
         }
         Console.WriteLine(sorted);
         return 0;

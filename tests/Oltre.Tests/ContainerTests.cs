@@ -4,25 +4,25 @@ using Xunit;
 
 public unsafe class ContainerTests
 {
-    private static string Wide(std.hg* text) => new string(Module1.jnd(text), 0, (int)Module1.jnc(text));
+    private static string Wide(std.wstring* text) => new string(Module1.WideStringChars(text), 0, (int)Module1.WideStringSize(text));
 
     [Fact]
     public void StringsGrowCutCompareAndAssign()
     {
-        std.hf* text = Native.String("abc");
-        Module1.jne(text, 20U, (sbyte)'x');
+        std.@string* text = Native.String("abc");
+        Module1.StringResize(text, 20U, (sbyte)'x');
         Assert.Equal("abcxxxxxxxxxxxxxxxxx", Module1.ToManagedString(text));
-        Module1.jne(text, 2U, (sbyte)'y');
+        Module1.StringResize(text, 2U, (sbyte)'y');
         Assert.Equal("ab", Module1.ToManagedString(text));
-        Assert.Equal((sbyte)'b', *Module1.jnf(text, 1U));
-        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.jnf(text, 2U));
+        Assert.Equal((sbyte)'b', *Module1.StringAt(text, 1U));
+        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.StringAt(text, 2U));
 
-        std.hg* wide = (std.hg*)Native.Alloc(24);
+        std.wstring* wide = (std.wstring*)Native.Alloc(24);
         *(uint*)((nint)wide + 20) = 7U;
-        Module1.jnb(wide, 3U, 'é');
-        Module1.jnb(wide, 12U, 'w');
+        Module1.WideStringResize(wide, 3U, 'é');
+        Module1.WideStringResize(wide, 12U, 'w');
         Assert.Equal("éééwwwwwwwww", Wide(wide));
-        Module1.jnb(wide, 4U, 'z');
+        Module1.WideStringResize(wide, 4U, 'z');
         Assert.Equal("éééw", Wide(wide));
 
         Assert.True(Module1.StringEquals(Native.String("same"), Native.String("same")));
@@ -31,12 +31,12 @@ public unsafe class ContainerTests
         Assert.True(Module1.StringLess(Native.String("ab"), Native.String("abc")));
         Assert.False(Module1.StringLess(Native.String("abc"), Native.String("abc")));
 
-        std.hf* kept = Native.String("a text that lives in its own block");
-        Assert.True(Module1.hab(kept, kept) == kept);
+        std.@string* kept = Native.String("a text that lives in its own block");
+        Assert.True(Module1.StringAssign(kept, kept) == kept);
         Assert.Equal("a text that lives in its own block", Module1.ToManagedString(kept));
-        std.hf* target = Native.String("old");
-        Module1.hab(target, kept);
-        Assert.Equal(("a text that lives in its own block", 0U), (Module1.ToManagedString(target), Module1.haa(kept)));
+        std.@string* target = Native.String("old");
+        Module1.StringAssign(target, kept);
+        Assert.Equal(("a text that lives in its own block", 0U), (Module1.ToManagedString(target), Module1.StringSize(kept)));
     }
 
     [Fact]

@@ -35,13 +35,13 @@ internal static unsafe class Native
     /// <summary>
     /// Constructs the std::string at self and assigns text to it.
     /// </summary>
-    internal static std.hf* String(void* self, string text)
+    internal static std.@string* String(void* self, string text)
     {
-        Module1.jqt((std.hf*)self, 1U, null);
-        return Module1.hab((std.hf*)self, Chars(text));
+        Module1.ConstructEmptyStrings((std.@string*)self, 1U, null);
+        return Module1.StringAssign((std.@string*)self, Chars(text));
     }
 
-    internal static std.hf* String(string text) => String(Alloc(24), text);
+    internal static std.@string* String(string text) => String(Alloc(24), text);
 
     /// <summary>
     /// make_shared's block for a CMitoFotoInfo with one use: returns the block; the info is at 12.

@@ -44,7 +44,7 @@ public unsafe class NativeDataTests
         return node;
     }
 
-    private static string Locality(int resultNode) => Module1.ToManagedString((std.hf*)(*(int*)*(int*)(resultNode + 8) + 8));
+    private static string Locality(int resultNode) => Module1.ToManagedString((std.@string*)(*(int*)*(int*)(resultNode + 8) + 8));
 
     [Fact]
     public void GeocodingResultsSortByPostalCodeAndEraseARange()
@@ -102,7 +102,7 @@ public unsafe class NativeDataTests
         Assert.False(Module1.IsHeapBlockInUse((void*)onlyPath));
         Assert.False(Module1.IsHeapBlockInUse((void*)head));
         Assert.Equal((1, 1), (shared->_Uses, shared->_Weaks));
-        Assert.Equal("C:\\Pratiche\\2026\\foto\\posteriore.jpg", Module1.ToManagedString((std.hf*)((nint)shared + 12)));
+        Assert.Equal("C:\\Pratiche\\2026\\foto\\posteriore.jpg", Module1.ToManagedString((std.@string*)((nint)shared + 12)));
     }
 
     private static void* Wrapper()

@@ -13,9 +13,9 @@ public unsafe class ValueConversionTests
     [Fact]
     public void StdStringComesBackAsTextAndBytes()
     {
-        std.hf* text = Native.String("a text longer than the inline buffer");
-        Module1.jod(text, 1U, 0);
-        Module1.jod(text, 2U, (sbyte)'z');
+        std.@string* text = Native.String("a text longer than the inline buffer");
+        Module1.StringAppend(text, 1U, 0);
+        Module1.StringAppend(text, 2U, (sbyte)'z');
         Assert.Equal("a text longer than the inline buffer", Module1.ToManagedString(text));
         byte[] bytes = Module1.ToManagedBytes(text);
         Assert.Equal(39, bytes.Length);
