@@ -103,7 +103,7 @@ internal partial class Module1
 
     internal static unsafe void BitVectorStorageDestroy(std.cqo* self)
     {
-        Module1.kfv((std.cqs*)self);
+        Module1.WordVectorTidy((std.cqs*)self);
     }
 
     internal static unsafe std.cqp* ResultListGetAllocator(std.cqa* self)
@@ -233,7 +233,7 @@ internal partial class Module1
 
     internal static unsafe void WordVectorDestroy(std.cqs* self)
     {
-        Module1.kfv(self);
+        Module1.WordVectorTidy(self);
     }
 
     internal static unsafe std.cqs* WordVectorInitialize(std.cqs* self)
@@ -657,7 +657,7 @@ internal partial class Module1
 
     internal static unsafe void FillBits(std.cpr _First, std.cpr _Last, bool* _Val)
     {
-        Module1.kkk(_First, _Last, _Val);
+        Module1.FillBitsCore(_First, _Last, _Val);
     }
 
     internal static unsafe std.cpr* UnwrapBitIterator(std.cpr* _It)
@@ -818,14 +818,14 @@ internal partial class Module1
         }
         if (_Newsize > size)
         {
-            // Growth past capacity is handed to klg. Growth within capacity writes from the old
-            // last via klp, and the returned pointer becomes the new last.
+            // Growth past capacity is handed to WordVectorResizeReallocate. Growth within capacity writes from the old
+            // last via FillWordsN, and the returned pointer becomes the new last.
             if (_Newsize > (uint)(*(int*)((uint)self + 8) - first >> 2))
             {
-                Module1.klg(self, _Newsize, _Val);
+                Module1.WordVectorResizeReallocate(self, _Newsize, _Val);
                 return;
             }
-            *(int*)((uint)self + 4) = (int)Module1.klp((uint*)last, _Newsize - size, _Val, (std.cqx*)self);
+            *(int*)((uint)self + 4) = (int)Module1.FillWordsN((uint*)last, _Newsize - size, _Val, (std.cqx*)self);
         }
     }
 
@@ -850,7 +850,7 @@ internal partial class Module1
 
     internal static unsafe uint* WordVectorFillN(std.cqs* self, uint* _Dest, uint _Count, uint* _Val)
     {
-        return Module1.klp(_Dest, _Count, _Val, (std.cqx*)self);
+        return Module1.FillWordsN(_Dest, _Count, _Val, (std.cqx*)self);
     }
 
     internal static unsafe std.cqx* WordAllocatorSelect(std.cqx* self)

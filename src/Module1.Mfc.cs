@@ -54,7 +54,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe CDocRicambiChildFrm* ConstructDocRicambiChildFrm(CDocRicambiChildFrm* self)
     {
-        jiw((byte*)self, (byte*)self + sizeof(CDocRicambiChildFrm));
+        ZeroBytes((byte*)self, (byte*)self + sizeof(CDocRicambiChildFrm));
         return self;
     }
 
@@ -92,7 +92,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe CDocRicambiWpfViewCLI* ConstructDocRicambiWpfViewCLI(CDocRicambiWpfViewCLI* self)
     {
-        jiw((byte*)self, (byte*)self + sizeof(CDocRicambiWpfView));
+        ZeroBytes((byte*)self, (byte*)self + sizeof(CDocRicambiWpfView));
         AllocRicambiHwndSourceHandle((RicambiHwndSourceHandle*)((nint)self + 196));
         AllocRicambiWindowViewModelHandle((RicambiWindowViewModelHandle*)((nint)self + 200));
         return self;

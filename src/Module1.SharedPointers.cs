@@ -29,7 +29,7 @@ internal partial class Module1
   /// Walks the 8-byte elements from the first one up to the end pointer and releases each reference
   /// counter that is not null. The storage itself is not freed here.
   /// </summary>
-  internal static unsafe void ite(std.cdo* self)
+  internal static unsafe void SharedPointerBackoutDestroy(std.cdo* self)
   {
     std.cbt* last = (std.cbt*) *(int*) ((nint) self + 4);
     std.cbt* current = (std.cbt*) *(int*) self;
@@ -70,7 +70,7 @@ internal partial class Module1
 
   internal static unsafe void itj(std.cbk* self, std.cbt* _First, std.cbt* _Last, std.cbt* _Dest)
   {
-    iuo(_First, _Last, _Dest, (std.ccg*) self);
+    MoveSharedPointers(_First, _Last, _Dest, (std.ccg*) self);
   }
 
   internal static unsafe uint itk(std.cbk* self) => 536870911U;
@@ -108,7 +108,7 @@ internal partial class Module1
 
   internal static unsafe void itp(std.cas* self, std.cca* _First, std.cca* _Last, std.cca* _Dest)
   {
-    iuq(_First, _Last, _Dest, (std.ccm*) self);
+    MoveSharedPointers(_First, _Last, _Dest, (std.ccm*) self);
   }
 
   internal static unsafe uint itq(std.cas* self) => 536870911U;
@@ -137,7 +137,7 @@ internal partial class Module1
     std.cbt* _Dest,
     std.et tag)
   {
-    iuo(_First, _Last, _Dest, (std.ccg*) self);
+    MoveSharedPointers(_First, _Last, _Dest, (std.ccg*) self);
   }
 
   internal static unsafe uint itt(std.cbk* self) => (uint) (*(int*) ((nint) self + 8) - *(int*) self >> 3);
@@ -153,7 +153,7 @@ internal partial class Module1
     std.cca* _Dest,
     std.et tag)
   {
-    iuq(_First, _Last, _Dest, (std.ccm*) self);
+    MoveSharedPointers(_First, _Last, _Dest, (std.ccm*) self);
   }
 
   internal static unsafe uint itw(std.cas* self) => (uint) (*(int*) ((nint) self + 8) - *(int*) self >> 3);
@@ -272,7 +272,7 @@ internal partial class Module1
   /// Moves the pointer pair into the storage at _Ptr and zeroes the source, so the reference count
   /// is handed over and not shared.
   /// </summary>
-  internal static unsafe void ivp(std.ccg* allocator, std.cbt* _Ptr, std.cbt* source)
+  internal static unsafe void ConstructSharedPointer(std.ccg* allocator, std.cbt* _Ptr, std.cbt* source)
   {
     *(int*) _Ptr = 0;
     *(int*) ((nint) _Ptr + 4) = 0;
@@ -284,7 +284,7 @@ internal partial class Module1
 
   internal static unsafe std.cca* ivq(std.cca* _Arg) => _Arg;
 
-  internal static unsafe void ivr(std.ccm* allocator, std.cca* _Ptr, std.cca* source)
+  internal static unsafe void ConstructSharedPointer(std.ccm* allocator, std.cca* _Ptr, std.cca* source)
   {
     *(int*) _Ptr = 0;
     *(int*) ((nint) _Ptr + 4) = 0;
@@ -857,11 +857,11 @@ internal partial class Module1
     *(int*) _Right = (int) left;
   }
 
-  internal static unsafe void jdf(detail.cgx* self)
+  internal static unsafe void StringStreamDestroy(detail.cgx* self)
   {
     detail.cgx* member = (detail.cgx*) ((nint) self + 104);
-    hcv((std.pb*) member);
-    leb((std.ix*) member);
+    StringBufferTidy((std.pb*) member);
+    StreamBufferDestroy((std.ix*) member);
   }
 
   internal static unsafe ISqlConnectionStringBuilder* jdh(std.cgu* self) => (ISqlConnectionStringBuilder*) *(int*) self;
@@ -993,5 +993,5 @@ internal partial class Module1
   /// </summary>
   internal static unsafe byte* jht(std.cji* self, uint _Pos) => (byte*) (*(int*) self + (int) _Pos);
 
-  internal static unsafe byte* jhu(std.cji* self) => (byte*) *(int*) self;
+  internal static unsafe byte* ByteVectorData(std.cji* self) => (byte*) *(int*) self;
 }

@@ -165,17 +165,17 @@ internal partial class Module1
         *(int*)((nint)self + 8) = 0;
     }
 
-    internal static unsafe void jhy(std.cji* self)
+    internal static unsafe void ByteVectorTidy(std.cji* self)
     {
         FreeVectorStorage(self);
     }
 
-    internal static unsafe void jhy(uint block)
+    internal static unsafe void DeallocateBlock(uint block)
     {
         delete((void*)block);
     }
 
-    internal static unsafe void jiw(byte* _First, byte* _Last)
+    internal static unsafe void ZeroBytes(byte* _First, byte* _Last)
     {
         for (byte* next = _First; next < _Last; next++)
         {
@@ -186,67 +186,62 @@ internal partial class Module1
     /// <summary>
     /// Moves the bytes to storage for exactly _Newcapacity bytes and frees the old storage.
     /// </summary>
-    internal static unsafe void jnx(std.cji* self, uint _Newcapacity)
+    internal static unsafe void ByteVectorReallocate(std.cji* self, uint _Newcapacity)
     {
         int first = *(int*)self;
         uint size = (uint)(*(int*)((nint)self + 4) - first);
-        byte* block = jip((std.cjj*)self, _Newcapacity);
+        byte* block = AllocateBytes((std.cjj*)self, _Newcapacity);
         memmove(block, (void*)first, size);
-        jhy(self);
+        ByteVectorTidy(self);
         *(int*)self = (int)block;
         *(int*)((nint)self + 4) = (int)block + (int)size;
         *(int*)((nint)self + 8) = (int)block + (int)_Newcapacity;
     }
 
-    internal static unsafe void jmy(std.cji* self, byte* _Val)
+    internal static unsafe void ByteVectorEmplaceBack(std.cji* self, byte* _Val)
     {
         byte value = *_Val;
         if (*(int*)((nint)self + 4) == *(int*)((nint)self + 8))
         {
-            uint size = jms(self);
-            if (size == jin(self))
+            uint size = ByteVectorSize(self);
+            if (size == ByteVectorMaxSize(self))
             {
                 _Xlength();
             }
-            jnx(self, jqa(self, size + 1U));
+            ByteVectorReallocate(self, ByteVectorCalculateGrowth(self, size + 1U));
         }
         int last = *(int*)((nint)self + 4);
         *(byte*)last = value;
         *(int*)((nint)self + 4) = last + 1;
     }
 
-    internal static unsafe void jns(std.clb* self)
+    internal static unsafe void IntVectorTidy(std.clb* self)
     {
         FreeVectorStorage(self);
-    }
-
-    internal static unsafe void jns(uint block)
-    {
-        delete((void*)block);
     }
 
     /// <summary>
     /// Gives the vector empty storage for _Newcapacity ints.
     /// </summary>
-    internal static unsafe void jrg(std.clb* self, uint _Newcapacity)
+    internal static unsafe void IntVectorBuyNonzero(std.clb* self, uint _Newcapacity)
     {
-        uint bytes = jqz(_Newcapacity);
+        uint bytes = IntVectorBytes(_Newcapacity);
         int block = (int)(bytes >= 4096U ? _Allocate_manually_vector_aligned(bytes) : (bytes != 0U ? @new(bytes) : null));
         *(int*)self = block;
         *(int*)((nint)self + 4) = block;
         *(int*)((nint)self + 8) = block + (int)bytes;
     }
 
-    internal static unsafe void jqy(std.clb* self, uint _Count, int* _Val)
+    internal static unsafe void IntVectorConstructN(std.clb* self, uint _Count, int* _Val)
     {
         if (_Count != 0U)
         {
-            jrc(self, _Count);
-            *(int*)((nint)self + 4) = (int)jrd(self, (int*)*(int*)self, _Count, _Val);
+            IntVectorBuy(self, _Count);
+            *(int*)((nint)self + 4) = (int)IntVectorFillN(self, (int*)*(int*)self, _Count, _Val);
         }
     }
 
-    internal static unsafe int* jrr(int* _Dest, uint _Count, int* _Val, std.clr* _Al)
+    internal static unsafe int* FillIntsN(int* _Dest, uint _Count, int* _Val, std.clr* _Al)
     {
         for (uint index = 0U; index < _Count; index++)
         {
@@ -255,12 +250,12 @@ internal partial class Module1
         return _Dest + _Count;
     }
 
-    internal static unsafe void kfv(std.cqs* self)
+    internal static unsafe void WordVectorTidy(std.cqs* self)
     {
         FreeVectorStorage(self);
     }
 
-    internal static unsafe uint* klp(uint* _Dest, uint _Count, uint* _Val, std.cqx* _Al)
+    internal static unsafe uint* FillWordsN(uint* _Dest, uint _Count, uint* _Val, std.cqx* _Al)
     {
         for (uint index = 0U; index < _Count; index++)
         {
@@ -273,7 +268,7 @@ internal partial class Module1
     /// Grows past the capacity: new storage of 1.5 times the old capacity or _Newsize words,
     /// whichever is more, keeping the words and filling the new ones with *_Val.
     /// </summary>
-    internal static unsafe void klg(std.cqs* self, uint _Newsize, uint* _Val)
+    internal static unsafe void WordVectorResizeReallocate(std.cqs* self, uint _Newsize, uint* _Val)
     {
         uint maximum = WordVectorMaxSize(self);
         if (_Newsize > maximum)
@@ -286,8 +281,8 @@ internal partial class Module1
         uint bytes = newCapacity * 4U;
         uint* block = (uint*)(bytes >= 4096U ? _Allocate_manually_vector_aligned(bytes) : @new(bytes));
         uint* end = CopyWords((uint*)*(int*)self, (uint*)*(int*)((nint)self + 4), block);
-        klp(end, _Newsize - size, _Val, (std.cqx*)self);
-        kfv(self);
+        FillWordsN(end, _Newsize - size, _Val, (std.cqx*)self);
+        WordVectorTidy(self);
         *(int*)self = (int)block;
         *(int*)((nint)self + 4) = (int)(block + _Newsize);
         *(int*)((nint)self + 8) = (int)(block + newCapacity);
@@ -296,7 +291,7 @@ internal partial class Module1
     /// <summary>
     /// Sets every bit from _First up to _Last when *_Val is true, clears them otherwise.
     /// </summary>
-    internal static unsafe void kkk(std.cpr _First, std.cpr _Last, bool* _Val)
+    internal static unsafe void FillBitsCore(std.cpr _First, std.cpr _Last, bool* _Val)
     {
         uint* word = (uint*)*(int*)&_First;
         int bit = *(int*)((nint)(&_First) + 4);
@@ -324,21 +319,21 @@ internal partial class Module1
     /// Moves each 8-byte pair from [_First, _Last) to _Dest, clearing the source, and returns the
     /// end of the destination.
     /// </summary>
-    internal static unsafe std.cbt* iuo(std.cbt* _First, std.cbt* _Last, std.cbt* _Dest, std.ccg* _Al)
+    internal static unsafe std.cbt* MoveSharedPointers(std.cbt* _First, std.cbt* _Last, std.cbt* _Dest, std.ccg* _Al)
     {
         for (std.cbt* next = _First; next != _Last; next = (std.cbt*)((nint)next + 8))
         {
-            ivp(_Al, _Dest, next);
+            ConstructSharedPointer(_Al, _Dest, next);
             _Dest = (std.cbt*)((nint)_Dest + 8);
         }
         return _Dest;
     }
 
-    internal static unsafe std.cca* iuq(std.cca* _First, std.cca* _Last, std.cca* _Dest, std.ccm* _Al)
+    internal static unsafe std.cca* MoveSharedPointers(std.cca* _First, std.cca* _Last, std.cca* _Dest, std.ccm* _Al)
     {
         for (std.cca* next = _First; next != _Last; next = (std.cca*)((nint)next + 8))
         {
-            ivr(_Al, _Dest, next);
+            ConstructSharedPointer(_Al, _Dest, next);
             _Dest = (std.cca*)((nint)_Dest + 8);
         }
         return _Dest;
@@ -347,15 +342,15 @@ internal partial class Module1
     /// <summary>
     /// Destroys the vector of pairs: each counter is released, then the storage is freed.
     /// </summary>
-    internal static unsafe void ijm(std.cbk* self)
+    internal static unsafe void ChangeHistoryTidy(std.cbk* self)
     {
-        ite((std.cdo*)self);
+        SharedPointerBackoutDestroy((std.cdo*)self);
         FreeVectorStorage(self);
     }
 
-    internal static unsafe void hif(std.bqz* self, std.bro* _Where, int* _Val)
+    internal static unsafe void IntListInsert(std.bqz* self, std.bro* _Where, int* _Val)
     {
-        std.bro* node = hhx((std.brm*)self, 1U);
+        std.bro* node = AllocateIntNodes((std.brm*)self, 1U);
         *(int*)((nint)node + 8) = *_Val;
         node->_Next = _Where;
         node->_Prev = _Where->_Prev;
@@ -364,7 +359,7 @@ internal partial class Module1
         self->_Mysize++;
     }
 
-    internal static unsafe void hil(std.brm* self, std.bro* _Head)
+    internal static unsafe void IntListFreeNonHead(std.brm* self, std.bro* _Head)
     {
         std.bro* node = _Head->_Next;
         while (node != _Head)
@@ -529,17 +524,17 @@ internal partial class Module1
         delete(self, 168U);
     }
 
-    internal static unsafe sbyte* leu(std.jf* self)
+    internal static unsafe sbyte* StreamBufferGptr(std.jf* self)
     {
         return (sbyte*)*(int*)((nint)self + 4);
     }
 
-    internal static unsafe sbyte* lev(std.jf* self)
+    internal static unsafe sbyte* StreamBufferEback(std.jf* self)
     {
         return (sbyte*)*(int*)self;
     }
 
-    internal static unsafe void leq(std.jf* self, int _Off)
+    internal static unsafe void StreamBufferGbump(std.jf* self, int _Off)
     {
         *(int*)((nint)self + 4) = *(int*)((nint)self + 4) + _Off;
     }
@@ -547,7 +542,7 @@ internal partial class Module1
     /// <summary>
     /// Frees the buffer when the string buffer allocated it (state bit 1).
     /// </summary>
-    internal static unsafe void hcv(std.pb* self)
+    internal static unsafe void StringBufferTidy(std.pb* self)
     {
         std.pc* buffer = (std.pc*)self;
         if ((buffer->_Mode & 1) != 0)
@@ -557,7 +552,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void leb(std.ix* self)
+    internal static unsafe void StreamBufferDestroy(std.ix* self)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;

@@ -1,7 +1,7 @@
 internal partial class Module1 {
-    internal static unsafe void jhv(std.cji* a)
+    internal static unsafe void ByteVectorDestroy(std.cji* a)
     {
-        jhy(a);
+        ByteVectorTidy(a);
     }
 
     internal static unsafe std.cjj* jhx(std.cjj* a)
@@ -62,14 +62,14 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// A zero first slot means nothing was allocated, so jhy is skipped.
+    /// A zero first slot means nothing was allocated, so DeallocateBlock is skipped.
     /// </summary>
     internal static unsafe void jih(std.cjl* a)
     {
         uint _P = *((uint*)a);
         if (_P != 0)
         {
-            jhy(_P);
+            DeallocateBlock(_P);
         }
     }
 
@@ -129,7 +129,7 @@ internal partial class Module1 {
     /// <summary>
     /// Largest byte count this container accepts; jij and jmw check against the same 2147483647.
     /// </summary>
-    internal static unsafe uint jin(std.cji* a)
+    internal static unsafe uint ByteVectorMaxSize(std.cji* a)
     {
         return ((uint)2147483647);
     }
@@ -144,7 +144,7 @@ internal partial class Module1 {
         return ((uint)4294967295);
     }
 
-    internal static unsafe byte* jip(std.cjj* a, uint _Count)
+    internal static unsafe byte* AllocateBytes(std.cjj* a, uint _Count)
     {
         if (_Count >= 4096)
         {
@@ -175,13 +175,13 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Returns _First + _Count after jiw has run on that range.
+    /// Returns _First + _Count after ZeroBytes has run on that range.
     /// </summary>
     internal static unsafe byte* jir(byte* _First, uint _Count, std.cjj* _Al)
     {
         byte* _Last = (_First + _Count);
 
-        jiw(_First, _Last);
+        ZeroBytes(_First, _Last);
         return _Last;
     }
 
@@ -599,9 +599,9 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// No range check here, unlike jme and jmr.
+    /// No range check here, unlike jme and ByteVectorAt.
     /// </summary>
-    internal static unsafe int* jmo(std.clb* a, uint _Pos)
+    internal static unsafe int* IntVectorAt(std.clb* a, uint _Pos)
     {
         return (int*)((byte*)(*((int*)a)) + (_Pos * 4));
     }
@@ -609,17 +609,17 @@ internal partial class Module1 {
     /// <summary>
     /// Shifting the byte distance right by 2 gives the number of 4-byte ints.
     /// </summary>
-    internal static unsafe uint jmp(std.clb* a)
+    internal static unsafe uint IntVectorSize(std.clb* a)
     {
         return ((uint)((((int)((long)((byte*)((int*)*((int*)((byte*)a + 4))) - (byte*)((int*)*((int*)a))))) >> 2)));
     }
 
-    internal static unsafe void jmq(std.clb* a)
+    internal static unsafe void IntVectorDestroy(std.clb* a)
     {
-        jns(a);
+        IntVectorTidy(a);
     }
 
-    internal static unsafe byte* jmr(std.cji* a, uint _Pos)
+    internal static unsafe byte* ByteVectorAt(std.cji* a, uint _Pos)
     {
         byte* _Start = (byte*)*((int*)a);
         if ((((uint)((int)((long)(*((byte**)((byte*)a + 4)) - _Start)))) <= _Pos))
@@ -630,7 +630,7 @@ internal partial class Module1 {
         return _Start + _Pos;
     }
 
-    internal static unsafe uint jms(std.cji* a)
+    internal static unsafe uint ByteVectorSize(std.cji* a)
     {
         return ((uint)((int)((long)((byte*)*((int*)((byte*)a + 4)) - (byte*)*((int*)a)))));
     }
@@ -669,24 +669,24 @@ internal partial class Module1 {
                 _Xlength();
             }
 
-            jnx(a, _Newcapacity);
+            ByteVectorReallocate(a, _Newcapacity);
         }
     }
 
-    internal static unsafe void jmx(std.cji* a, byte* _Val)
+    internal static unsafe void ByteVectorPushBack(std.cji* a, byte* _Val)
     {
-        jmy(a, _Val);
+        ByteVectorEmplaceBack(a, _Val);
     }
 
     /// <summary>
-    /// jhy runs on a's current contents before they are replaced by _Right's. The a != _Right test
-    /// keeps a self-assignment from running jhy on the contents it would then keep.
+    /// ByteVectorTidy runs on a's current contents before they are replaced by _Right's. The a != _Right test
+    /// keeps a self-assignment from running ByteVectorTidy on the contents it would then keep.
     /// </summary>
     internal static unsafe std.cji* jna(std.cji* a, std.cji* _Right)
     {
         if (a != _Right)
         {
-            jhy(a);
+            ByteVectorTidy(a);
             *((int*)a) = *((int*)_Right);
             *((int*)a + 1) = *((int*)_Right + 1);
             *((int*)a + 2) = *((int*)_Right + 2);
@@ -698,7 +698,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe std.cji* jhw(std.cji* a, std.cji* _Right)
+    internal static unsafe std.cji* ByteVectorConstruct(std.cji* a, std.cji* _Right)
     {
         byte* _Right_mylast = (byte*)*((int*)((byte*)_Right + 8));
         *((int*)((byte*)_Right + 8)) = default(int);
@@ -712,7 +712,7 @@ internal partial class Module1 {
         return a;
     }
 
-    internal static unsafe std.cji* jhw(std.cji* a)
+    internal static unsafe std.cji* ByteVectorConstruct(std.cji* a)
     {
         *((int*)a) = default(int);
         *((int*)((byte*)a + 4)) = default(int);
@@ -885,7 +885,7 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe void jny(std.cji* a, std.cji* _Right, std._Equal_allocators __unnamed001)
     {
-        jhy(a);
+        ByteVectorTidy(a);
         *((int*)a) = *((int*)_Right);
         *((int*)a + 1) = *((int*)_Right + 1);
         *((int*)a + 2) = *((int*)_Right + 2);
@@ -1163,7 +1163,7 @@ internal partial class Module1 {
         return (int*)((byte*)((int*)*((int*)((std.clb*)a))) + (_Pos * 4));
     }
 
-    internal static unsafe std.clb* jpw(std.clb* a, std.clb* _Right)
+    internal static unsafe std.clb* IntVectorConstruct(std.clb* a, std.clb* _Right)
     {
         int* _Right_mylast = (int*)*((int*)((byte*)_Right + 8));
 
@@ -1181,14 +1181,14 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// The slots are nulled first so jqy starts from an empty container.
+    /// The slots are nulled first so IntVectorConstructN starts from an empty container.
     /// </summary>
-    internal static unsafe std.clb* jpw(std.clb* a, uint _Count, int* _Val, std.clr* _Al)
+    internal static unsafe std.clb* IntVectorConstruct(std.clb* a, uint _Count, int* _Val, std.clr* _Al)
     {
         *((int*)a) = default(int);
         *((int*)((byte*)a + 4)) = default(int);
         *((int*)((byte*)a + 8)) = default(int);
-        jqy(a, _Count, _Val);
+        IntVectorConstructN(a, _Count, _Val);
         return a;
     }
 
@@ -1220,7 +1220,7 @@ internal partial class Module1 {
     /// capacity, or the requested size if that is larger, and never goes above 2147483647. Capacity
     /// 10 with request 12 gives 15; capacity 10 with request 20 gives 20.
     /// </summary>
-    internal static unsafe uint jqa(std.cji* a, uint _Newsize)
+    internal static unsafe uint ByteVectorCalculateGrowth(std.cji* a, uint _Newsize)
     {
         uint _Oldcapacity = ((uint)((int)((long)((byte*)*((int*)((byte*)a + 8)) - (byte*)*((int*)a)))));
         if (_Oldcapacity > ((uint)2147483647))
@@ -1360,7 +1360,7 @@ internal partial class Module1 {
     /// them by 4 would overflow uint; 1073741823 * 4 = 4294967292 still fits. A count of 10 gives
     /// 40.
     /// </summary>
-    internal static uint jqz(uint _Count)
+    internal static uint IntVectorBytes(uint _Count)
     {
         if (_Count > ((uint)1073741823))
         {
@@ -1371,14 +1371,14 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same zero test, here before jns.
+    /// Same zero test, here before DeallocateBlock.
     /// </summary>
     internal static unsafe void jra(std.clv* a)
     {
         uint _P = *((uint*)a);
         if (_P != 0)
         {
-            jns(_P);
+            DeallocateBlock(_P);
         }
     }
 
@@ -1399,21 +1399,21 @@ internal partial class Module1 {
     }
 
     /// <summary>
-    /// Same limit as jqz: more than 1073741823 ints calls _Xlength.
+    /// Same limit as IntVectorBytes: more than 1073741823 ints calls _Xlength.
     /// </summary>
-    internal static unsafe void jrc(std.clb* a, uint _Newcapacity)
+    internal static unsafe void IntVectorBuy(std.clb* a, uint _Newcapacity)
     {
         if (_Newcapacity > ((uint)1073741823))
         {
             _Xlength();
         }
 
-        jrg(a, _Newcapacity);
+        IntVectorBuyNonzero(a, _Newcapacity);
     }
 
-    internal static unsafe int* jrd(std.clb* a, int* _Dest, uint _Count, int* _Val)
+    internal static unsafe int* IntVectorFillN(std.clb* a, int* _Dest, uint _Count, int* _Val)
     {
-        return jrr(_Dest, _Count, _Val, (std.clr*)(a));
+        return FillIntsN(_Dest, _Count, _Val, (std.clr*)(a));
     }
 
     internal static unsafe void jre(std.clp* a, byte* _It)

@@ -203,11 +203,11 @@ internal unsafe partial class Module1
     {
     }
 
-    internal static void hcg(std.pb* _This)
+    internal static void StringStreamDestroy(std.pb* _This)
     {
         var _Px = (std.pb*)((std.pb*)((byte*)_This + 104));
-        hcv(_Px);
-        leb((std.ix*)_Px);
+        StringBufferTidy(_Px);
+        StreamBufferDestroy((std.ix*)_Px);
     }
 
     /// <summary>
@@ -247,19 +247,19 @@ internal unsafe partial class Module1
     /// _Meta is -1, equals that char, or mode bit 2 is clear. A differing char is then written in
     /// place, and -1 is reported as 0 so success never looks like end-of-file.
     /// </summary>
-    internal static int hcr(std.pc* _This, int _Meta)
+    internal static int StringBufferPbackfail(std.pc* _This, int _Meta)
     {
-        var _Pnext = leu((std.jf*)_This);
-        if (_Pnext != null && (nuint)_Pnext > (nuint)lev((std.jf*)_This))
+        var _Pnext = StreamBufferGptr((std.jf*)_This);
+        if (_Pnext != null && (nuint)_Pnext > (nuint)StreamBufferEback((std.jf*)_This))
         {
             if (-1 == _Meta
                     || (sbyte)_Meta == *(_Pnext - 1)
                     || (_This->_Mode & 2) == 0)
             {
-                leq((std.jf*)_This, -1);
+                StreamBufferGbump((std.jf*)_This, -1);
                 if (-1 != _Meta)
                 {
-                    *leu((std.jf*)_This) = (sbyte)_Meta;
+                    *StreamBufferGptr((std.jf*)_This) = (sbyte)_Meta;
                 }
 
                 return (_Meta == -1 ? 0 : _Meta);
@@ -569,34 +569,34 @@ internal unsafe partial class Module1
         return _This;
     }
 
-    internal static void hgt(std.bqz* _This)
+    internal static void IntListDestroy(std.bqz* _This)
     {
-        hhq(_This);
+        IntListTidy(_This);
     }
 
-    internal static void hgu(std.bqz* _This, int* _Val)
+    internal static void IntListPushBack(std.bqz* _This, int* _Val)
     {
-        hif(_This, _This->_Myhead, _Val);
+        IntListInsert(_This, _This->_Myhead, _Val);
     }
 
     /// <summary>
     /// Builds an empty list and then swaps in _Right's nodes, leaving _Right with the fresh empty
     /// head.
     /// </summary>
-    internal static std.bqz* lpk(std.bqz* _This, std.bqz* _Right)
+    internal static std.bqz* IntListConstruct(std.bqz* _This, std.bqz* _Right)
     {
         _This->_Myhead = null;
         _This->_Mysize = 0;
-        hhp(_This);
-        hht(_This, _Right);
+        IntListCreateHead(_This);
+        IntListSwap(_This, _Right);
         return _This;
     }
 
-    internal static std.bqz* hgv(std.bqz* _This)
+    internal static std.bqz* IntListConstruct(std.bqz* _This)
     {
         _This->_Myhead = null;
         _This->_Mysize = 0;
-        hhp(_This);
+        IntListCreateHead(_This);
         return _This;
     }
 
@@ -806,9 +806,9 @@ internal unsafe partial class Module1
     /// The list keeps one sentinel node linked to itself; an empty list is just this head with size
     /// 0.
     /// </summary>
-    internal static void hhp(std.bqz* _This)
+    internal static void IntListCreateHead(std.bqz* _This)
     {
-        var _Head = hhx((std.brm*)(_This), 1);
+        var _Head = AllocateIntNodes((std.brm*)(_This), 1);
         _Head->_Next = _Head;
         _Head->_Prev = _Head;
         _This->_Myhead = _Head;
@@ -817,9 +817,9 @@ internal unsafe partial class Module1
     /// <summary>
     /// Frees every node and then the 12-byte head, so the list must not be used afterwards.
     /// </summary>
-    internal static void hhq(std.bqz* _This)
+    internal static void IntListTidy(std.bqz* _This)
     {
-        hil((std.brm*)(_This), _This->_Myhead);
+        IntListFreeNonHead((std.brm*)(_This), _This->_Myhead);
         delete(_This->_Myhead, 12);
     }
 
@@ -832,7 +832,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Swaps only head pointers and sizes; no node is copied or moved.
     /// </summary>
-    internal static void hht(std.bqz* _This, std.bqz* _Right)
+    internal static void IntListSwap(std.bqz* _This, std.bqz* _Right)
     {
         std.bro* _Temp;
         uint _Tmysize;
@@ -865,7 +865,7 @@ internal unsafe partial class Module1
         return (std.brm*)(_This);
     }
 
-    internal static std.bro* hhx(std.brm* _This, uint _Count)
+    internal static std.bro* AllocateIntNodes(std.brm* _This, uint _Count)
     {
         // 357913941 is 4294967295 / 12 rounded down, the most 12-byte nodes whose byte count still
         // fits in a uint; larger counts go to _Throw_bad_array_new_length before the multiply can wrap.

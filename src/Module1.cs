@@ -29,9 +29,9 @@ internal partial class Module1
 	{
 		*(int*)((nint)self + 4) = 0;
 		// The first word is the allocator, as stored by InitTreeNodeHolder; the node slot is
-		// cleared before hhx runs so it is never left holding a stale value.
+		// cleared before AllocateIntNodes runs so it is never left holding a stale value.
 		int allocator = *(int*)self;
-		*(int*)((nint)self + 4) = (int)hhx((std.brm*)allocator, 1u);
+		*(int*)((nint)self + 4) = (int)AllocateIntNodes((std.brm*)allocator, 1u);
 	}
 
 	/// <summary>
@@ -1110,6 +1110,6 @@ internal partial class Module1
 
 	internal static unsafe void DestroyChangeHistoryIterator(std.cbk* self)
 	{
-		ijm(self);
+		ChangeHistoryTidy(self);
 	}
 }

@@ -12,7 +12,7 @@ internal static unsafe class Program
     private static void* Alloc(int bytes)
     {
         byte* block = (byte*)Module1.@new((uint)bytes);
-        Module1.jiw(block, block + bytes);
+        Module1.ZeroBytes(block, block + bytes);
         return block;
     }
 

@@ -42,19 +42,19 @@ public unsafe class ContainerTests
     [Fact]
     public void ByteVectorGrowsAndChecksItsSubscript()
     {
-        std.cji* bytes = Module1.jhw((std.cji*)Native.Alloc(12));
+        std.cji* bytes = Module1.ByteVectorConstruct((std.cji*)Native.Alloc(12));
         for (byte value = 0; value < 40; value++)
         {
-            Module1.jmx(bytes, &value);
+            Module1.ByteVectorPushBack(bytes, &value);
         }
-        Assert.Equal(40U, Module1.jms(bytes));
+        Assert.Equal(40U, Module1.ByteVectorSize(bytes));
         for (uint index = 0; index < 40; index++)
         {
-            Assert.Equal(index, *Module1.jmr(bytes, index));
+            Assert.Equal(index, *Module1.ByteVectorAt(bytes, index));
         }
-        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.jmr(bytes, 40U));
-        byte* storage = Module1.jhu(bytes);
-        Module1.jhv(bytes);
+        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.ByteVectorAt(bytes, 40U));
+        byte* storage = Module1.ByteVectorData(bytes);
+        Module1.ByteVectorDestroy(bytes);
         Assert.False(Module1.IsHeapBlockInUse(storage));
         Assert.Equal(0, Native.Slot(bytes, 8));
     }
@@ -63,9 +63,9 @@ public unsafe class ContainerTests
     public void IntAndWordVectorsFillAndResize()
     {
         int five = 5;
-        std.clb* ints = Module1.jpw((std.clb*)Native.Alloc(12), 3U, &five, null);
-        Assert.Equal(3U, Module1.jmp(ints));
-        Assert.Equal(new[] { 5, 5, 5 }, new[] { *Module1.jmo(ints, 0), *Module1.jmo(ints, 1), *Module1.jmo(ints, 2) });
+        std.clb* ints = Module1.IntVectorConstruct((std.clb*)Native.Alloc(12), 3U, &five, null);
+        Assert.Equal(3U, Module1.IntVectorSize(ints));
+        Assert.Equal(new[] { 5, 5, 5 }, new[] { *Module1.IntVectorAt(ints, 0), *Module1.IntVectorAt(ints, 1), *Module1.IntVectorAt(ints, 2) });
 
         std.cqs* words = Module1.WordVectorInitialize((std.cqs*)Native.Alloc(12));
         uint one = 1U, two = 2U, three = 3U;
@@ -103,17 +103,17 @@ public unsafe class ContainerTests
     [Fact]
     public void IntListKeepsInsertionOrderAndFreesEveryNode()
     {
-        std.bqz* list = Module1.hgv((std.bqz*)Native.Alloc(8));
+        std.bqz* list = Module1.IntListConstruct((std.bqz*)Native.Alloc(8));
         for (int value = 1; value <= 3; value++)
         {
-            Module1.hgu(list, &value);
+            Module1.IntListPushBack(list, &value);
         }
         Assert.Equal(3U, list->_Mysize);
         std.bro* head = list->_Myhead;
         nint[] nodes = { (nint)head->_Next, (nint)head->_Next->_Next, (nint)head->_Prev };
         Assert.Equal(new[] { 1, 2, 3 }, Array.ConvertAll(nodes, node => *(int*)(node + 8)));
         Assert.True(head->_Prev->_Next == head);
-        Module1.hgt(list);
+        Module1.IntListDestroy(list);
         Assert.DoesNotContain(true, Array.ConvertAll(nodes, node => Module1.IsHeapBlockInUse((void*)node)));
         Assert.False(Module1.IsHeapBlockInUse(head));
     }
@@ -148,18 +148,18 @@ public unsafe class ContainerTests
         Native.SetSlot(buffer, 8, chars + 3);
         buffer->_Mode = 2;
 
-        Assert.Equal(-1, Module1.hcr(buffer, 'x'));
+        Assert.Equal(-1, Module1.StringBufferPbackfail(buffer, 'x'));
         Assert.Equal((int)(chars + 2), Native.Slot(buffer, 4));
-        Assert.Equal('b', Module1.hcr(buffer, 'b'));
+        Assert.Equal('b', Module1.StringBufferPbackfail(buffer, 'b'));
         buffer->_Mode = 0;
-        Assert.Equal('z', Module1.hcr(buffer, 'z'));
+        Assert.Equal('z', Module1.StringBufferPbackfail(buffer, 'z'));
         Assert.Equal(("zbc", (int)chars), (new string(chars), Native.Slot(buffer, 4)));
-        Assert.Equal(-1, Module1.hcr(buffer, -1));
+        Assert.Equal(-1, Module1.StringBufferPbackfail(buffer, -1));
         Native.SetSlot(buffer, 4, chars + 1);
-        Assert.Equal(0, Module1.hcr(buffer, -1));
+        Assert.Equal(0, Module1.StringBufferPbackfail(buffer, -1));
         Assert.Equal((int)chars, Native.Slot(buffer, 4));
         Native.SetSlot(buffer, 4, null);
-        Assert.Equal(-1, Module1.hcr(buffer, -1));
+        Assert.Equal(-1, Module1.StringBufferPbackfail(buffer, -1));
     }
 
     [Fact]
@@ -171,14 +171,14 @@ public unsafe class ContainerTests
         Native.SetSlot(stream, 108, allocated + 1);
         Native.SetSlot(stream, 112, allocated + 3);
         ((std.pc*)((nint)stream + 104))->_Mode = 1;
-        Module1.hcg(stream);
+        Module1.StringStreamDestroy(stream);
         Assert.False(Module1.IsHeapBlockInUse(allocated));
         Assert.Equal(new[] { 0, 0, 0 }, new[] { Native.Slot(stream, 104), Native.Slot(stream, 108), Native.Slot(stream, 112) });
 
         sbyte* lent = Native.Chars("abc");
         detail.cgx* other = (detail.cgx*)Native.Alloc(120);
         Native.SetSlot(other, 104, lent);
-        Module1.jdf(other);
+        Module1.StringStreamDestroy(other);
         Assert.True(Module1.IsHeapBlockInUse(lent));
         Assert.Equal(0, Native.Slot(other, 104));
     }

@@ -13,7 +13,7 @@ internal static unsafe class Native
     internal static void* Alloc(int bytes)
     {
         byte* block = (byte*)Module1.@new((uint)bytes);
-        Module1.jiw(block, block + bytes);
+        Module1.ZeroBytes(block, block + bytes);
         return block;
     }
 
