@@ -1108,7 +1108,7 @@ internal partial class Module1
 		return (std.cbt*)((int)(_Pos * 8u) + *(int*)self);
 	}
 
-	internal static unsafe void DestroyChangeHistoryIterator(std.cbk* self)
+	internal static unsafe void ChangeHistoryDestroy(std.cbk* self)
 	{
 		ChangeHistoryTidy(self);
 	}

@@ -158,7 +158,7 @@ public unsafe class NativeDataTests
         Native.SetSlot(history, 8, storage + 16);
         Assert.True(Module1.ChangeHistoryElementAt(history, 1U) == storage + 8);
 
-        Module1.DestroyChangeHistoryIterator(history);
+        Module1.ChangeHistoryDestroy(history);
         Assert.False(Module1.IsHeapBlockInUse(last));
         Assert.False(Module1.IsHeapBlockInUse(storage));
         Assert.Equal(1, kept->_Uses);
