@@ -32,7 +32,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ResultListIteratorEquals(std.cqe* self, std.cqe* _Right)
     {
-        return (byte)(((*(int*)self == *(int*)_Right) ? 1 : 0)) != 0;
+        return *(int*)self == *(int*)_Right;
     }
 
     internal static unsafe GoogleApisMapsApiGeocode.Result* ResultListIteratorValue(std.cqe* self)
@@ -54,7 +54,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool AddressComponentListIteratorEquals(std.cpz* self, std.cpz* _Right)
     {
-        return (byte)(((*(int*)self == *(int*)_Right) ? 1 : 0)) != 0;
+        return *(int*)self == *(int*)_Right;
     }
 
     internal static unsafe GoogleApisMapsApiGeocode.AddressComponent* AddressComponentListIteratorValue(std.cpz* self)
@@ -71,7 +71,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool ListConstIteratorEquals(std.cqf* self, std.cqf* _Right)
     {
-        return (byte)(((*(int*)self == *(int*)_Right) ? 1 : 0)) != 0;
+        return *(int*)self == *(int*)_Right;
     }
 
     internal static unsafe std.cqc* BitVectorMakeReference(std.cqg* self, std.cqc* result, uint _Off)
@@ -422,7 +422,7 @@ internal partial class Module1
     internal static unsafe bool BitVectorIsEmpty(std.cqg* self)
     {
         // The vector is empty by bit count, even when word storage is still allocated.
-        return (byte)((*(int*)((uint)self + 12) == 0) ? 1 : 0) != 0;
+        return *(int*)((uint)self + 12) == 0;
     }
 
     internal static unsafe uint BitVectorMaxSize(std.cqg* self)
@@ -558,7 +558,7 @@ internal partial class Module1
     internal static unsafe bool StringLess(std.@string* _Left, std.@string* _Right)
     {
         // Only a negative result from StringCompare counts as less, so equal strings give false.
-        return (byte)((Module1.StringCompare(_Left, _Right) < 0) ? 1 : 0) != 0;
+        return Module1.StringCompare(_Left, _Right) < 0;
     }
 
     internal static unsafe void ResultListSortByPostalCode(std.cqa* self, GoogleApisMapsApiGeocode.ResultPostalCodeComp _Pred)
@@ -571,7 +571,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool StringNotEquals(std.@string* _Left, std.@string* _Right)
     {
-        return (byte)((!Module1.StringEqualsCore(_Left, _Right)) ? 1 : 0) != 0;
+        return !Module1.StringEqualsCore(_Left, _Right);
     }
 
     internal static unsafe std.@string* ForwardString(std.@string* _Arg)

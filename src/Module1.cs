@@ -262,7 +262,7 @@ internal partial class Module1
 	internal static unsafe VehicleBrowserWindowHandle* SetVehicleBrowserWindow(VehicleBrowserWindowHandle* self, WandView.VehicleBrowserWindow t)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
-		handle.Target = (object)t;
+		handle.Target = t;
 		return self;
 	}
 
@@ -283,7 +283,7 @@ internal partial class Module1
 	{
 		// The handle is allocated with a null target, so GetVehicleBrowserWindow returns null
 		// until SetVehicleBrowserWindow stores a window.
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(int*)self = (int)intPtr.ToPointer();
 		return self;
 	}
@@ -701,7 +701,7 @@ internal partial class Module1
 
 	internal static unsafe void DocRicambiWpfViewCLIOnDestroy(CDocRicambiWpfViewCLI* self)
 	{
-		((WandView.Views.RicambiView)(object)GetRicambiHwndSource((RicambiHwndSourceHandle*)((nint)self + 196)).RootVisual).SaveSettings();
+		((WandView.Views.RicambiView)GetRicambiHwndSource((RicambiHwndSourceHandle*)((nint)self + 196)).RootVisual).SaveSettings();
 		DocRicambiWpfViewOnDestroy((CDocRicambiWpfView*)self);
 	}
 
@@ -724,7 +724,7 @@ internal partial class Module1
 	internal static unsafe RicambiHwndSourceHandle* SetRicambiHwndSource(RicambiHwndSourceHandle* self, System.Windows.Interop.HwndSource t)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
-		handle.Target = (object)t;
+		handle.Target = t;
 		return self;
 	}
 
@@ -741,7 +741,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe RicambiHwndSourceHandle* AllocRicambiHwndSourceHandle(RicambiHwndSourceHandle* self)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(int*)self = (int)intPtr.ToPointer();
 		return self;
 	}
@@ -758,7 +758,7 @@ internal partial class Module1
 	internal static unsafe RicambiWindowViewModelHandle* SetRicambiWindowViewModel(RicambiWindowViewModelHandle* self, WandView.ViewModels.RicambiWindowViewModel t)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
-		handle.Target = (object)t;
+		handle.Target = t;
 		return self;
 	}
 
@@ -775,7 +775,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe RicambiWindowViewModelHandle* AllocRicambiWindowViewModelHandle(RicambiWindowViewModelHandle* self)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(int*)self = (int)intPtr.ToPointer();
 		return self;
 	}
@@ -1067,7 +1067,7 @@ internal partial class Module1
 	internal static unsafe VehicleRepairServiceClientHandle* SetVehicleRepairServiceClient(VehicleRepairServiceClientHandle* self, Dat.VehicleRepairServiceClient t)
 	{
 		GCHandle handle = (GCHandle)new IntPtr(*(int*)self);
-		handle.Target = (object)t;
+		handle.Target = t;
 		return self;
 	}
 
@@ -1084,7 +1084,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal static unsafe VehicleRepairServiceClientHandle* AllocVehicleRepairServiceClientHandle(VehicleRepairServiceClientHandle* self)
 	{
-		IntPtr intPtr = (IntPtr)GCHandle.Alloc((object)null);
+		IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
 		*(int*)self = (int)intPtr.ToPointer();
 		return self;
 	}
