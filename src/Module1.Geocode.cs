@@ -25,7 +25,7 @@ internal partial class Module1
         EntryListTidy((std.clc*)((nint)self + 48));
         if ((flags & 1U) != 0U)
         {
-            delete(self, 56U);
+            delete(self, (uint)sizeof(GoogleApisMapsApiGeocode.AddressComponent));
         }
         return self;
     }

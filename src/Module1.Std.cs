@@ -111,7 +111,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void StringTakeContents(std.@string* self, std.@string* _Right)
     {
-        memmove(self, _Right, 24U);
+        memmove(self, _Right, (uint)sizeof(std.@string));
         ConstructEmptyStrings(_Right, 1U, null);
     }
 
@@ -142,12 +142,12 @@ internal partial class Module1
     {
         for (uint index = 0U; index < _Count; index++)
         {
-            std.@string* text = (std.@string*)((nint)_Dest + index * 24U);
+            std.@string* text = _Dest + index;
             *(uint*)((nint)text + 16) = 0U;
             *(uint*)((nint)text + 20) = 15U;
             *(sbyte*)text = 0;
         }
-        return (std.@string*)((nint)_Dest + _Count * 24U);
+        return _Dest + _Count;
     }
 
     /// <summary>
@@ -365,7 +365,7 @@ internal partial class Module1
         while (node != _Head)
         {
             std.bro* next = node->_Next;
-            delete(node, 12U);
+            delete(node, (uint)sizeof(std.bro));
             node = next;
         }
     }
@@ -521,7 +521,7 @@ internal partial class Module1
 
     private static unsafe void FreeMitoFotoInfoBlock(std.cff* self)
     {
-        delete(self, 168U);
+        delete(self, (uint)sizeof(std.cff));
     }
 
     internal static unsafe sbyte* StreamBufferGptr(std.jf* self)
