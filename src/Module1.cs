@@ -9,7 +9,7 @@ internal partial class Module1
 	/// This moves ownership: both words are copied into self and then cleared in _Right, so only
 	/// one object holds the storage and a later cleanup of _Right frees nothing.
 	/// </summary>
-	internal static unsafe void MoveListStorage(std.brj* self, std.brj* _Right)
+	internal static unsafe void SharedPointerMoveConstruct(std.brj* self, std.brj* _Right)
 	{
 		*(int*)self = *(int*)_Right;
 		*(int*)((nint)self + 4) = *(int*)((nint)_Right + 4);
@@ -17,7 +17,7 @@ internal partial class Module1
 		*(int*)((nint)_Right + 4) = 0;
 	}
 
-	internal static unsafe void MoveTreeListStorage(std.brl* self, std.brl* _Right)
+	internal static unsafe void SharedPointerMoveConstruct(std.brl* self, std.brl* _Right)
 	{
 		*(int*)self = *(int*)_Right;
 		*(int*)((nint)self + 4) = *(int*)((nint)_Right + 4);
@@ -25,10 +25,10 @@ internal partial class Module1
 		*(int*)((nint)_Right + 4) = 0;
 	}
 
-	internal static unsafe void AllocateTreeNode(std.brx* self)
+	internal static unsafe void IntNodeHolderAllocate(std.brx* self)
 	{
 		*(int*)((nint)self + 4) = 0;
-		// The first word is the allocator, as stored by InitTreeNodeHolder; the node slot is
+		// The first word is the allocator, as stored by IntNodeHolderConstruct; the node slot is
 		// cleared before AllocateIntNodes runs so it is never left holding a stale value.
 		int allocator = *(int*)self;
 		*(int*)((nint)self + 4) = (int)AllocateIntNodes((std.brm*)allocator, 1u);
@@ -38,14 +38,14 @@ internal partial class Module1
 	/// Ownership of the node passes to the caller. The holder is cleared so it will not release the
 	/// node again.
 	/// </summary>
-	internal static unsafe std.bro* ReleaseTreeNode(std.brx* self)
+	internal static unsafe std.bro* IntNodeHolderRelease(std.brx* self)
 	{
 		int node = *(int*)((nint)self + 4);
 		*(int*)((nint)self + 4) = 0;
 		return (std.bro*)node;
 	}
 
-	internal static unsafe std.brx* InitTreeNodeHolder(std.brx* self, std.brm* _Al_)
+	internal static unsafe std.brx* IntNodeHolderConstruct(std.brx* self, std.brm* _Al_)
 	{
 		*(int*)self = (int)_Al_;
 		*(int*)((nint)self + 4) = 0;
@@ -53,18 +53,18 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool VectorIteratorsDiffer(std.bqt* self, std.bqt* _Right)
+	internal static unsafe bool IntListIteratorNotEquals(std.bqt* self, std.bqt* _Right)
 	{
 		return *(int*)self != *(int*)_Right;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool VectorIteratorsEqual(std.bqt* self, std.bqt* _Right)
+	internal static unsafe bool IntListIteratorEquals(std.bqt* self, std.bqt* _Right)
 	{
 		return *(int*)self == *(int*)_Right;
 	}
 
-	internal static unsafe int* FirstPointerPlusEight(std.bqt* self)
+	internal static unsafe int* IntListIteratorValue(std.bqt* self)
 	{
 		return (int*)(*(int*)self + 8);
 	}
